@@ -1,0 +1,9 @@
+namespace Talberix.KSeF.Communication.Invoice
+{
+	/// <summary>
+	/// Response type with no fields.
+	/// </summary>
+	public class QueryInvoiceResponse
+	{
+	}
+}

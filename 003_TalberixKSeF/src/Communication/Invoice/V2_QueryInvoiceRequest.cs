@@ -1,0 +1,9 @@
+namespace Talberix.KSeF.Communication.Invoice
+{
+	/// <summary>
+	/// Request body with no fields.
+	/// </summary>
+	public class V2_QueryInvoiceRequest
+	{
+	}
+}

@@ -1,0 +1,32 @@
+using System.Collections.Generic;
+using Talberix.KSeF.Communication.Invoice;
+
+namespace Talberix.KSeF.Communication
+{
+    /// <summary>
+    /// Invoice query filters. Nullable and list members may be left unset.
+    /// </summary>
+    public class InvoiceQueryFilters
+    {
+        public InvoiceQuerySubjectType SubjectType { get; set; }
+        public InvoiceQueryDateRange DateRange { get; set; }
+        public string KsefNumber { get; set; }
+        public string InvoiceNumber { get; set; }
+        public InvoiceQueryAmount Amount { get; set; }
+        public string SellerNip { get; set; }
+        /// <summary>
+        /// Holds only an identifier kind, not an identifier value.
+        /// </summary>
+        public BuyerIdentifierType? InvoiceQueryBuyerIdentifier { get; set; }		
+        /// <summary>
+        /// A list of currencies; an invoice can match any of them.
+        /// </summary>
+        public List<CurrencyCode> CurrencyCodes { get; set; }
+        public InvoicingMode? InvoicingMode { get; set; }
+        public bool? IsSelfInvoicing { get; set; }
+        public InvoiceQueryFormType? FormType { get; set; }
+        public List<InvoiceType> InvoiceTypes { get; set; }
+        public bool? HasAttachment { get; set; }
+
+    }
+}

@@ -1,0 +1,20 @@
+namespace Talberix.KSeF.FA2 {
+    /// <summary>
+    /// Process-wide switches read by validation and lazy getters; changing them affects every
+    /// invoice object in the application at once.
+    /// </summary>
+    public static class ValidationOptions
+    {
+        /// <summary>
+        /// Gdy ustawiona na true, błędy nie będą sygnalizowane przez wyrzucenie wyjątku.
+        /// Informacje o błędach zapisywane są do referencji errorLogger przekazanej jako parametr
+        /// </summary>
+        public static bool COMDoNotThrowErrors { get; set; } = false;
+
+        /// <summary>
+        /// Gdy true, obiekt i jego potomkowie nie zostaną automatycznie stworzeni w momencie pierwszego dostępu
+        /// </summary>
+        public static bool SuspendLazyObjectInitialization { get; set; } = false;
+
+    }
+}
