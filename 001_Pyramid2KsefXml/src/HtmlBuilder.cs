@@ -57,7 +57,7 @@ public class HtmlBuilder
 		// A document whose root has no known stylesheet returns an empty string instead of
 		// throwing.
 		if (!string.IsNullOrEmpty(rootNodeName) && !string.IsNullOrEmpty(xslSheetPath))
-			return XslTransformation(_xml, Filename.Path(xslSheetPath));
+			return XslTransformation(_xmlVisualizatonService.Xml, Filename.Path(xslSheetPath));
 		return string.Empty;
 	}
 

@@ -95,8 +95,8 @@ namespace Pyramid2KsefXml
             if (_invoice?.Lines != null)
             {
                 // This depends on TranslateInvoiceHeader having run, since only head type "381"
-                // sets KOREKTA. Any other type leaves the invoice kind as it was.
-                bool isCreditNote = _faktura.Fa.RodzajFaktury == TRodzajFaktury.KOREKTA;
+                // sets KOR. Any other type leaves the invoice kind as it was.
+                bool isCreditNote = _faktura.Fa.RodzajFaktury == TRodzajFaktury.KOR;
                 var bet = _invoice?.Bet;
 
                 foreach (var line in _invoice.Lines)
@@ -408,7 +408,7 @@ namespace Pyramid2KsefXml
                     _faktura.Fa.RodzajFaktury = TRodzajFaktury.VAT;
                     break;
                 case "381":
-                    _faktura.Fa.RodzajFaktury = TRodzajFaktury.KOREKTA;
+                    _faktura.Fa.RodzajFaktury = TRodzajFaktury.KOR;
                     break;
             }
 
@@ -624,7 +624,7 @@ namespace Pyramid2KsefXml
                 };
             }
             else
-            if (vatNumInfo.CountryType == CountryType.PL)
+            if (vatNumInfo.CountryType == CountryType.Domestic)
             {
                 podmiot3.DaneIdentyfikacyjne = new TPodmiot3
                 {
@@ -721,7 +721,7 @@ namespace Pyramid2KsefXml
                 };
             }
             else
-            if (vatNumInfo.CountryType == CountryType.PL)
+            if (vatNumInfo.CountryType == CountryType.Domestic)
             {
                 _faktura.Podmiot2.DaneIdentyfikacyjne = new TPodmiot2
                 {

@@ -26,6 +26,7 @@ namespace Pyramid2KsefXml.WPF
       Prompt = prompt;
       Params = dialogFieldParams;
       Owner = ownerWindow;
+      DataContext = this;
       // RenderPropertyFields reads Prompt and Params, so both must be assigned before it runs.
       InitializeComponent();
       RenderPropertyFields();
@@ -213,7 +214,7 @@ namespace Pyramid2KsefXml.WPF
           {
             // pindex is the field's position in Params. LabelOnly rows advance it too, so the
             // "Params[i]" binding path keeps pointing at the matching list item.
-            binding = new Binding($"Params[{pindex}].FieldValue") { Mode = BindingMode.TwoWay };
+            binding = new Binding($"Params[{pindex}].FieldValue") { Mode = BindingMode.TwoWay, UpdateSourceTrigger = UpdateSourceTrigger.PropertyChanged };
             Control control;
 
             if (p.Type == typeof(SecureString))

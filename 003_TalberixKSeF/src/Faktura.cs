@@ -14,7 +14,6 @@ namespace Talberix.KSeF
     using Talberix.KSeF.Extensions;
     using System.ComponentModel;
     using System.Globalization;
-    using Talberix.KSeF.Communication.OpenApi.V2.SessionManager;
     using Talberix.KSeF.Interfaces;
     using Talberix.KSeF.Invoice;
 
@@ -492,7 +491,7 @@ namespace Talberix.KSeF
         public string ToIndentXml()
         {
             var serializer = new SerializeDeserialize<Faktura>();
-            return serializer.SerializeData(this, false, indented: true);
+            return serializer.SerializeData(this, false, indent: true);
         }
 
         public string AsJson() => this.ToJson();
@@ -523,7 +522,7 @@ namespace Talberix.KSeF
         /// </summary>
         public string InvoiceHash()
         {
-            return new HashSHAType(this.ToXml()) { algorithm = "SHA-256", encoding = "Base64" }.value;
+            return new Communication.Invoice.HashSHAType(this.ToXml()) { algorithm = "SHA-256", encoding = "Base64" }.value;
         }
 
         public int FAWierszCount()

@@ -149,7 +149,7 @@ namespace Talberix.KSeF {
         {
             bool valid = true;
             errorMessage = null;
-            ValidationOptions options = ValidationOptions.COMDoNotThrowErrors;
+            bool options = ValidationOptions.COMDoNotThrowErrors;
             if (!ValidationHelper.HasValueSet(this, fieldName, options, errorLogger))
             {
                 return true;

@@ -300,7 +300,7 @@ namespace Talberix.KSeF
                 var xmlAtt = memInfo.GetCustomAttributes(typeof(XmlEnumAttribute), true).FirstOrDefault() as XmlEnumAttribute;
                 if (xmlAtt == null)
                     throw new Exception($"Błąd wyliczenia stawki podatku dla wybranej wartości {P_12}");
-                return decimal.Parse(xmlAtt.Name);
+                return decimal.Parse(xmlAtt.Name.Split(' ')[0]);
             }
             throw new Exception($"Błąd wyliczenia stawki podatku dla wybranej wartości {P_12}");
         }

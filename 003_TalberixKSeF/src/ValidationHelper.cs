@@ -18,7 +18,7 @@ namespace Talberix.KSeF
         /// null object gives false. Reflection errors go to errorLog and are rethrown unless
         /// doNotThrowErrors is true.
         /// </summary>
-        public static bool HasValueSet(object obj, string propertyName, bool doNotThrowErrors=false, List<string> errorLog=null)
+        public static bool HasValueSet(this object obj, string propertyName, bool options=false, List<string> errorLogger=null)
         {
             if (obj == null) return false;
             var mainProperty = obj.GetType().GetProperty(propertyName);
@@ -37,8 +37,8 @@ namespace Talberix.KSeF
             catch (Exception e)
             {
                 var msg = $"Błąd weryfikacji pola {obj.GetType().Name}.{propertyName}: {e.Message}";
-                errorLog?.Add(msg);
-                if (doNotThrowErrors == false) throw;
+                errorLogger?.Add(msg);
+                if (options == false) throw;
                 return false;
             }
             return false;

@@ -65,11 +65,11 @@ namespace Talberix.KSeF.Xsl {
             output.WriteEndAttributeUnchecked();
             output.WriteEndElement();
             output.WriteStartElementLocalName("title");
-            // Title text comes from c and does not depend on the invoice node.
-            c(runtime);
+            // Title text comes from WriteTitle and does not depend on the invoice node.
+            WriteTitle(runtime);
             output.WriteEndElement();
-            // d writes the rest of the head, so it must run before head is closed.
-            d(runtime, node);
+            // WriteHeadStyles writes the rest of the head, so it must run before head is closed.
+            WriteHeadStyles(runtime, node);
             output.WriteEndElement();
             output.WriteStartElementUnchecked("body");
             output.WriteStartElementLocalName("div");
@@ -89,7 +89,7 @@ namespace Talberix.KSeF.Xsl {
             o(runtime, node);
             p(runtime, node);
             q(runtime, node);
-            v(runtime, node);
+            WriteTransactionTerms(runtime, node);
             r(runtime, node);
             u(runtime, node);
             s(runtime, node);

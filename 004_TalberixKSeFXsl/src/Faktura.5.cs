@@ -111,7 +111,7 @@ namespace Talberix.KSeF.Xsl {
                         // The count runs over the whole document from its root, not just the
                         // current section, so a registry block's heading depends on how many
                         // registry blocks exist anywhere in the invoice.
-                        rootNavigator = XmlQueryRuntime.SyncToNavigator(rootNavigator, registryIterator.Current);
+                        rootNavigator = SyncToNavigator(rootNavigator, registryIterator.Current);
                         rootNavigator.MoveToRoot();
                         rootIterator.Create(rootNavigator, runtime.GetAtomizedName(6), runtime.GetAtomizedName(7));
                         // Every loop stops once the count reaches 2, because only "more than one"

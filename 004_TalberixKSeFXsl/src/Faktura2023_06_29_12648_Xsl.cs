@@ -61,7 +61,9 @@ public static partial class Faktura {
             output.WriteStringUnchecked("Podmiot trzeci ");
             int thirdPartyCount = 0;
             ElementContentIterator sectionIterator = default(ElementContentIterator);
-            sectionIterator.Create(thirdPartyIterator.Current, runtime.GetAtomizedName(6), runtime.GetAtomizedName(7));
+            XPathNavigator rootNavigator = SyncToNavigator(null, thirdPartyIterator.Current);
+            rootNavigator.MoveToRoot();
+            sectionIterator.Create(rootNavigator, runtime.GetAtomizedName(6), runtime.GetAtomizedName(7));
             while ((thirdPartyCount <= 1) && sectionIterator.MoveNext()) {
                 ElementContentIterator countIterator = default(ElementContentIterator);
                 countIterator.Create(sectionIterator.Current, runtime.GetAtomizedName(78), runtime.GetAtomizedName(7));

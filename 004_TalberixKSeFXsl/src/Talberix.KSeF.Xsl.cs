@@ -19,6 +19,7 @@ namespace Talberix.KSeF.Xsl {
             System.Xml.Xsl.Runtime.ElementContentIterator charges = default;
             System.Xml.Xsl.Runtime.ElementContentIterator chargeReason = default;
             System.Xml.Xsl.Runtime.ElementContentIterator chargeAmount = default;
+            System.Xml.Xsl.Runtime.ElementContentIterator chargeTotal = default;
             System.Xml.Xsl.Runtime.ElementContentIterator deductionCheck = default;
             System.Xml.Xsl.Runtime.ElementContentIterator deductions = default;
             System.Xml.Xsl.Runtime.ElementContentIterator deductionReason = default;
@@ -153,10 +154,12 @@ namespace Talberix.KSeF.Xsl {
                         output.StartElementContentUnchecked();
                         output.WriteStartElementUnchecked("b");
                         output.StartElementContentUnchecked();
-                        output.WriteStringUnchecked("Suma obciążeń:");
+                        output.WriteStringUnchecked("Suma obciążeń: ");
                         output.WriteEndElementUnchecked("b");
-                        output.WriteStringUnchecked(": ");
-                        runtime.ThrowException("Prefiks \'ns\' nie został zdefiniowany.");
+                        // Like the deductions total, read from its own element (SumaObciazen, name
+                        // 146) rather than summed from the rows.
+                        chargeTotal.Create(settlements.Current, runtime.GetAtomizedName(146), runtime.GetAtomizedName(7));
+                        output.WriteStringUnchecked(runtime.XsltFunctions.FormatNumberDynamic(System.Xml.Xsl.Runtime.XsltConvert.ToDouble(((chargeTotal.MoveNext() != true) ? "" : chargeTotal.Current.Value)), System.Xml.Xsl.Runtime.XsltConvert.ToString(ak(runtime)), new System.Xml.XmlQualifiedName("pl", ""), "pl"));
                         output.WriteEndElementUnchecked("td");
                         output.WriteEndElementUnchecked("tr");
                         output.WriteEndElement();
@@ -315,9 +318,9 @@ namespace Talberix.KSeF.Xsl {
                                 output.StartElementContentUnchecked();
                                 output.WriteStartElementUnchecked("b");
                                 output.StartElementContentUnchecked();
-                                output.WriteStringUnchecked("Do rozliczenia/zwrotu:");
+                                output.WriteStringUnchecked("Do rozliczenia/zwrotu: ");
                                 output.WriteEndElementUnchecked("b");
-                                runtime.ThrowException("\'format()\' to nieznana funkcja XSLT.");
+                                output.WriteStringUnchecked(runtime.XsltFunctions.FormatNumberDynamic(System.Xml.Xsl.Runtime.XsltConvert.ToDouble(amountToSettleCheck.Current.Value), System.Xml.Xsl.Runtime.XsltConvert.ToString(ak(runtime)), new System.Xml.XmlQualifiedName("pl", ""), "pl"));
                                 output.WriteEndElementUnchecked("td");
                             }
                         }

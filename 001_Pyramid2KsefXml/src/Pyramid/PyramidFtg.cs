@@ -130,7 +130,7 @@ namespace Pyramid2KsefXml.Pyramid
             return !ContentCompare.AreContentsEqualIgnoreCase(
                 this,
                 other,
-                propertiesToExclude: excludeProperties,
+                fieldsExcluded: excludeProperties,
                 FtgComparizator
             );
         }

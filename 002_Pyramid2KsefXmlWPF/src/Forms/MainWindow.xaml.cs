@@ -86,6 +86,7 @@ namespace Pyramid2KsefXml.WPF.Forms
             }
 
             InitializeComponent();
+            logi_ListBox.ItemsSource = TraceViewModel.EntryList;
             // Copy internal options_template.xml from assembly resource next to application
             var assembly = System.Reflection.Assembly.GetExecutingAssembly();
             var resourceName = "Pyramid2KsefXml.WPF.options_template.xml";

@@ -108,7 +108,7 @@ namespace Pyramid2KsefXml.WPF.ViewModels
             {
                 // An entry is kept only when its category does not exceed VerboseMode, so a lower
                 // VerboseMode drops the more detailed categories.
-                if (VerboseMode >= category)
+                if ((int)VerboseMode >= (int)category)
                 {
                     AddEntry(new Entry(message, category, firstInGroup, filename, apiResponse, objectRelated));
                 }

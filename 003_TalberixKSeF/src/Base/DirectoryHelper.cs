@@ -24,7 +24,7 @@ namespace Talberix.KSeF.Base
             }
 
             // Podziel ścieżkę na części
-            string[] parts = path.Split(new[] { '\\' }, StringSplitOptions.RemoveEmptyEntries);
+            string[] parts = path.Split(new[] { '\\', '/' }, StringSplitOptions.RemoveEmptyEntries);
             string currentPath;
             int startIndex;
 
@@ -37,8 +37,8 @@ namespace Talberix.KSeF.Base
             }
             else
             {
-                // Ścieżka lokalna: C:\...
-                currentPath = parts[0] + @"\";
+                // Ścieżka lokalna: C:\... albo /home/... (poza Windows zaczyna się od separatora)
+                currentPath = (path.StartsWith("/") ? "/" : "") + parts[0] + Path.DirectorySeparatorChar;
                 startIndex = 1;
             }
 
@@ -49,7 +49,7 @@ namespace Talberix.KSeF.Base
                 {
                     // Builds the path one level at a time, e.g. "C:\a\" then "C:\a\b\", creating
                     // each missing level in order.
-                    currentPath += parts[i] + @"\";
+                    currentPath += parts[i] + Path.DirectorySeparatorChar;
 
                     if (!Directory.Exists(currentPath))
                     {

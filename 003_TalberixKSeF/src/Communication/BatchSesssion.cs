@@ -5,6 +5,7 @@ using System.Linq;
 using Newtonsoft.Json;
 
 using Talberix.KSeF.Communication.Batch;
+using Talberix.KSeF.Communication.Common;
 using Talberix.KSeF.Communication.Enums;
 using Talberix.KSeF.Communication.Sessions;
 using Talberix.KSeF.Crypt;
@@ -50,6 +51,13 @@ namespace Talberix.KSeF.Communication
             OpeningWaitingRetriesLimit = onlineSession.OpeningWaitingRetriesLimit;
             OpeningWaitingRetriesDelay = onlineSession.OpeningWaitingRetriesDelay;
             LogCommunicationEvents = onlineSession.LogCommunicationEvents;
+            ContextVatNum = onlineSession.ContextVatNum;
+            UseProxy = onlineSession.UseProxy;
+            ProxyUrl = onlineSession.ProxyUrl;
+            ProxyRealTargetUrlHeader = onlineSession.ProxyRealTargetUrlHeader;
+            CustomXadesService = onlineSession.CustomXadesService;
+            SymmetricKey = onlineSession.SymmetricKey;
+            CurrentIV = onlineSession.CurrentIV;
         }
 
         #region Fields
@@ -63,7 +71,7 @@ namespace Talberix.KSeF.Communication
 
         /// <summary>
         /// Default chunk size in bytes, roughly 50 MiB, used by GetFilePart for the older upload
-        /// path. BatchSessionOpen does not use it.
+        /// path and by BatchSessionOpen (which never goes above 100 MiB).
         /// </summary>
         int zipPartMaxSize = 52428792;
         #endregion
@@ -240,7 +248,7 @@ namespace Talberix.KSeF.Communication
 
             // The file name is the dictionary key, so adding the same file twice throws
             // ArgumentException.
-            this.InvoicesList.Add(filename, FileMetadata.GetMetaData(content));
+            this.InvoicesList.Add(filename, FileMetadata.GetMetaData(content, true));
         }
 
         /// <summary>
@@ -310,9 +318,7 @@ namespace Talberix.KSeF.Communication
             int from = (partNo - 1) * ZipPartMaxSize;
             int count = Math.Min(ZipPartMaxSize, bytes.Length - from);
 
-            // Copies from _zipBytes, not from the bytes argument; count is taken from the
-            // argument's length.
-            return GetBytesSubArray(_zipBytes, from, from + count - 1);
+            return GetBytesSubArray(bytes, from, from + count - 1);
         }
 
         /// <summary>
@@ -340,7 +346,7 @@ namespace Talberix.KSeF.Communication
 
                 if (partHash != encryptedHash)
                 {
-                    TraceListener.Trace($"Skrót wysyłanej części {partNo} ({encryptedHash}) jest inny od wcześniej zadeklarowanego podczas inicjalizacji sesji", Talberix.KSeF.OutputCategory.InternalError);
+                    TraceListener.Trace($"Skrót wysyłanej części {partNo} ({encryptedHash}) jest inny od wcześniej zadeklarowanego podczas inicjalizacji sesji", OutputCategory.InternalError);
                 }
             }
 
@@ -450,7 +456,7 @@ namespace Talberix.KSeF.Communication
             // hash and size describe the same bytes that get split.
             FileMetadata zipMeta = FileMetadata.GetMetaData(PrepareZipFromInvoicesList());
 
-            int maxPartSize = 100 * 1024 * 1024; // 100MB
+            int maxPartSize = Math.Min(ZipPartMaxSize, 100 * 1024 * 1024); // nie więcej niż 100MB
             List<byte[]> partList = SplitFileBinary(ZipBytes, maxPartSize);
 
             PartListEncrypted = new List<byte[]>();
@@ -488,7 +494,7 @@ namespace Talberix.KSeF.Communication
                 }
             }.ToJson();
 
-            WebCommunicationResponse response = DoPostRequestWrapper(url, requestJson, "POST", authToken: CurrentBearerAuthToken(Key2ProxySend.SendAuth));
+            WebCommunicationResponse response = DoPostRequestWrapper(url, requestJson, "POST", token: CurrentBearerAuthToken(Key2ProxySend.SendAuth));
 
             // Returns null when the response body is empty, whatever the HTTP status.
             if (string.IsNullOrEmpty(response.ApiResponse))
@@ -504,7 +510,7 @@ namespace Talberix.KSeF.Communication
         public object BatchSessionClose(string referenceNumber)
         {
             string url = this._environmentUrl + $"/api/v2/sessions/batch/{referenceNumber}/close";
-            WebCommunicationResponse wcr = DoPostRequestWrapper(url, string.Empty, "POST", authToken: CurrentBearerAuthToken(Key2ProxySend.None));
+            WebCommunicationResponse wcr = DoPostRequestWrapper(url, string.Empty, "POST", token: CurrentBearerAuthToken(Key2ProxySend.None));
             // On success the raw response is returned; otherwise the body is parsed as an
             // ExceptionResponse, so callers must check which type they got.
             if (wcr.Successfull)
@@ -545,19 +551,23 @@ namespace Talberix.KSeF.Communication
                 // in BatchSessionOpen.
                 byte[] partBytes = partListArray[part.ordinalNumber - 1]; // part zero based index in the table
 
-                foreach (KeyValuePair<string, string> pair in part.headers)
+                // Nagłówki części obowiązują tylko dla jej wysłania
+                Dictionary<string, string> partHeaders = part.headers ?? new Dictionary<string, string>();
+                foreach (KeyValuePair<string, string> pair in partHeaders)
                 {
-                    // Add throws if a header with that key is already present, and these headers
-                    // are never removed, so a second part carrying the same key fails.
-                    requestHeaders.Add(pair.Key, pair.Value);
+                    RequestHeaders[pair.Key] = pair.Value;
                 }
 
                 Console.WriteLine($"Uploading part {part.ordinalNumber} ({partBytes.Length}B) to {part.url}...");
                 // Added for each part and removed after the call; an exception during the request
-                // leaves the header in place.
-                RequestHeaders.Add("X-Open-API", "1");
-                WebCommunicationResponse response = DoPostRequestWrapper(part.url, partBytes, part.method, "application/octet-stream", authToken: null);
+                // leaves the headers in place.
+                RequestHeaders["X-Open-API"] = "1";
+                WebCommunicationResponse response = DoPostRequestWrapper(part.url, partBytes, part.method, "application/octet-stream", token: null);
                 RequestHeaders.Remove("X-Open-API");
+                foreach (string key in partHeaders.Keys)
+                {
+                    RequestHeaders.Remove(key);
+                }
 
                 result &= response.Successfull;
             }

@@ -1,4 +1,6 @@
 using System.Collections.Generic;
+using Newtonsoft.Json;
+using Newtonsoft.Json.Converters;
 using Talberix.KSeF.Communication.Invoice;
 
 namespace Talberix.KSeF.Communication
@@ -19,9 +21,10 @@ namespace Talberix.KSeF.Communication
         /// </summary>
         public BuyerIdentifierType? InvoiceQueryBuyerIdentifier { get; set; }		
         /// <summary>
-        /// A list of currencies; an invoice can match any of them.
+        /// A list of currencies; an invoice can match any of them. Written as names (e.g. "PLN").
         /// </summary>
-        public List<CurrencyCode> CurrencyCodes { get; set; }
+        [JsonProperty(ItemConverterType = typeof(StringEnumConverter))]
+        public List<TKodWaluty> CurrencyCodes { get; set; }
         public InvoicingMode? InvoicingMode { get; set; }
         public bool? IsSelfInvoicing { get; set; }
         public InvoiceQueryFormType? FormType { get; set; }

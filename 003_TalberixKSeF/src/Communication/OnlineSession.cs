@@ -7,18 +7,15 @@ using System.Net;
 using System.Reflection;
 using System.Threading;
 using Talberix.KSeF.Certificates;
-using Talberix.KSeF.Certificates.Enums;
 using Talberix.KSeF.Communication.Credentials;
 using Talberix.KSeF.Communication.Enums;
 using Talberix.KSeF.Communication.Invoice;
-using Talberix.KSeF.Communication.Security;
 using Talberix.KSeF.Communication.V1;
 using Talberix.KSeF.Crypt;
 using Talberix.KSeF.Extensions;
 using Talberix.KSeF.Invoice;
 using Talberix.KSeF.Sessions;
 using Talberix.KSeF.Utils;
-using Talberix.KSeF.Xsd2Code.Library;
 using Talberix.KSeF.XSL;
 using Talberix.KSeF.Zip;
 
@@ -83,11 +80,12 @@ namespace Talberix.KSeF.Communication
       {
          // Pobierz statusy wysłanych faktur do sesji.
          var req = _environmentUrl + "/api/v2/sessions/" + referenceNumber + "/invoices";
-         // The continuation token is sent as a header for paging through results. A null or empty
-         // token requests the first page.
-         if (!String.IsNullOrEmpty(xContinuationToken)) RequestHeaders.Add("x-continuation-token", xContinuationToken);
+         // The continuation token is sent as a header for paging through results, for this
+         // request only. A null or empty token requests the first page.
+         if (!String.IsNullOrEmpty(xContinuationToken)) RequestHeaders["x-continuation-token"] = xContinuationToken;
          if (pageSize != 0) req = AddToQueryString(req, "PageSize", pageSize.ToString());
          var json = DoGetRequestWrapper(req, null, CurrentBearerAuthToken()).ApiResponse;
+         RequestHeaders.Remove("x-continuation-token");
          var SessionStatusInvoices = JsonConvert.DeserializeObject<SessionInvoicesResponse>(json);
          saveLogIfConfigured(MethodBase.GetCurrentMethod().Name);
          return SessionStatusInvoices;
@@ -116,9 +114,10 @@ namespace Talberix.KSeF.Communication
       {
          // Pobierz błędne faktury sesji
          var req = _environmentUrl + "/api/v2/sessions/" + referenceNumber + "/invoices/failed";
-         if (!String.IsNullOrEmpty(xContinuationToken)) RequestHeaders.Add("x-continuation-token", xContinuationToken);
+         if (!String.IsNullOrEmpty(xContinuationToken)) RequestHeaders["x-continuation-token"] = xContinuationToken;
          if (pageSize != 0 ) req = AddToQueryString(req, "PageSize", pageSize);
          var json = DoGetRequestWrapper(req, null, CurrentBearerAuthToken()).ApiResponse;
+         RequestHeaders.Remove("x-continuation-token");
          var SessionFailedStatusInvoices = JsonConvert.DeserializeObject<SessionInvoicesResponse>(json);
          saveLogIfConfigured(MethodBase.GetCurrentMethod().Name);
          return SessionFailedStatusInvoices;
@@ -135,8 +134,10 @@ namespace Talberix.KSeF.Communication
             };
          }
          req = AddQueryToQueryString(req, query);
+         if (!String.IsNullOrEmpty(query.ContinuationToken)) RequestHeaders["x-continuation-token"] = query.ContinuationToken;
 
          var json = DoGetRequestWrapper(req, null, CurrentBearerAuthToken()).ApiResponse;
+         RequestHeaders.Remove("x-continuation-token");
          var sessionStatus = JsonConvert.DeserializeObject<SessionsQueryResponse>(json);
          saveLogIfConfigured(MethodBase.GetCurrentMethod().Name);
          return sessionStatus;
@@ -660,7 +661,7 @@ namespace Talberix.KSeF.Communication
             // One trailing separator is removed, so "C:\out\" and "C:\out" give the same file
             // path, "C:\out\<part>.zip".
             if (path.EndsWith("\\") || path.EndsWith("/")) path = path.Substring(0, path.Length - 1);
-            string filePath = path + "\\" + PartElementReferenceNumber + ".zip";
+            string filePath = Path.Combine(path, PartElementReferenceNumber + ".zip");
             File.WriteAllBytes(filePath, wr.ApiData);
             return filePath;
          }
@@ -1268,6 +1269,7 @@ namespace Talberix.KSeF.Communication
       /// Turns every public property of the query object into a parameter. Null values and empty
       /// strings are skipped, booleans are written in lowercase, and collections repeat the key
       /// once per item. For example, Statuses [A, B] becomes "Statuses=A&amp;Statuses=B".
+      /// ContinuationToken is left out: the API takes it in the x-continuation-token header.
       /// </summary>
       public static string AddQueryToQueryString(string url, object query)
       {
@@ -1275,7 +1277,7 @@ namespace Talberix.KSeF.Communication
          foreach (PropertyInfo x in properties)
          {
             var val = x.GetValue(query, null);
-            if (val != null)
+            if (val != null && x.Name != "ContinuationToken")
             {
                if (!(x.PropertyType == typeof(string)) || !string.IsNullOrEmpty((string)val))
                {
@@ -1372,7 +1374,9 @@ namespace Talberix.KSeF.Communication
       {
          var req = _environmentUrl + "/api/v2/tokens";
          req = AddQueryToQueryString(req, query);
+         if (!String.IsNullOrEmpty(query.ContinuationToken)) RequestHeaders["x-continuation-token"] = query.ContinuationToken;
          var json = DoGetRequestWrapper(req, string.Empty, CurrentBearerAuthToken()).ApiResponse;
+         RequestHeaders.Remove("x-continuation-token");
          var tokensQueryResponse = JsonConvert.DeserializeObject<QueryTokensResponse>(json);
          saveLogIfConfigured(MethodBase.GetCurrentMethod().Name);
          return tokensQueryResponse;

@@ -42,7 +42,7 @@ namespace Talberix.KSeF.Communication
             // Size is in UTF-8 bytes, not characters. For example, "zł" counts as 3.
             InvoiceSize = System.Text.Encoding.UTF8.GetBytes(xml).Length;
             // Hash of the plaintext XML, before encryption.
-            var referenceInvoiceHash = new HashSHAType(xml)
+            var referenceInvoiceHash = new Invoice.HashSHAType(xml)
             {
                 algorithm = "SHA-256",
                 encoding = "Base64",

@@ -36,7 +36,8 @@ namespace Talberix.KSeF.Communication
                         ServicePointManager.SecurityProtocol = SecurityProtocolType.Tls;
                         break;
                     case "SSL3":
-                        ServicePointManager.SecurityProtocol = SecurityProtocolType.Ssl3;
+                        // SSL3 is not supported by .NET, so the system default protocols are used.
+                        ServicePointManager.SecurityProtocol = SecurityProtocolType.SystemDefault;
                         break;
                     case "TLS12":
                         ServicePointManager.SecurityProtocol = SecurityProtocolType.Tls12;

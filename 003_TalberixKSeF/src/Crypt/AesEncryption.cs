@@ -1,9 +1,7 @@
 using Talberix.KSeF.Extensions;
-using FirmaXadesNet;
 using System;
 using System.IO;
 using System.Security.Cryptography;
-using Talberix.KSef.XslTypes;
 
 namespace Talberix.KSeF.Crypt
 {

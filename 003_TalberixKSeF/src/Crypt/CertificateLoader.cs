@@ -9,8 +9,8 @@ namespace Talberix.KSeF.Crypt
     internal static class CertificateLoader
     {
         /// <summary>
-        /// Imports a PFX and returns the certificate only when its private key is a CSP RSA key of
-        /// provider type 24; any other key throws.
+        /// Imports a PFX and returns the certificate only when it has an RSA private key; a CSP
+        /// (CAPI) key must also be of provider type 24. Any other key throws.
         /// </summary>
         public static X509Certificate2 LoadLegacyRsaFromPfx(string pfxPath, SecureString password, bool addToStore = false, StoreLocation storeLocation = StoreLocation.CurrentUser)
         {
@@ -22,8 +22,7 @@ namespace Talberix.KSeF.Crypt
             var flags = X509KeyStorageFlags.MachineKeySet | X509KeyStorageFlags.Exportable | X509KeyStorageFlags.PersistKeySet;
 
             byte[] raw = File.ReadAllBytes(pfxPath);
-            var cert = new X509Certificate2();
-            cert.Import(raw, password, flags);
+            var cert = new X509Certificate2(raw, password, flags);
 
             // The store add happens before the key checks, so a certificate whose key is later
             // rejected may still end up in the store.
@@ -35,16 +34,16 @@ namespace Talberix.KSeF.Crypt
                 finally { store.Close(); }
             }
 
-            // A key that is not an RSACryptoServiceProvider yields null here and is rejected.
-            var key = cert.PrivateKey as RSACryptoServiceProvider;
-            if (key == null)
+            // A certificate without an RSA private key is rejected.
+            var rsa = cert.GetRSAPrivateKey();
+            if (rsa == null)
             {
-                throw new NotSupportedException(
-                    "The PFX contains a CNG (KSP) private key. On .NET 3.5 the private key must be CSP-backed (provider: 'Microsoft Enhanced RSA and AES Cryptographic Provider'). Re-issue or re-import the PFX to CSP.");
+                throw new NotSupportedException("The PFX does not contain an RSA private key.");
             }
 
-            // Type 24 is the provider type the message names as needed for SHA-256 signing.
-            if (key.CspKeyContainerInfo.ProviderType != 24)
+            // Type 24 is the provider type needed for SHA-256 signing; only a CAPI (CSP) key on
+            // Windows has a provider type, other keys (CNG, OpenSSL) support SHA-256 anyway.
+            if (rsa is RSACryptoServiceProvider key && key.CspKeyContainerInfo.ProviderType != 24)
             {
                 throw new NotSupportedException(
                     string.Format("Unsupported CSP provider type {0}. ", key.CspKeyContainerInfo.ProviderType) +

@@ -91,20 +91,19 @@ namespace Talberix.KSeF.Crypt
         /// <param name="keySource">źródło certyfikatu</param>
         /// <param name="nameOrPath">nazwa lib scieżka</param>
         /// <returns>zwraca certyfikat x509</returns>
-        public RSACryptoServiceProvider MFPublicKeyProvider(KeySource keySource, string nameOrPath)
+        public RSA MFPublicKeyProvider(KeySource keySource, string nameOrPath)
         {
-            RSACryptoServiceProvider publicKeyProvider = null;
+            RSA publicKeyProvider = null;
             switch (keySource)
             {
                 case KeySource.FILE:
                     // Public certificate file; no password is needed.
                     X509Certificate2 cert = new X509Certificate2(nameOrPath);
-                    // The cast requires an RSA key exposed through the CryptoAPI provider; any
-                    // other key type throws InvalidCastException.
-                    publicKeyProvider = (RSACryptoServiceProvider)cert.PublicKey.Key;
+                    // Null when the certificate does not hold an RSA key.
+                    publicKeyProvider = cert.GetRSAPublicKey();
                     break;
                 case KeySource.STORAGE:
-                    publicKeyProvider = (RSACryptoServiceProvider)GetCertificateFromStore(nameOrPath).PublicKey.Key;
+                    publicKeyProvider = GetCertificateFromStore(nameOrPath).GetRSAPublicKey();
                     break;
                 default:
                     throw new Exception("Nieznane źródło certyfikatu");

@@ -202,7 +202,7 @@ namespace Talberix.KSeF.Crypt
                     // Ciphertext is never shorter than the plaintext, so a buffer of its length is
                     // large enough; the returned count excludes the removed padding.
                     byte[] bytes = new byte[cipherText.Length];
-                    int decBytesRead = csDecrypt.Read(bytes, 0, bytes.Length);
+                    int decBytesRead = csDecrypt.ReadAtLeast(bytes, bytes.Length, false);
                     return Encoding.UTF8.GetString(bytes, 0, decBytesRead);
                 }
             }
@@ -219,7 +219,7 @@ namespace Talberix.KSeF.Crypt
                     // Same sizing as in DecryptStringBing: the ciphertext length bounds the
                     // plaintext length.
                     byte[] bytes = new byte[cipherBytes.Length];
-                    int decBytesRead = csDecrypt.Read(bytes, 0, bytes.Length);
+                    int decBytesRead = csDecrypt.ReadAtLeast(bytes, bytes.Length, false);
                     // Trims the unused tail. Example: 32 bytes of ciphertext holding 20 bytes of
                     // data are resized to 20.
                     Array.Resize(ref bytes, decBytesRead);

@@ -212,7 +212,7 @@ namespace Talberix.KSeF.Extensions
             return string.Equals(source.Name, target.Name, StringComparison.Ordinal);
         }
 
-        private static bool IsSimpleType(Type type)
+        internal static bool IsSimpleType(Type type)
         {
             // Obsługa Nullable<T> – rozwiń do typu bazowego
             type = Nullable.GetUnderlyingType(type) ?? type;

@@ -89,6 +89,8 @@ namespace Talberix.KSeF.Extensions
         /// </summary>
         public static string ReadXmlWithCorrectEncoding(string fileName)
         {
+            // Kodowania stron kodowych (np. windows-1250) wymagają w .NET rejestracji dostawcy
+            Encoding.RegisterProvider(CodePagesEncodingProvider.Instance);
             // Otwarcie pliku do odczytu
             using (StreamReader sr = new StreamReader(fileName, Encoding.Default, true))
             {

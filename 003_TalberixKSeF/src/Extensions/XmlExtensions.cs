@@ -9,7 +9,7 @@ namespace Talberix.KSeF.Extensions
         /// Only leaf elements are trimmed. Declaration and formatting are dropped, and input that
         /// fails to parse is returned unchanged.
         /// </summary>
-        public static string CleanXmlWhitespace(string xml)
+        public static string CleanXmlWhitespace(this string xml)
         {
             try
             {

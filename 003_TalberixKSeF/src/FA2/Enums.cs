@@ -583,4 +583,36 @@ namespace Talberix.KSeF.FA2
         [HelpInfo("ZJEDNOCZONE KRÓLESTWO (IRLANDIA PÓŁNOCNA)")]
         XI,
     }
+    [System.CodeDom.Compiler.GeneratedCodeAttribute("xsd", "4.8.3928.0")]
+    [System.SerializableAttribute()]
+    [System.Xml.Serialization.XmlTypeAttribute(Namespace = "http://crd.gov.pl/wzor/2023/06/29/12648/", IncludeInSchema = false)]
+    public enum ItemChoiceType
+    {
+        DoRozliczenia,
+        DoZaplaty,
+    }
+
+    [System.CodeDom.Compiler.GeneratedCodeAttribute("xsd", "4.8.3928.0")]
+    [System.SerializableAttribute()]
+    [System.Xml.Serialization.XmlTypeAttribute(Namespace = "http://crd.gov.pl/wzor/2023/06/29/12648/", IncludeInSchema = false)]
+    public enum ItemsChoiceType1
+    {
+        BrakID,
+        IDWew,
+        KodKraju,
+        KodUE,
+        NIP,
+        NrID,
+        NrVatUE,
+    }
+
+    [System.CodeDom.Compiler.GeneratedCodeAttribute("xsd", "4.8.3928.0")]
+    [System.SerializableAttribute()]
+    [System.Xml.Serialization.XmlTypeAttribute(Namespace = "http://crd.gov.pl/wzor/2023/06/29/12648/", IncludeInSchema = false)]
+    public enum ItemsChoiceType7
+    {
+        NrFaZaliczkowej,
+        NrKSeFFaZaliczkowej,
+        NrKSeFZN,
+    }
 }

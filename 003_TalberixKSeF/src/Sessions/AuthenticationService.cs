@@ -1,6 +1,5 @@
 using Talberix.KSeF.Exceptions;
 using Talberix.KSeF.Communication;
-using Talberix.KSeF.UPO;
 
 namespace Talberix.KSeF.Sessions
 {
@@ -41,24 +40,6 @@ namespace Talberix.KSeF.Sessions
             switch (AuthData?.SessionAuthorizationType)
             {
                 case SessionAuthorizationType.TOKEN:
-                    {
-                        // An empty KsefToken skips the fetch, so any stored access token is
-                        // returned even if it has expired.
-                        if (!string.IsNullOrEmpty(AuthData.KsefToken) && !AuthData.HasValidToken())
-                        {
-                            var x = _session.FetchTokenWithKsefToken(_session.ContextVatNum);
-                            // The new object holds no refresh token, so TOKEN sessions never take
-                            // the refresh path.
-                            AuthData.LastAuthenticationTokens = new LastAuthenticationTokensResponse
-                            {
-                                accessToken = x.authenticationToken,
-                                sessionAuthorizationType = AuthData.SessionAuthorizationType
-                            };
-                        }
-
-                        result = AuthData.LastAuthenticationTokens?.accessToken?.token;
-                        break;
-                    }
                 case SessionAuthorizationType.CERTIFICATE:
                 case SessionAuthorizationType.KSEF_CERTIFICATE:
                     {
@@ -79,10 +60,13 @@ namespace Talberix.KSeF.Sessions
                         }
 
                         // Checked again because the refresh may have failed or returned an expired
-                        // token.
-                        if (!AuthData.HasValidToken())
+                        // token. For TOKEN an empty KsefToken skips the sign-in, so any stored
+                        // access token is returned even if it has expired.
+                        if (!AuthData.HasValidToken() && (AuthData.SessionAuthorizationType != SessionAuthorizationType.TOKEN || !string.IsNullOrEmpty(AuthData.KsefToken)))
                         {
-                            var auth = _session.AuthInitCertificate(_session.ContextVatNum);
+                            var auth = AuthData.SessionAuthorizationType == SessionAuthorizationType.TOKEN
+                                ? _session.AuthInitToken(_session.ContextVatNum)
+                                : _session.AuthInitCertificate(_session.ContextVatNum);
                             if (auth)
                                 AuthData.LastAuthenticationTokens = _session.AuthDataContainer?.LastAuthenticationTokens;
                         }

@@ -329,9 +329,9 @@ namespace Talberix.KSeF.Sessions
         }
         // Files go into TempFolder\yyyy\yyyy-MM-dd, for example ...\2024\2024-03-05. A file with
         // the same method name and extra text is overwritten within the same day.
-        string finalTempFolder = Path.Combine(TempFolder, $"{DateTime.Now.ToString("yyyy")}\\{DateTime.Now.ToString("yyyy-MM-dd")}");
+        string finalTempFolder = Path.Combine(TempFolder, DateTime.Now.ToString("yyyy"), DateTime.Now.ToString("yyyy-MM-dd"));
         DirectoryHelper.CreateDirsIfNotExists(finalTempFolder);
-        SaveLastRequestToFile($@"{finalTempFolder}\{methodName}{additionalInfo}.txt");
+        SaveLastRequestToFile(Path.Combine(finalTempFolder, $"{methodName}{additionalInfo}.txt"));
     }
 
     /// <summary>
@@ -395,12 +395,11 @@ namespace Talberix.KSeF.Sessions
     public PublicKeyCertificate[] GetPublicCertificates()
     {
         string url = $"{_environmentUrl}/api/v2/security/public-key-certificates";
-        // This endpoint is called with the X-Open-API marker. All request headers are cleared
-        // right afterwards, so any proxy headers set earlier must be set again before the next
-        // call.
-        RequestHeaders.Add("X-Open-API", "1");
+        // This endpoint is called with the X-Open-API marker, removed right afterwards; other
+        // request headers (e.g. the proxy ones) stay.
+        RequestHeaders["X-Open-API"] = "1";
         WebCommunicationResponse retVal = DoGetRequestWrapper(url);
-        RequestHeaders.Clear();
+        RequestHeaders.Remove("X-Open-API");
         if (retVal.ApiResponse != null && retVal.HttpStatusCode == HttpStatusCode.OK)
         {
             // Returns null after reporting the error when the status is not 200 or the body is
@@ -541,14 +540,20 @@ namespace Talberix.KSeF.Sessions
         }
         else
         {
-            Xades xd;
-            // A certificate issued by KSeF is read from key strings held in the container. Every
-            // other type is signed with the certificate file and its password.
+            IXades xd;
+            // A certificate issued by KSeF is read from the certificate and its separate private
+            // key (PEM text, or Base64 DER) held in the container; the key password, if any,
+            // opens an encrypted key. Every other type is signed with the certificate file and
+            // its password.
             if (this.AuthDataContainer?.SessionAuthorizationType == SessionAuthorizationType.KSEF_CERTIFICATE)
             {
                 // Uwierzytelnianie certyfikatem wystawionym przez KSeF
                 byte[] crt = AuthDataContainer.KsefCertificateAuthorization.ParseKeyString();
-                xd = new Xades(crt, this.AuthDataContainer?.KsefCerticateAutorizationKey.ConvertToSecureString());
+                string key = AuthDataContainer.KsefCerticateAutorizationKey.Trim();
+                xd = new KsefXades(crt, AuthDataContainer.KsefCerticateAutorizationKeyPassword)
+                {
+                    KsefCerticateAutorizationKeyBytes = key.StartsWith("-----BEGIN") ? Encoding.ASCII.GetBytes(key) : key.ParseKeyString()
+                };
             }
             else
             {
@@ -748,7 +753,7 @@ namespace Talberix.KSeF.Sessions
             Challenge = AuthorizationChallenge(vatNum)?.challenge,
             ContextIdentifier = new TContextIdentifier
             {
-                ItemElementName = ItemChoiceType.Nip,
+                ItemElementName = global::ItemChoiceType.Nip,
                 Item = vatNum
             }
             , SubjectIdentifierType = SubjectIdentifierTypeEnum.certificateSubject
@@ -932,6 +937,16 @@ namespace Talberix.KSeF.Sessions
             return false;
         }
 
+        return this.AuthRedeemTokens(ir, this.AuthDataContainer.SessionAuthorizationType);
+    }
+
+    /// <summary>
+    /// Czeka na pozytywny status uwierzytelnienia i wymienia token uwierzytelniający na parę access/refresh
+    /// </summary>
+    /// <param name="ir">Odpowiedź rozpoczęcia uwierzytelnienia</param>
+    /// <param name="authorizationType">Rodzaj uwierzytelnienia zapisany przy tokenach</param>
+    private bool AuthRedeemTokens(AuthenticationInitResponse ir, SessionAuthorizationType authorizationType)
+    {
         bool check = false;
         // Polls until the status check succeeds or the retries run out. It sleeps after every
         // failed check, including the last one. With the defaults, 3 retries and 2000 ms, a status
@@ -964,7 +979,7 @@ namespace Talberix.KSeF.Sessions
             {
                 // The stored tokens are what AuthorizationInit looks at on its next call to decide
                 // whether it can skip authentication.
-                this.AuthDataContainer.LastAuthenticationTokens = new LastAuthenticationTokensResponse(at, SessionAuthorizationType.CERTIFICATE);
+                this.AuthDataContainer.LastAuthenticationTokens = new LastAuthenticationTokensResponse(at, authorizationType);
                 // In proxy mode this call rebuilds the AuthContainer header from the container
                 // that was just updated. Outside proxy mode it only fetches the bearer token.
                 this.CurrentBearerAuthToken();
@@ -990,19 +1005,14 @@ namespace Talberix.KSeF.Sessions
 
         TraceListener.Trace("Inicjacja sesji uwierzytelnionej tokenem autoryzacyjnym", OutputCategory.Details, true);
         var at = this.FetchTokenWithKsefToken(vatNum);
-        if (at != null)
+        if (at?.authenticationToken?.token != null)
         {
             TraceListener.Trace("Pobrano token sesji", OutputCategory.Details);
-            // The reference number is stored whenever there is a response. True is returned even
-            // when the authentication token is not valid, in which case no tokens are saved.
+            // The reference number is stored whenever there is a response. The authentication
+            // token is then redeemed, as on the certificate path, and the tokens are marked with
+            // the TOKEN type.
             this._sessionReferenceNumber = at.referenceNumber;
-            if (at?.authenticationToken?.IsValid == true)
-            {
-                // The authentication token itself is stored as the access token, marked with the
-                // TOKEN type.
-                this.AuthDataContainer.LastAuthenticationTokens = new LastAuthenticationTokensResponse() { accessToken = at.authenticationToken, sessionAuthorizationType = SessionAuthorizationType.TOKEN };
-            }
-            return true;
+            return this.AuthRedeemTokens(at, SessionAuthorizationType.TOKEN);
         }
         return false;
     }

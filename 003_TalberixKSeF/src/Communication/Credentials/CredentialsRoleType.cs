@@ -29,4 +29,27 @@ namespace Talberix.KSeF.Communication.Credentials
     {
         
     }
+
+    /// <summary>
+    /// Rola poświadczeń (v1)
+    /// </summary>
+    public enum CredentialsRoleType
+    {
+        owner,
+        introspection,
+        invoice_read,
+        invoice_write,
+        payment_confirmation_write,
+        credentials_read,
+        credentials_manage,
+        self_invoicing,
+        tax_representative,
+        enforcement_operations,
+        court_bailiff,
+        enforcement_authority,
+        local_government_unit,
+        local_government_sub_unit,
+        vat_group_unit,
+        vat_group_sub_unit
+    }
 }

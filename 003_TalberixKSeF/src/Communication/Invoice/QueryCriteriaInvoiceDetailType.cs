@@ -26,7 +26,7 @@ namespace Talberix.KSeF.Communication.Invoice
 		/// Tak/Nie
 		/// [A-Z]{3}
 		/// </summary>
-		public List<CurrencyCode> currencyCodes { get; set; }
+		public List<TKodWaluty> currencyCodes { get; set; }
 		/// <summary>
 		/// Tak/Nie
 		/// </summary>

@@ -35,5 +35,13 @@ namespace Talberix.KSeF.Communication.JsonConverters
             serializer.Populate(jObject.CreateReader(), target);
             return target;
         }
+
+        /// <summary>
+        /// Never called, because CanWrite is false.
+        /// </summary>
+        public override void WriteJson(JsonWriter writer, object value, JsonSerializer serializer)
+        {
+            throw new NotSupportedException();
+        }
     }
 }

@@ -55,7 +55,7 @@ namespace Talberix.KSeF.Communication.Invoice.V1
         internal void initFromFakturaObject(Faktura faktura, KeyParameters keyParameters = null)
         {
             var serializer = new SerializeDeserialize<Faktura>();
-            var xml = serializer.SerializeData(faktura, omitDeclaration:false, format:false);
+            var xml = serializer.SerializeData(faktura, omitXml:false, indent:false);
 
 			initFromXml(xml, keyParameters);
         }

@@ -5,7 +5,7 @@ namespace Talberix.KSeF.Communication
     /// <summary>
     /// The challenge and its timestamp from the service.
     /// </summary>
-    public class AuthorisationChallengeResponse
+    public class AuthenticationChallengeResponse
     {
         public String timestamp { get; set; }
         public string challenge { get; set; }

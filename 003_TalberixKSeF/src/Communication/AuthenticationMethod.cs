@@ -1,0 +1,16 @@
+namespace Talberix.KSeF.Communication
+{
+    /// <summary>
+    /// Metoda uwierzytelnienia
+    /// </summary>
+    public enum AuthenticationMethod
+    {
+        Token,
+        TrustedProfile,
+        InternalCertificate,
+        QualifiedSignature,
+        QualifiedSeal,
+        PersonalSignature,
+        PeppolSignature
+    }
+}

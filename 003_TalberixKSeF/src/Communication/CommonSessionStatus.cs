@@ -1,0 +1,17 @@
+using Newtonsoft.Json;
+using Newtonsoft.Json.Converters;
+
+namespace Talberix.KSeF.Communication
+{
+    /// <summary>
+    /// Status sesji w zapytaniu o listę sesji
+    /// </summary>
+    [JsonConverter(typeof(StringEnumConverter))]
+    public enum CommonSessionStatus
+    {
+        InProgress,
+        Succeeded,
+        Failed,
+        Cancelled
+    }
+}

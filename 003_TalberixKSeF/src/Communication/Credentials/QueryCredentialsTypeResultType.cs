@@ -1,0 +1,11 @@
+namespace Talberix.KSeF.Communication.Credentials
+{
+    /// <summary>
+    /// Poszukiwane poświadczenia wg statusu (v1)
+    /// </summary>
+    public enum QueryCredentialsTypeResultType
+    {
+        Active,
+        NotActive
+    }
+}

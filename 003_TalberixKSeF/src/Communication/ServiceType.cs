@@ -1,0 +1,10 @@
+namespace Talberix.KSeF.Communication
+{
+    /// <summary>
+    /// Usługa (v1, XML)
+    /// </summary>
+    public enum ServiceType
+    {
+        KSeF
+    }
+}

@@ -1,0 +1,11 @@
+namespace Talberix.KSeF.Crypt
+{
+    /// <summary>
+    /// Źródło certyfikatu: plik albo magazyn certyfikatów użytkownika
+    /// </summary>
+    public enum KeySource
+    {
+        FILE,
+        STORAGE
+    }
+}

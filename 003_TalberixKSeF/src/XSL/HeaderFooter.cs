@@ -1,0 +1,11 @@
+namespace Talberix.KSeF.XSL
+{
+    /// <summary>
+    /// Nagłówek albo stopka strony PDF
+    /// </summary>
+    public enum HeaderFooter
+    {
+        Header,
+        Footer
+    }
+}

@@ -1,0 +1,4 @@
+// Stand-in for the MahApps.Metro package (not served here): the XAML namespace 002 uses as xmlns:mah.
+using System.Windows.Markup;
+
+[assembly: XmlnsDefinition("http://metro.mahapps.com/winfx/xaml/controls", "MahApps.Metro.Controls")]

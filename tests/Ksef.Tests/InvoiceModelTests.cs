@@ -1,0 +1,78 @@
+using Talberix.KSeF;
+using FA2 = Talberix.KSeF.FA2;
+
+namespace Ksef.Tests;
+
+public class InvoiceModelTests
+{
+    private static FA2.Faktura Fa2Invoice()
+    {
+        var f2 = new FA2.Faktura();
+        f2.Naglowek.DataWytworzeniaFa = new DateTime(2024, 5, 1, 10, 0, 0);
+        f2.Fa.P_2 = "FA2/05/1";
+        f2.Fa.P_1 = new DateTime(2024, 5, 1);
+        f2.Fa.P_15 = 123m;
+        f2.Fa.AddWiersz(1, "szt", 100m, "X-1", "Towar", TStawkaPodatku.Item23);
+        return f2;
+    }
+
+    [Fact]
+    public void BuildsValidatesAndSerializesFa3()
+    {
+        var faktura = new Faktura();
+        faktura.Naglowek.DataWytworzeniaFa = new DateTime(2026, 1, 2);
+        faktura.Fa.P_2 = "F/1";
+        faktura.Podmiot2.Adres = new TAdres { KodKraju = TKodKraju.PL, AdresL1 = "ul. Leśna 1" };
+        faktura.Fa.AutoCalcInvoiceSummaries = true;
+        faktura.Fa.AddWiersz(2, "szt", 10m, "I-1", "Towar", TStawkaPodatku.Item8);
+        faktura.Fa.AddWiersz(1, "szt", 5m, "I-2", "Towar 0%", TStawkaPodatku.Item0_KR);
+        faktura.Fa.Adnotacje.P_18 = TWybor1_2.TWybor1_2P1;
+
+        Assert.Equal((20m, 1.6m, 5m), (faktura.Fa.P_13_2, faktura.Fa.P_14_2, faktura.Fa.P_13_6_1));
+        var reloaded = Faktura.LoadFromXml(faktura.ToXml());
+        Assert.Equal(TWybor1_2.Item1, reloaded.Fa.Adnotacje.P_18);
+        Assert.Equal(TStawkaPodatku.Item8, reloaded.Fa.FaWiersz[0].P_12);
+        Assert.Equal("F1", reloaded.InvoiceId());
+    }
+
+    [Fact]
+    public void DetectsFa2AndFa3OnLoad()
+    {
+        var fa2Xml = Fa2Invoice().ToXml();
+        Assert.Contains("http://crd.gov.pl/wzor/2023/06/29/12648/", fa2Xml);
+        Assert.IsType<FA2.Faktura>(Faktura.DetectAndLoadFromXml(fa2Xml));
+
+        var fa3 = new Faktura();
+        fa3.Naglowek.DataWytworzeniaFa = new DateTime(2025, 10, 1);
+        fa3.Fa.P_2 = "F3";
+        Assert.IsType<Faktura>(Faktura.DetectAndLoadFromXml(fa3.ToXml()));
+        Assert.IsType<FA2.Faktura>(Faktura.construct(new DateTime(2025, 8, 31)));
+    }
+
+    [Fact]
+    public void Fa2ConvertsToFa3()
+    {
+        var fa3 = Fa2Invoice().ConvertToFA3();
+        var xml = fa3.ToXml();
+
+        Assert.Contains("xmlns=\"http://crd.gov.pl/wzor/2025/06/25/13775/\"", xml);
+        Assert.Contains("kodSystemowy=\"FA (3)\"", xml);
+        Assert.Equal("FA2/05/1", fa3.Fa.P_2);
+        Assert.Equal(TStawkaPodatku.Item23, fa3.Fa.FaWiersz.Single().P_12);
+        Assert.Equal(123m, fa3.Fa.P_15);
+    }
+
+    [Fact]
+    public void SetsFieldByPathAndChoiceFields()
+    {
+        var faktura = new Faktura();
+        faktura.SetFieldValue(faktura.Fa, "P_2", "X/9");
+        faktura.SetEnumValue(faktura.Fa, "TypKorekty", "3");
+        faktura.Fa.Adnotacje.Zwolnienie.ItemsElementName = ZwolnienieChoiceType.P_19;
+
+        Assert.Equal("X/9", faktura.Fa.P_2);
+        Assert.Equal(TTypKorekty.Item3, faktura.Fa.TypKorekty);
+        Assert.True(faktura.Fa.Adnotacje.Zwolnienie.P_19Specified);
+        Assert.Equal(TWybor1.Wybor1, faktura.Fa.Adnotacje.Zwolnienie.P_19);
+    }
+}
