@@ -39,7 +39,7 @@ public static partial class KsefServerApp
             e.Enc = State.Aes256(key, iv, e.Zip, true);
             e.Blob = s.AddBlob("application/octet-stream", e.Enc);
             s.Exports[e.Ref] = e;
-            return J(new { referenceNumber = e.Ref, operationReferenceNumber = e.Ref }, 201);
+            return J(new { referenceNumber = e.Ref }, 201);
         });
 
         app.MapGet("/api/v2/invoices/exports/{rn}", (HttpContext c, string rn) =>

@@ -34,9 +34,12 @@ public static partial class KsefServerApp
         var app = b.Build();
         var s = new State(app.Configuration);
         var gate = new SemaphoreSlim(1);
+        // Żądania strony proxy (z nagłówkiem adresu KSeF) nie trzymają blokady: przekazuje je ona do tego samego serwera.
+        var proxyHeader = app.Configuration["ProxyTargetHeader"] ?? "Talberix-Target";
         app.Use(async (c, next) =>
         {
-            await gate.WaitAsync();
+            var proxied = c.Request.Headers.ContainsKey(proxyHeader);
+            if (!proxied) await gate.WaitAsync();
             try { await next(); }
             catch (Exception e) when (!c.Response.HasStarted)
             {
@@ -51,8 +54,9 @@ public static partial class KsefServerApp
                     }
                 }, Json, statusCode: ae.Status).ExecuteAsync(c);
             }
-            finally { gate.Release(); }
+            finally { if (!proxied) gate.Release(); }
         });
+        MapProxy(app, s, gate, proxyHeader);
         MapAuth(app, s);
         MapSessions(app, s);
         MapInvoices(app, s);

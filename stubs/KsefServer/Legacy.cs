@@ -6,6 +6,11 @@ namespace KsefServer;
 
 public static partial class KsefServerApp
 {
+    /// <summary>Role v1 w kolejności wyliczenia klienta (klient wysyła indeks).</summary>
+    static readonly string[] Roles = ["owner", "introspection", "invoice_read", "invoice_write", "payment_confirmation_write", "credentials_read", "credentials_manage",
+        "self_invoicing", "tax_representative", "enforcement_operations", "court_bailiff", "enforcement_authority", "local_government_unit", "local_government_sub_unit",
+        "vat_group_unit", "vat_group_sub_unit"];
+
     static void MapLegacy(WebApplication app, State s)
     {
         // Klient v1 nie wysyła nagłówka uwierzytelnienia; token dostępu, gdy jest, zawęża kontekst.
@@ -54,7 +59,7 @@ public static partial class KsefServerApp
             var rn = State.NewRef("CR");
             string desc;
             (string Type, string Id) Ident(JsonNode? n) => (En(n?["type"], "nip", "pesel", "onip", "fingerprint") ?? "", Str(n?["identifier"]) ?? "");
-            (string, string) Role(JsonNode? n) => (Str(n?["roleType"]) ?? "", Str(n?["roleDescription"]) ?? "");
+            (string, string) Role(JsonNode? n) => (En(n?["roleType"], Roles) ?? "", Str(n?["roleDescription"]) ?? "");
             switch (op.ToLowerInvariant())
             {
                 case "grant":
@@ -85,7 +90,9 @@ public static partial class KsefServerApp
                 case "revoketoken":
                     {
                         var number = Str(b?["revokeToken"]?["tokenNumber"]);
-                        var t = s.Tokens.Values.FirstOrDefault(x => x.Ref == number || x.Value == number) ?? throw new ApiError(400, 21440, "Token nie istnieje", number ?? "");
+                        var source = Str(b?["revokeToken"]?["sourceTokenIdentifier"]?["identifier"]);
+                        var t = s.Tokens.Values.FirstOrDefault(x => (x.Ref == number || x.Value == number) && (string.IsNullOrEmpty(source) || x.Nip == source))
+                            ?? throw new ApiError(400, 21440, "Token nie istnieje", number ?? "");
                         t.Status = "Revoked";
                         desc = "Token unieważniony";
                         break;

@@ -111,7 +111,7 @@ public static partial class KsefServerApp
             return J(new { certificates = found.Select(x => new { certificate = Convert.ToBase64String(x!.Der), certificateName = x.Name, certificateSerialNumber = x.Serial, certificateType = x.Type }) });
         });
 
-        app.MapMethods("/api/v2/certificates/{sn}/revoke", ["POST", "DELETE"], (HttpContext c, string sn) =>
+        app.MapPost("/api/v2/certificates/{sn}/revoke", (HttpContext c, string sn) =>
         {
             var me = s.Who(c);
             var x = s.Certs.GetValueOrDefault(sn) is { } ic && ic.Nip == me.Nip ? ic : throw new ApiError(400, 25003, "Certyfikat o podanym numerze seryjnym nie istnieje", sn);
@@ -119,7 +119,7 @@ public static partial class KsefServerApp
             return Results.NoContent();
         });
 
-        app.MapMethods("/api/v2/certificates/query", ["POST", "DELETE"], async (HttpContext c) =>
+        app.MapPost("/api/v2/certificates/query", async (HttpContext c) =>
         {
             var me = s.Who(c);
             var b = await Body(c.Request);

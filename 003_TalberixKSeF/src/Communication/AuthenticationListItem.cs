@@ -1,11 +1,12 @@
 using System;
+using Newtonsoft.Json;
 #pragma warning disable 1591
 
 namespace Talberix.KSeF.Communication
 {
     /// <summary>
     /// One authentication session from a list response. IsCurrent has a private setter, so callers
-    /// cannot mark an entry current themselves.
+    /// cannot mark an entry current themselves; it is filled from the response.
     /// </summary>
     public class AuthenticationListItem
     {
@@ -16,6 +17,7 @@ namespace Talberix.KSeF.Communication
         public DateTime? LastTokenRefreshDate { get; set; }
         public DateTime? RefreshTokenValidUntil { get; set; }
         public string ReferenceNumber { get; set; }
+        [JsonProperty]
         public bool IsCurrent { get; private set; }
     }
 }

@@ -253,7 +253,8 @@ namespace Talberix.KSeF.Communication
 
         /// <summary>
         /// Only FA2.Faktura and Faktura are serialized; any other IFaktura is skipped without an
-        /// error. InvoiceId() becomes the key, so a repeated id throws.
+        /// error. InvoiceId() with ".xml" becomes the key (the file name in the zip), so a
+        /// repeated id throws.
         /// </summary>
         public void AddInvoice(IFaktura faktura)
         {
@@ -277,7 +278,7 @@ namespace Talberix.KSeF.Communication
 
             if (!string.IsNullOrEmpty(txt))
             {
-                this.InvoicesList.Add(faktura.InvoiceId(), FileMetadata.GetMetaData(txt, true));
+                this.InvoicesList.Add(faktura.InvoiceId() + ".xml", FileMetadata.GetMetaData(txt, true));
             }
         }
 
@@ -335,8 +336,10 @@ namespace Talberix.KSeF.Communication
             byte[] partBytes = GetFilePart(clearBytes, partNo);
             byte[] encryptedBytes = this.SymmetricHelper.Encrypt2Bytes(partBytes);
 
-            if (headers != null)
-                this.requestHeaders = headers;
+            // Nagłówki części obowiązują tylko dla jej wysłania
+            Dictionary<string, string> partHeaders = headers ?? new Dictionary<string, string>();
+            foreach (KeyValuePair<string, string> pair in partHeaders)
+                RequestHeaders[pair.Key] = pair.Value;
             // Compares the header's declared hash with the SHA-256 of the encrypted part. A
             // mismatch is only traced and the upload still goes ahead.
             if (headers != null && headers.Where(h => h.Key == "Content-SHA256").Any())
@@ -350,7 +353,11 @@ namespace Talberix.KSeF.Communication
                 }
             }
 
-            return this.DoWebRequest(method, url, encryptedBytes, "application/octet-stream");
+            WebCommunicationResponse response = this.DoWebRequest(method, url, encryptedBytes, "application/octet-stream");
+            foreach (string key in partHeaders.Keys)
+                RequestHeaders.Remove(key);
+
+            return response;
         }
 
         public WebCommunicationResponse V1BatchFinishWR(string referenceNumber)
@@ -360,7 +367,7 @@ namespace Talberix.KSeF.Communication
 
             string json = packageRequest.ToJson();
 
-            return this.DoWebRequest("POST", _environmentUrl + "api/batch/Finish", json, null);
+            return this.DoWebRequest("POST", _environmentUrl + "/api/batch/Finish", json, null);
         }
 
         public BatchFinishResponse V1BatchFinish(string referenceNumber)

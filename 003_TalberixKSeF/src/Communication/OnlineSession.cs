@@ -105,7 +105,7 @@ namespace Talberix.KSeF.Communication
       {
          // Pobierz UPO wysłanych faktur do sesji.
          var req = _environmentUrl + "/api/v2/sessions/" + referenceNumber + "/invoices/" + invoiceReferenceNumber + "/upo";
-         var rd = DoGetRequestWrapper(req, null, CurrentBearerAuthToken());
+         var rd = DoGetRequestWrapper(req, null, CurrentBearerAuthToken(), "application/xml");
          saveLogIfConfigured(MethodBase.GetCurrentMethod().Name);
          return rd.ApiResponse;
       }
@@ -165,7 +165,7 @@ namespace Talberix.KSeF.Communication
 
       public StatusResponse V1GetSesssionStatus(int PageSize, int PageOffset, bool IncludeDetails, string referenceNumber = null)
       {
-         var response = DoWebRequest("GET", $"{_environmentUrl}api/online/Session/Status?PageSize={PageSize}&PageOffset={PageOffset}&IncludeDetails={IncludeDetails}", String.IsNullOrEmpty(referenceNumber) ? null : "ReferenceNumber=" + referenceNumber);
+         var response = DoWebRequest("GET", $"{_environmentUrl}/api/online/Session/Status?PageSize={PageSize}&PageOffset={PageOffset}&IncludeDetails={IncludeDetails}", String.IsNullOrEmpty(referenceNumber) ? null : "ReferenceNumber=" + referenceNumber);
          var sessionStatus = JsonConvert.DeserializeObject<StatusResponse>(response.ApiResponse);
          return sessionStatus;
       }
@@ -345,7 +345,7 @@ namespace Talberix.KSeF.Communication
 
       private WebCommunicationResponse V1SessionTerminateWR()
       {
-         var response = DoWebRequest("GET", _environmentUrl + "api/online/Session/Terminate");
+         var response = DoWebRequest("GET", _environmentUrl + "/api/online/Session/Terminate");
          return response;
       }
 
@@ -362,7 +362,7 @@ namespace Talberix.KSeF.Communication
 
       private WebCommunicationResponse GenerateInternalIdentifierWR(string inputDigitsSequence)
       {
-         var response = DoWebRequest("GET", _environmentUrl + "online/Session/GenerateInternalIdentifier/" + inputDigitsSequence);
+         var response = DoWebRequest("GET", _environmentUrl + "/api/online/Session/GenerateInternalIdentifier/" + inputDigitsSequence);
          return response;
       }
 
@@ -441,7 +441,7 @@ namespace Talberix.KSeF.Communication
       public KsefInvoiceContainer InvoiceGet(string ksefReferenceNumber, bool applyMetadata = false)
       {
          var req = _environmentUrl + "/api/v2/invoices/ksef/" + ksefReferenceNumber;
-         var rd = DoGetRequestWrapper(req, null, CurrentBearerAuthToken());
+         var rd = DoGetRequestWrapper(req, null, CurrentBearerAuthToken(), "application/xml");
          saveLogIfConfigured(MethodBase.GetCurrentMethod().Name);
          if (rd.HttpStatusCode == HttpStatusCode.OK)
          {
@@ -500,7 +500,7 @@ namespace Talberix.KSeF.Communication
                tokenNumber = tokenNumber
             }
          });
-         var response = DoWebRequest("POST", _environmentUrl + "api/online/Credentials/RevokeToken", json);
+         var response = DoWebRequest("POST", _environmentUrl + "/api/online/Credentials/RevokeToken", json);
          return response;
       }
 
@@ -521,7 +521,7 @@ namespace Talberix.KSeF.Communication
                credentialsRoleList = credentialsList
             }
          });
-         var response = DoWebRequest("POST", _environmentUrl + "api/online/Credentials/Grant", json);
+         var response = DoWebRequest("POST", _environmentUrl + "/api/online/Credentials/Grant", json);
          return response;
       }
 
@@ -542,7 +542,7 @@ namespace Talberix.KSeF.Communication
                credentialsRoleList = credentialsList
             }
          });
-         var response = DoWebRequest("POST", _environmentUrl + "api/online/Credentials/Revoke", json);
+         var response = DoWebRequest("POST", _environmentUrl + "/api/online/Credentials/Revoke", json);
          return response;
       }
 
@@ -552,7 +552,7 @@ namespace Talberix.KSeF.Communication
 
       private WebCommunicationResponse CredentialsStatusWR(string CredentialsElementReferenceNumber)
       {
-         var response = DoWebRequest("GET", _environmentUrl + "api/online/Credentials/Status/" + CredentialsElementReferenceNumber);
+         var response = DoWebRequest("GET", _environmentUrl + "/api/online/Credentials/Status/" + CredentialsElementReferenceNumber);
          return response;
       }
       /// <summary>
@@ -581,13 +581,13 @@ namespace Talberix.KSeF.Communication
                contextIdentifier = new CredentialsIdentifierRequestInstitutionalType()
                {
                   type = IdentifierType.onip,
-                  identifier = SessionIdentifier
+                  identifier = SessionIdentifier ?? ContextVatNum
                },
                credentialsIdentifier = credentialsIdentifier,
                credentialsRole = credentialsList
             }
          });
-         var response = DoWebRequest("POST", _environmentUrl + "api/online/Credentials/ContextGrant", json);
+         var response = DoWebRequest("POST", _environmentUrl + "/api/online/Credentials/ContextGrant", json);
          return response;
       }
 
@@ -607,13 +607,13 @@ namespace Talberix.KSeF.Communication
                contextIdentifier = new CredentialsIdentifierRequestInstitutionalType()
                {
                   type = IdentifierType.onip,
-                  identifier = SessionIdentifier
+                  identifier = SessionIdentifier ?? ContextVatNum
                },
                credentialsIdentifier = credentialsIdentifier,
                credentialsRole = credentialsList
             }
          });
-         var response = DoWebRequest("POST", _environmentUrl + "api/online/Credentials/ContextRevoke", json);
+         var response = DoWebRequest("POST", _environmentUrl + "/api/online/Credentials/ContextRevoke", json);
          return response;
       }
 
@@ -626,7 +626,7 @@ namespace Talberix.KSeF.Communication
 
       private WebCommunicationResponse CredentialsContextGetWR(string contextNip, string sourceIdentifier, string targetIdentifier)
       {
-         var response = DoWebRequest("GET", _environmentUrl + "api/online/Query/Credential/Context/Sync", $"contextNip={contextNip}&sourceIdentifier={sourceIdentifier}&targetIdentifier={targetIdentifier}");
+         var response = DoWebRequest("GET", _environmentUrl + "/api/online/Query/Credential/Context/Sync", $"contextNip={contextNip}&sourceIdentifier={sourceIdentifier}&targetIdentifier={targetIdentifier}");
          return response;
       }
 
@@ -645,10 +645,7 @@ namespace Talberix.KSeF.Communication
 
       public WebCommunicationResponse InvoicesQueryAsyncFetchWR(string QueryElementReferenceNumber, string PartElementReferenceNumber)
       {
-         // This changes ContentType on the instance, and the change persists for later requests
-         // made through it.
-         ContentType = "application/octet-stream";
-         var response = DoWebRequest("GET", _environmentUrl + "api/online/Query/Invoice/Async/Fetch/" + QueryElementReferenceNumber + "/" + PartElementReferenceNumber, null, "application/octet-stream");
+         var response = DoWebRequest("GET", _environmentUrl + "/api/online/Query/Invoice/Async/Fetch/" + QueryElementReferenceNumber + "/" + PartElementReferenceNumber, null, "application/octet-stream");
          saveLogIfConfigured(MethodBase.GetCurrentMethod().Name, $" {QueryElementReferenceNumber},{PartElementReferenceNumber}");
          return response;
       }
@@ -1043,8 +1040,9 @@ namespace Talberix.KSeF.Communication
             }
          };
 
-         var serializer = new SerializeDeserialize<PersonalPermissionsQueryRequest>();
-         var json = serializer.SerializeData(queryRequest, false, false);
+         req = AddToQueryString(req, "PageOffset", pageOffset);
+         req = AddToQueryString(req, "PageSize", pageSize);
+         var json = queryRequest.ToJson();
 
          var rd = DoPostRequestWrapper(req, json, "POST", null, CurrentBearerAuthToken());
 
@@ -1055,6 +1053,8 @@ namespace Talberix.KSeF.Communication
       public QueryEntityRolesResponse GetEntityRoles(int pageOffset = 0, int pageSize = 10)
       {
          var req = _environmentUrl + "/api/v2/permissions/query/entities/roles";
+         req = AddToQueryString(req, "PageOffset", pageOffset);
+         req = AddToQueryString(req, "PageSize", pageSize);
 
          var rd = DoGetRequestWrapper(req, null, CurrentBearerAuthToken());
 
@@ -1467,7 +1467,7 @@ namespace Talberix.KSeF.Communication
             revocationReason = revocationReason
          };
          var json = request.ToJson();
-         var rd = DoPostRequestWrapper(req, json, "DELETE", null, CurrentBearerAuthToken());
+         var rd = DoPostRequestWrapper(req, json, "POST", null, CurrentBearerAuthToken());
          saveLogIfConfigured(MethodBase.GetCurrentMethod().Name);
          return rd;
       }
@@ -1475,8 +1475,10 @@ namespace Talberix.KSeF.Communication
       public QueryCertificatesResponse CertificatesQuery(QueryCertificatesRequest request, int pageSize = 10, int pageOffset = 0)
       {
          var req = _environmentUrl + "/api/v2/certificates/query";
+         req = AddToQueryString(req, "PageSize", pageSize);
+         req = AddToQueryString(req, "PageOffset", pageOffset);
          var json = request.ToJson();
-         var rd = DoPostRequestWrapper(req, json, "DELETE", null, CurrentBearerAuthToken());
+         var rd = DoPostRequestWrapper(req, json, "POST", null, CurrentBearerAuthToken());
          saveLogIfConfigured(MethodBase.GetCurrentMethod().Name);
          return JsonConvert.DeserializeObject<QueryCertificatesResponse>(rd.ApiResponse);
       }

@@ -1,4 +1,5 @@
 using System;
+using Talberix.KSeF.Extensions;
 
 namespace Talberix.KSeF.Communication
 {
@@ -11,9 +12,8 @@ namespace Talberix.KSeF.Communication
         {
             get
             {
-                // Counts are bytes of the decoded Base64, e.g. a 44-character key gives 32 b.
-                // Invalid Base64 throws FormatException.
-                return $"KeySize: {(string.IsNullOrEmpty(this.SymmetricKey) ? "0" : $"{Convert.FromBase64String(this.SymmetricKey).Length} b.")} bits, IV Size: {(string.IsNullOrEmpty(this.InitializationVector) ? "0" : $"{Convert.FromBase64String(this.InitializationVector).Length} b.")}";
+                // Key and IV are hex; counts are bytes, e.g. a 64-character key gives 32 b.
+                return $"KeySize: {(string.IsNullOrEmpty(this.SymmetricKey) ? "0" : $"{this.SymmetricKey.HexStringToByteArray().Length} b.")} bits, IV Size: {(string.IsNullOrEmpty(this.InitializationVector) ? "0" : $"{this.InitializationVector.HexStringToByteArray().Length} b.")}";
             }
         }
     }

@@ -122,8 +122,8 @@ namespace Talberix.KSeF.Communication
                         // configured.
                         var realTargetUrlHeader = ProxyRealTargetUrlHeader ?? "Talberix-Target";
                         Uri uri = new Uri(url);
-                        var hostString = uri.Scheme + "://" + uri.Host;
-                        // Only scheme and host are swapped for the proxy address, and the path
+                        var hostString = uri.GetLeftPart(UriPartial.Authority);
+                        // Only scheme, host and port are swapped for the proxy address, and the path
                         // stays. If the proxy already has the same prefix the URL is left alone,
                         // so the replacement is not applied twice.
                         if (!this.ProxyUrl.StartsWith(hostString))
@@ -132,7 +132,7 @@ namespace Talberix.KSeF.Communication
                         // all later calls. The first target recorded wins, and later hosts do not
                         // overwrite it.
                         if (!RequestHeaders.ContainsKey(realTargetUrlHeader))
-                            RequestHeaders.Add(realTargetUrlHeader, uri.Scheme + "://" + uri.Host);
+                            RequestHeaders.Add(realTargetUrlHeader, hostString);
                     }
 
                     if (Encoding != null)
@@ -210,6 +210,8 @@ namespace Talberix.KSeF.Communication
         /// <returns></returns>
         public WebCommunicationResponse DoWebRequestGET(string url, string parameters = null, string authorizationToken = null, string forcedContentType = null)
         {
+            lastRequest = parameters;
+            lastRequestUrl = url;
             WebCommunicationResponse webCommunicationResponse = new WebCommunicationResponse(url, TraceListener);
             try
             {
@@ -219,10 +221,11 @@ namespace Talberix.KSeF.Communication
                     {
                         var realTargetUrlHeader = ProxyRealTargetUrlHeader ?? "Talberix-Target";
                         Uri uri = new Uri(url);
+                        var hostString = uri.GetLeftPart(UriPartial.Authority);
                         // Unlike POST, this swap runs without the "already the proxy" check.
-                        url = url.Replace(uri.Scheme + "://" + uri.Host, this.ProxyUrl);
+                        url = url.Replace(hostString, this.ProxyUrl);
                         if (!RequestHeaders.ContainsKey(realTargetUrlHeader))
-                            RequestHeaders.Add(realTargetUrlHeader, uri.Scheme + "://" + uri.Host);
+                            RequestHeaders.Add(realTargetUrlHeader, hostString);
                     }
 
                     if (requestHeaders != null)

@@ -88,8 +88,7 @@ namespace Talberix.KSeF.Sessions
     /// </summary>
     public AuthDataContainer AuthDataContainer
     {
-        // The container is created on first read, so it is never null through this property. The
-        // _authDataContainer field can still be null when it is used directly.
+        // The container is created on first read, so it is never null through this property.
         get
         {
             if (_authDataContainer == null)
@@ -357,7 +356,7 @@ namespace Talberix.KSeF.Sessions
                 RequestHeaders.Remove("AuthContainer");
             }
 
-            RequestHeaders.Add("AuthContainer", _authDataContainer.ToBase64Header());
+            RequestHeaders.Add("AuthContainer", AuthDataContainer.ToBase64Header());
             // Zawsze musi być atrybut z NIP podmiotu
             if (!RequestHeaders.ContainsKey("X-Ksef-NIP"))
             {
@@ -376,11 +375,11 @@ namespace Talberix.KSeF.Sessions
             // UTF-8 text. The offline password is also skipped when it was never set.
             if (EnumExtensions.HasFlag(sendKeys, Key2ProxySend.SendAuth) && !RequestHeaders.ContainsKey("X-Key-Pwd"))
             {
-                RequestHeaders.Add("X-Key-Pwd", Convert.ToBase64String(Encoding.UTF8.GetBytes(this._authDataContainer.KsefCerticateAutorizationKeyPassword.ConvertToInsecureString())));
+                RequestHeaders.Add("X-Key-Pwd", Convert.ToBase64String(Encoding.UTF8.GetBytes(this.AuthDataContainer.KsefCerticateAutorizationKeyPassword.ConvertToInsecureString())));
             }
-            if (EnumExtensions.HasFlag(sendKeys, Key2ProxySend.SendOffline) && _authDataContainer.KsefCertificateOfflineKeyPassword != null && !RequestHeaders.ContainsKey("X-OffKey-Pwd"))
+            if (EnumExtensions.HasFlag(sendKeys, Key2ProxySend.SendOffline) && AuthDataContainer.KsefCertificateOfflineKeyPassword != null && !RequestHeaders.ContainsKey("X-OffKey-Pwd"))
             {
-                RequestHeaders.Add("X-OffKey-Pwd", Convert.ToBase64String(Encoding.UTF8.GetBytes(this._authDataContainer.KsefCertificateOfflineKeyPassword.ConvertToInsecureString())));
+                RequestHeaders.Add("X-OffKey-Pwd", Convert.ToBase64String(Encoding.UTF8.GetBytes(this.AuthDataContainer.KsefCertificateOfflineKeyPassword.ConvertToInsecureString())));
             }
         }
         // In proxy mode no token is returned. Authorization is passed on through the headers set

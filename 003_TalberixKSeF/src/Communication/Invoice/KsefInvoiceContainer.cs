@@ -137,8 +137,9 @@ namespace Talberix.KSeF.Communication.Invoice
 			if (PdfBytes == null && Content != null && session != null)
 			{
 				var invoicePdf = session.InvoiceOfflineGenerate(this, linkOnly);
-				// Invalid Base64 from the service throws here, before PdfPath is set.
-				PdfBytes = System.Convert.FromBase64String(invoicePdf.PdfContent);
+				// Invalid Base64 from the service throws here, before PdfPath is set. With linkOnly
+				// the service sends only the path, so PdfBytes stays null.
+				if (invoicePdf.PdfContent != null) PdfBytes = System.Convert.FromBase64String(invoicePdf.PdfContent);
 				PdfPath = invoicePdf.PdfPath;
 			}
 		}
