@@ -134,7 +134,8 @@ using Talberix.KSeF.Extensions;
             }
             set {
                 this.NowySrodekTransportuField = value;
-                this.P_22 = TWybor1.Wybor1;
+                if (value?.Count > 0)
+                    this.P_22 = TWybor1.Wybor1;
             }
         }
         

@@ -60,6 +60,7 @@ public class InvoiceModelTests
         Assert.Equal("FA2/05/1", fa3.Fa.P_2);
         Assert.Equal(TStawkaPodatku.Item23, fa3.Fa.FaWiersz.Single().P_12);
         Assert.Equal(123m, fa3.Fa.P_15);
+        Assert.Contains("<NoweSrodkiTransportu><P_22N>1</P_22N></NoweSrodkiTransportu>", xml);
     }
 
     [Fact]
