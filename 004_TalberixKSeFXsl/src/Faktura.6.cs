@@ -30,7 +30,7 @@ namespace Talberix.KSeF.Xsl {
         /// Writes one nested element with an optional class and text. A null text leaves the
         /// element empty, so table cells keep their place.
         /// </summary>
-        private static void WriteTextElement(XmlQueryOutput output, string localName, string cssClass, string text) {
+        internal static void WriteTextElement(XmlQueryOutput output, string localName, string cssClass, string text) {
             output.WriteStartElementUnchecked(localName);
             if (cssClass != null) {
                 output.WriteStartAttributeUnchecked("class");

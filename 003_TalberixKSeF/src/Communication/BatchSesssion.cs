@@ -336,10 +336,6 @@ namespace Talberix.KSeF.Communication
             byte[] partBytes = GetFilePart(clearBytes, partNo);
             byte[] encryptedBytes = this.SymmetricHelper.Encrypt2Bytes(partBytes);
 
-            // Nagłówki części obowiązują tylko dla jej wysłania
-            Dictionary<string, string> partHeaders = headers ?? new Dictionary<string, string>();
-            foreach (KeyValuePair<string, string> pair in partHeaders)
-                RequestHeaders[pair.Key] = pair.Value;
             // Compares the header's declared hash with the SHA-256 of the encrypted part. A
             // mismatch is only traced and the upload still goes ahead.
             if (headers != null && headers.Where(h => h.Key == "Content-SHA256").Any())
@@ -353,10 +349,20 @@ namespace Talberix.KSeF.Communication
                 }
             }
 
-            WebCommunicationResponse response = this.DoWebRequest(method, url, encryptedBytes, "application/octet-stream");
+            return SendWithPartHeaders(headers, () => this.DoWebRequest(method, url, encryptedBytes, "application/octet-stream"));
+        }
+
+        /// <summary>
+        /// Wysyła część paczki z jej nagłówkami, które obowiązują tylko dla tego wysłania
+        /// </summary>
+        private WebCommunicationResponse SendWithPartHeaders(Dictionary<string, string> headers, Func<WebCommunicationResponse> send)
+        {
+            Dictionary<string, string> partHeaders = headers ?? new Dictionary<string, string>();
+            foreach (KeyValuePair<string, string> pair in partHeaders)
+                RequestHeaders[pair.Key] = pair.Value;
+            WebCommunicationResponse response = send();
             foreach (string key in partHeaders.Keys)
                 RequestHeaders.Remove(key);
-
             return response;
         }
 
@@ -558,23 +564,12 @@ namespace Talberix.KSeF.Communication
                 // in BatchSessionOpen.
                 byte[] partBytes = partListArray[part.ordinalNumber - 1]; // part zero based index in the table
 
-                // Nagłówki części obowiązują tylko dla jej wysłania
-                Dictionary<string, string> partHeaders = part.headers ?? new Dictionary<string, string>();
-                foreach (KeyValuePair<string, string> pair in partHeaders)
-                {
-                    RequestHeaders[pair.Key] = pair.Value;
-                }
-
                 Console.WriteLine($"Uploading part {part.ordinalNumber} ({partBytes.Length}B) to {part.url}...");
                 // Added for each part and removed after the call; an exception during the request
                 // leaves the headers in place.
                 RequestHeaders["X-Open-API"] = "1";
-                WebCommunicationResponse response = DoPostRequestWrapper(part.url, partBytes, part.method, "application/octet-stream", token: null);
+                WebCommunicationResponse response = SendWithPartHeaders(part.headers, () => DoPostRequestWrapper(part.url, partBytes, part.method, "application/octet-stream", token: null));
                 RequestHeaders.Remove("X-Open-API");
-                foreach (string key in partHeaders.Keys)
-                {
-                    RequestHeaders.Remove(key);
-                }
 
                 result &= response.Successfull;
             }

@@ -76,16 +76,24 @@ namespace Talberix.KSeF.Communication
          return APIresponse;
       }
 
+      /// <summary>
+      /// Zapytanie GET o stronę wyników: token kontynuacji idzie w nagłówku x-continuation-token, tylko dla
+      /// tego zapytania; pusty token oznacza pierwszą stronę
+      /// </summary>
+      private string DoGetPageRequest(string req, string continuationToken)
+      {
+         if (!String.IsNullOrEmpty(continuationToken)) RequestHeaders["x-continuation-token"] = continuationToken;
+         var json = DoGetRequestWrapper(req, null, CurrentBearerAuthToken()).ApiResponse;
+         RequestHeaders.Remove("x-continuation-token");
+         return json;
+      }
+
       public SessionInvoicesResponse GetSessionInvoicesStatus(string referenceNumber, string xContinuationToken = null, int pageSize = 10)
       {
          // Pobierz statusy wysłanych faktur do sesji.
          var req = _environmentUrl + "/api/v2/sessions/" + referenceNumber + "/invoices";
-         // The continuation token is sent as a header for paging through results, for this
-         // request only. A null or empty token requests the first page.
-         if (!String.IsNullOrEmpty(xContinuationToken)) RequestHeaders["x-continuation-token"] = xContinuationToken;
          if (pageSize != 0) req = AddToQueryString(req, "PageSize", pageSize.ToString());
-         var json = DoGetRequestWrapper(req, null, CurrentBearerAuthToken()).ApiResponse;
-         RequestHeaders.Remove("x-continuation-token");
+         var json = DoGetPageRequest(req, xContinuationToken);
          var SessionStatusInvoices = JsonConvert.DeserializeObject<SessionInvoicesResponse>(json);
          saveLogIfConfigured(MethodBase.GetCurrentMethod().Name);
          return SessionStatusInvoices;
@@ -114,10 +122,8 @@ namespace Talberix.KSeF.Communication
       {
          // Pobierz błędne faktury sesji
          var req = _environmentUrl + "/api/v2/sessions/" + referenceNumber + "/invoices/failed";
-         if (!String.IsNullOrEmpty(xContinuationToken)) RequestHeaders["x-continuation-token"] = xContinuationToken;
          if (pageSize != 0 ) req = AddToQueryString(req, "PageSize", pageSize);
-         var json = DoGetRequestWrapper(req, null, CurrentBearerAuthToken()).ApiResponse;
-         RequestHeaders.Remove("x-continuation-token");
+         var json = DoGetPageRequest(req, xContinuationToken);
          var SessionFailedStatusInvoices = JsonConvert.DeserializeObject<SessionInvoicesResponse>(json);
          saveLogIfConfigured(MethodBase.GetCurrentMethod().Name);
          return SessionFailedStatusInvoices;
@@ -134,10 +140,8 @@ namespace Talberix.KSeF.Communication
             };
          }
          req = AddQueryToQueryString(req, query);
-         if (!String.IsNullOrEmpty(query.ContinuationToken)) RequestHeaders["x-continuation-token"] = query.ContinuationToken;
 
-         var json = DoGetRequestWrapper(req, null, CurrentBearerAuthToken()).ApiResponse;
-         RequestHeaders.Remove("x-continuation-token");
+         var json = DoGetPageRequest(req, query.ContinuationToken);
          var sessionStatus = JsonConvert.DeserializeObject<SessionsQueryResponse>(json);
          saveLogIfConfigured(MethodBase.GetCurrentMethod().Name);
          return sessionStatus;
@@ -1374,9 +1378,7 @@ namespace Talberix.KSeF.Communication
       {
          var req = _environmentUrl + "/api/v2/tokens";
          req = AddQueryToQueryString(req, query);
-         if (!String.IsNullOrEmpty(query.ContinuationToken)) RequestHeaders["x-continuation-token"] = query.ContinuationToken;
-         var json = DoGetRequestWrapper(req, string.Empty, CurrentBearerAuthToken()).ApiResponse;
-         RequestHeaders.Remove("x-continuation-token");
+         var json = DoGetPageRequest(req, query.ContinuationToken);
          var tokensQueryResponse = JsonConvert.DeserializeObject<QueryTokensResponse>(json);
          saveLogIfConfigured(MethodBase.GetCurrentMethod().Name);
          return tokensQueryResponse;
