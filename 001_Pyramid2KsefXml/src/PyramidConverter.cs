@@ -831,10 +831,18 @@ namespace Pyramid2KsefXml
                 var platnosc = _faktura.FakturaFAPlatnosc();
                 var rachunek = new TRachunekBankowy
                 {
-                    NazwaBanku = seller.BankName,
-                    NrRB = seller.BankAccount.Replace(" ", ""),
-                    SWIFT = seller.BankCode
+                    NrRB = seller.BankAccount.Replace(" ", "")
                 };
+
+                if (!string.IsNullOrEmpty(seller.BankName))
+                {
+                    rachunek.NazwaBanku = seller.BankName;
+                }
+
+                if (!string.IsNullOrEmpty(seller.BankCode))
+                {
+                    rachunek.SWIFT = seller.BankCode;
+                }
 
                 platnosc.AddRachunekBankowy(rachunek);
             }

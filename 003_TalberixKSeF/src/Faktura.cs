@@ -229,7 +229,7 @@ namespace Talberix.KSeF
 		{
 			get
 			{
-				if ((this.naglowekField == null))
+				if ((this.naglowekField == null && !ValidationOptions.SuspendLazyObjectInitialization))
 				{
 					this.naglowekField = new TNaglowek();
 				}
@@ -246,7 +246,7 @@ namespace Talberix.KSeF
 		{
 			get
 			{
-				if ((this.podmiot1Field == null))
+				if ((this.podmiot1Field == null && !ValidationOptions.SuspendLazyObjectInitialization))
 				{
 					this.podmiot1Field = new FakturaPodmiot1();
 				}
@@ -263,7 +263,7 @@ namespace Talberix.KSeF
 		{
 			get
 			{
-				if ((this.podmiot2Field == null))
+				if ((this.podmiot2Field == null && !ValidationOptions.SuspendLazyObjectInitialization))
 				{
 					this.podmiot2Field = new FakturaPodmiot2();
 				}
@@ -281,7 +281,7 @@ namespace Talberix.KSeF
 		{
 			get
 			{
-				if ((this.podmiot3Field == null))
+				if ((this.podmiot3Field == null && !ValidationOptions.SuspendLazyObjectInitialization))
 				{
 					this.podmiot3Field = new System.Collections.Generic.List<FakturaPodmiot3>();
 					this.podmiot3FieldSpecified = true;
@@ -300,7 +300,7 @@ namespace Talberix.KSeF
 		{
 			get
 			{
-				if ((this.podmiotUpowaznionyField == null))
+				if ((this.podmiotUpowaznionyField == null && !ValidationOptions.SuspendLazyObjectInitialization))
 				{
 					this.podmiotUpowaznionyField = new FakturaPodmiotUpowazniony();
 				}
@@ -318,7 +318,7 @@ namespace Talberix.KSeF
 		{
 			get
 			{
-				if ((this.faField == null))
+				if ((this.faField == null && !ValidationOptions.SuspendLazyObjectInitialization))
 				{
 					this.faField = new FakturaFA();
 					this.faField.parentFaktura = this;
@@ -340,7 +340,7 @@ namespace Talberix.KSeF
 		{
 			get
 			{
-				if ((this.stopkaField == null))
+				if ((this.stopkaField == null && !ValidationOptions.SuspendLazyObjectInitialization))
 				{
 					this.stopkaField = new FakturaStopka();
 				}
@@ -386,9 +386,14 @@ namespace Talberix.KSeF
         public bool XsdValidated()
         {
             ValidationOptions.SuspendLazyObjectInitialization = true;
-            var result = ValidationHelper.ValidateDown(this, ErrorLog, true);
-            ValidationOptions.SuspendLazyObjectInitialization = false;
-            return result;
+            try
+            {
+                return ValidationHelper.ValidateDown(this, ErrorLog, true);
+            }
+            finally
+            {
+                ValidationOptions.SuspendLazyObjectInitialization = false;
+            }
         }
 
         public bool Validate__MaybeLater()
@@ -860,7 +865,7 @@ namespace Talberix.KSeF
 		{
 			get
 			{
-				if ((this.kodFormularzaField == null))
+				if ((this.kodFormularzaField == null && !ValidationOptions.SuspendLazyObjectInitialization))
 				{
 					this.kodFormularzaField = new TNaglowekKodFormularza();
 				}

@@ -830,7 +830,7 @@ namespace Talberix.KSeF {
         {
             get
             {
-                if ((this.wzField == null))
+                if ((this.wzField == null && !ValidationOptions.SuspendLazyObjectInitialization))
                 {
                     this.wzField = new System.Collections.Generic.List<string>();
                 }
@@ -1553,7 +1553,7 @@ namespace Talberix.KSeF {
         {
             get
             {
-                if ((this.daneFaKorygowanejField == null))
+                if ((this.daneFaKorygowanejField == null && !ValidationOptions.SuspendLazyObjectInitialization))
                 {
                     this.daneFaKorygowanejField = new System.Collections.Generic.List<FakturaFADaneFaKorygowanej>();
                 }
@@ -1633,7 +1633,7 @@ namespace Talberix.KSeF {
         {
             get
             {
-                if ((this.podmiot2KField == null))
+                if ((this.podmiot2KField == null && !ValidationOptions.SuspendLazyObjectInitialization))
                 {
                     this.podmiot2KField = new System.Collections.Generic.List<FakturaFAPodmiot2K>();
                 }
@@ -1697,7 +1697,7 @@ namespace Talberix.KSeF {
         {
             get
             {
-                if ((this.zaliczkaCzesciowaField == null))
+                if ((this.zaliczkaCzesciowaField == null && !ValidationOptions.SuspendLazyObjectInitialization))
                 {
                     this.zaliczkaCzesciowaField = new System.Collections.Generic.List<FakturaFAZaliczkaCzesciowa>();
                 }
@@ -1775,7 +1775,7 @@ namespace Talberix.KSeF {
         {
             get
             {
-                if ((this.dodatkowyOpisField == null))
+                if ((this.dodatkowyOpisField == null && !ValidationOptions.SuspendLazyObjectInitialization))
                 {
                     this.dodatkowyOpisField = new System.Collections.Generic.List<TKluczWartosc>();
                     this.dodatkowyOpisFieldSpecified = true;
@@ -1796,7 +1796,7 @@ namespace Talberix.KSeF {
         {
             get
             {
-                if ((this.fakturaZaliczkowaField == null))
+                if ((this.fakturaZaliczkowaField == null && !ValidationOptions.SuspendLazyObjectInitialization))
                 {
                     this.fakturaZaliczkowaField = new System.Collections.Generic.List<FakturaFAFakturaZaliczkowa>();
                 }
@@ -1845,7 +1845,7 @@ namespace Talberix.KSeF {
         {
             get
             {
-                if ((this.faWierszField == null))
+                if ((this.faWierszField == null && !ValidationOptions.SuspendLazyObjectInitialization))
                 {
                     this.faWierszField = new System.Collections.Generic.List<FakturaFAFaWiersz>();
                 }
@@ -1864,7 +1864,7 @@ namespace Talberix.KSeF {
         {
             get
             {
-                if ((this.rozliczenieField == null))
+                if ((this.rozliczenieField == null && !ValidationOptions.SuspendLazyObjectInitialization))
                 {
                     this.rozliczenieField = new FakturaFARozliczenie();
                 }
@@ -1883,7 +1883,7 @@ namespace Talberix.KSeF {
         {
             get
             {
-                if ((this.platnoscField == null))
+                if ((this.platnoscField == null && !ValidationOptions.SuspendLazyObjectInitialization))
                 {
                     this.platnoscField = new FakturaFAPlatnosc();
                     this.platnoscFieldSpecified = true;
@@ -1903,7 +1903,7 @@ namespace Talberix.KSeF {
         {
             get
             {
-                if ((this.warunkiTransakcjiField == null))
+                if ((this.warunkiTransakcjiField == null && !ValidationOptions.SuspendLazyObjectInitialization))
                 {
                     this.warunkiTransakcjiField = new FakturaFAWarunkiTransakcji();
                 }
@@ -1922,7 +1922,7 @@ namespace Talberix.KSeF {
         {
             get
             {
-                if ((this.zamowienieField == null))
+                if ((this.zamowienieField == null && !ValidationOptions.SuspendLazyObjectInitialization))
                 {
                     this.zamowienieField = new FakturaFAZamowienie();
                 }

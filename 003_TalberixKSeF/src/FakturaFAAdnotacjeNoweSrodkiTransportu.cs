@@ -39,7 +39,7 @@ using Talberix.KSeF.Extensions;
                     if (P_22NSpecified)
                     {
                         if (!P_22Specified)
-                            isValid = NowySrodekTransportu.Count == 0;
+                            isValid = (NowySrodekTransportu?.Count ?? 0) == 0;
                         else
                             isValid = false;
                     }
@@ -125,7 +125,7 @@ using Talberix.KSeF.Extensions;
         public List<FakturaFAAdnotacjeNoweSrodkiTransportuNowySrodekTransportu> NowySrodekTransportu {
             get {
 
-                if ((this.NowySrodekTransportuField == null))
+                if ((this.NowySrodekTransportuField == null && !ValidationOptions.SuspendLazyObjectInitialization))
                 {
                     this.NowySrodekTransportuField = new List<FakturaFAAdnotacjeNoweSrodkiTransportuNowySrodekTransportu>();
                 }

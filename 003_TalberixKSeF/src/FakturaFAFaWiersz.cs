@@ -307,7 +307,7 @@ namespace Talberix.KSeF
 
         public bool IsZwolniona()
         {
-            return false;
+            return P_12Specified && P_12 == TStawkaPodatku.zw;
         }
 
         [System.Xml.Serialization.XmlIgnoreAttribute()]

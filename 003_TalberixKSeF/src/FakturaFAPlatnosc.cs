@@ -54,7 +54,7 @@ namespace Talberix.KSeF
 					errorMessage = "[Zaplacono]=1W, ale nie wypełniono pola [DataZaplaty]";
 				break;
 				case "ZnacznikZaplatyCzesciowej":
-					valid = !ZnacznikZaplatyCzesciowejSpecified || ZaplataCzesciowa.Count > 0;
+					valid = !ZnacznikZaplatyCzesciowejSpecified || ZaplataCzesciowa?.Count > 0;
 					errorMessage = "Zaznaczono pole [ZnacznikZaplatyCzesciowej], ale nie podano szczegółów zapłaty częściowej ([ZaplataCzesciowa])";
 				break;
 				case "ZaplataCzesciowa":
@@ -181,7 +181,7 @@ namespace Talberix.KSeF
 		{
 			get
 			{
-				if(ZaplataCzesciowaField == null) ZaplataCzesciowaField = new List<FakturaFAPlatnoscZaplataCzesciowa>();
+				if(ZaplataCzesciowaField == null && !ValidationOptions.SuspendLazyObjectInitialization) ZaplataCzesciowaField = new List<FakturaFAPlatnoscZaplataCzesciowa>();
 				return ZaplataCzesciowaField;
 			}
 			set
@@ -311,7 +311,7 @@ namespace Talberix.KSeF
 		{
 			get
 			{
-				if(rachunekBankowyField == null) rachunekBankowyField = new List<TRachunekBankowy>();
+				if(rachunekBankowyField == null && !ValidationOptions.SuspendLazyObjectInitialization) rachunekBankowyField = new List<TRachunekBankowy>();
 				return rachunekBankowyField;
 			}
 			set
@@ -339,7 +339,7 @@ namespace Talberix.KSeF
 		{
 			get
 			{
-				if(rachunekBankowyFaktoraField == null) rachunekBankowyFaktoraField = new List<TRachunekBankowy>();
+				if(rachunekBankowyFaktoraField == null && !ValidationOptions.SuspendLazyObjectInitialization) rachunekBankowyFaktoraField = new List<TRachunekBankowy>();
 				return rachunekBankowyFaktoraField;
 			}
 			set
@@ -354,7 +354,7 @@ namespace Talberix.KSeF
 		{
 			get
 			{
-				if(this.skontoField == null) this.skontoField = new FakturaFAPlatnoscSkonto();
+				if(this.skontoField == null && !ValidationOptions.SuspendLazyObjectInitialization) this.skontoField = new FakturaFAPlatnoscSkonto();
 				return this.skontoField;
 			}
 			set

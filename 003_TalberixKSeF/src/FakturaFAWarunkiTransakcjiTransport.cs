@@ -154,7 +154,7 @@ namespace Talberix.KSeF {
         [System.Xml.Serialization.XmlElementAttribute("TransportInny", typeof(sbyte))]
         public System.Collections.Generic.List<object> Items {
             get {
-                if ((this.itemsField == null)) {
+                if ((this.itemsField == null && !ValidationOptions.SuspendLazyObjectInitialization)) {
                     this.itemsField = new System.Collections.Generic.List<object>();
                 }
                 return this.itemsField;
@@ -178,7 +178,7 @@ namespace Talberix.KSeF {
         /// <remarks/>
         public FakturaFAWarunkiTransakcjiTransportPrzewoznik Przewoznik {
             get {
-                if ((this.przewoznikField == null)) {
+                if ((this.przewoznikField == null && !ValidationOptions.SuspendLazyObjectInitialization)) {
                     this.przewoznikField = new FakturaFAWarunkiTransakcjiTransportPrzewoznik();
                 }
                 return this.przewoznikField;
@@ -208,7 +208,7 @@ namespace Talberix.KSeF {
         [System.Xml.Serialization.XmlElementAttribute("OpisLadunku", typeof(TLadunek))]
         public System.Collections.Generic.List<object> Items1 {
             get {
-                if ((this.items1Field == null)) {
+                if ((this.items1Field == null && !ValidationOptions.SuspendLazyObjectInitialization)) {
                     this.items1Field = new System.Collections.Generic.List<object>();
                 }
                 return this.items1Field;
@@ -281,7 +281,7 @@ namespace Talberix.KSeF {
         [Talberix.KSeF.HelpInfo("Adres miejsca wysyłki")]
         public TAdres WysylkaZ {
             get {
-                if ((this.wysylkaZField == null)) {
+                if ((this.wysylkaZField == null && !ValidationOptions.SuspendLazyObjectInitialization)) {
                     this.wysylkaZField = new TAdres();
                 }
                 return this.wysylkaZField;
@@ -297,7 +297,7 @@ namespace Talberix.KSeF {
         [System.Xml.Serialization.XmlElementAttribute("WysylkaPrzez")]
         public System.Collections.Generic.List<TAdres> WysylkaPrzez {
             get {
-                if ((this.wysylkaPrzezField == null)) {
+                if ((this.wysylkaPrzezField == null && !ValidationOptions.SuspendLazyObjectInitialization)) {
                     this.wysylkaPrzezField = new System.Collections.Generic.List<TAdres>();
                 }
                 return this.wysylkaPrzezField;
@@ -312,7 +312,7 @@ namespace Talberix.KSeF {
         [Talberix.KSeF.HelpInfo("Adres miejsca docelowego, do którego został zlecony transport")]
         public TAdres WysylkaDo {
             get {
-                if ((this.wysylkaDoField == null)) {
+                if ((this.wysylkaDoField == null && !ValidationOptions.SuspendLazyObjectInitialization)) {
                     this.wysylkaDoField = new TAdres();
                 }
                 return this.wysylkaDoField;

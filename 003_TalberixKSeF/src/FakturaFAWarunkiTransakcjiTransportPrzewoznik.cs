@@ -31,7 +31,7 @@ namespace Talberix.KSeF {
         [Talberix.KSeF.HelpInfo("Dane identyfikacyjne przewoźnika")]
         public TPodmiot2 DaneIdentyfikacyjne {
             get {
-                if ((this.daneIdentyfikacyjneField == null)) {
+                if ((this.daneIdentyfikacyjneField == null && !ValidationOptions.SuspendLazyObjectInitialization)) {
                     this.daneIdentyfikacyjneField = new TPodmiot2();
                 }
                 return this.daneIdentyfikacyjneField;
@@ -45,7 +45,7 @@ namespace Talberix.KSeF {
         [Talberix.KSeF.HelpInfo("Adres przewoźnika")]
         public TAdres AdresPrzewoznika {
             get {
-                if ((this.adresPrzewoznikaField == null)) {
+                if ((this.adresPrzewoznikaField == null && !ValidationOptions.SuspendLazyObjectInitialization)) {
                     this.adresPrzewoznikaField = new TAdres();
                 }
                 return this.adresPrzewoznikaField;

@@ -65,7 +65,7 @@ namespace Talberix.KSeF {
         [System.Xml.Serialization.XmlElementAttribute("ZamowienieWiersz")]
         public System.Collections.Generic.List<FakturaFAZamowienieZamowienieWiersz> ZamowienieWiersz {
             get {
-                if ((this.zamowienieWierszField == null)) {
+                if ((this.zamowienieWierszField == null && !ValidationOptions.SuspendLazyObjectInitialization)) {
                     this.zamowienieWierszField = new System.Collections.Generic.List<FakturaFAZamowienieZamowienieWiersz>();
                 }
                 return this.zamowienieWierszField;

@@ -158,7 +158,7 @@ namespace Talberix.KSeF
         public FakturaFAAdnotacjeZwolnienie Zwolnienie {
             get {
                 
-        if ((this.zwolnienieField == null)) {
+        if ((this.zwolnienieField == null && !ValidationOptions.SuspendLazyObjectInitialization)) {
             this.zwolnienieField = new FakturaFAAdnotacjeZwolnienie();
         }
         
@@ -172,7 +172,7 @@ namespace Talberix.KSeF
         public FakturaFAAdnotacjeNoweSrodkiTransportu NoweSrodkiTransportu {
             get {
                 
-        if ((this.noweSrodkiTransportuField == null)) {
+        if ((this.noweSrodkiTransportuField == null && !ValidationOptions.SuspendLazyObjectInitialization)) {
             this.noweSrodkiTransportuField = new FakturaFAAdnotacjeNoweSrodkiTransportu();
         }
         
@@ -196,7 +196,7 @@ namespace Talberix.KSeF
         public FakturaFAAdnotacjePMarzy PMarzy {
             get {
                 
-        if ((this.pMarzyField == null)) {
+        if ((this.pMarzyField == null && !ValidationOptions.SuspendLazyObjectInitialization)) {
             this.pMarzyField = new FakturaFAAdnotacjePMarzy();
         }
         

@@ -118,7 +118,7 @@ namespace Talberix.KSeF
         {
             get
             {
-                return this.daneIdentyfikacyjneField ?? (this.daneIdentyfikacyjneField = new TPodmiot1());
+                return this.daneIdentyfikacyjneField ?? (ValidationOptions.SuspendLazyObjectInitialization ? null : (this.daneIdentyfikacyjneField = new TPodmiot1()));
             }
             set
             {
@@ -133,7 +133,7 @@ namespace Talberix.KSeF
         {
             get
             {
-                return this.adresField ?? (this.adresField = new TAdres());
+                return this.adresField ?? (ValidationOptions.SuspendLazyObjectInitialization ? null : (this.adresField = new TAdres()));
             }
             set
             {
@@ -148,7 +148,7 @@ namespace Talberix.KSeF
         {
             get
             {
-                return this.adresKorespField ?? (this.adresKorespField = new FakturaPodmiot1AdresKoresp());
+                return this.adresKorespField ?? (ValidationOptions.SuspendLazyObjectInitialization ? null : (this.adresKorespField = new FakturaPodmiot1AdresKoresp()));
             }
             set
             {
@@ -164,7 +164,7 @@ namespace Talberix.KSeF
         {
             get
             {
-                return this.daneKontaktoweField ?? (this.daneKontaktoweField = new List<FakturaPodmiot1DaneKontaktowe>());
+                return this.daneKontaktoweField ?? (ValidationOptions.SuspendLazyObjectInitialization ? null : (this.daneKontaktoweField = new List<FakturaPodmiot1DaneKontaktowe>()));
             }
             set
             {

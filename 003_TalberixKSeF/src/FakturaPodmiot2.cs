@@ -110,7 +110,7 @@ public class FakturaPodmiot2
     [HelpInfoAttribute("Dane identyfikujące nabywcę")]
     public TPodmiot2 DaneIdentyfikacyjne {
         get {
-            if(this.daneIdentyfikacyjneField == null) this.daneIdentyfikacyjneField = new TPodmiot2();
+            if(this.daneIdentyfikacyjneField == null && !ValidationOptions.SuspendLazyObjectInitialization) this.daneIdentyfikacyjneField = new TPodmiot2();
             return this.daneIdentyfikacyjneField;
         }
         set {
@@ -121,7 +121,7 @@ public class FakturaPodmiot2
     [HelpInfoAttribute("Adres nabywcy. Pola opcjonalne dla przypadków określonych w art. 106e ust. 5 pkt 3 ustawy")]
     public TAdres Adres {
         get {
-            if(this.adresField == null) this.Adres = new TAdres();
+            if(this.adresField == null && !ValidationOptions.SuspendLazyObjectInitialization) this.Adres = new TAdres();
             return this.adresField;
         }
         set {
@@ -133,7 +133,7 @@ public class FakturaPodmiot2
     [HelpInfoAttribute("Adres korespondencyjny nabywcy")]
     public TAdres AdresKoresp {
         get {
-            if(this.adresKorespField == null) this.adresKorespField = new TAdres();
+            if(this.adresKorespField == null && !ValidationOptions.SuspendLazyObjectInitialization) this.adresKorespField = new TAdres();
             return this.adresKorespField;
         }
         set {
@@ -146,7 +146,7 @@ public class FakturaPodmiot2
     [HelpInfoAttribute("Dane kontaktowe nabywcy")]
     public System.Collections.Generic.List<FakturaPodmiot2DaneKontaktowe> DaneKontaktowe {
         get {
-            if(this.daneKontaktoweField == null) this.daneKontaktoweField = new List<FakturaPodmiot2DaneKontaktowe>();
+            if(this.daneKontaktoweField == null && !ValidationOptions.SuspendLazyObjectInitialization) this.daneKontaktoweField = new List<FakturaPodmiot2DaneKontaktowe>();
             return this.daneKontaktoweField;
         }
         set {

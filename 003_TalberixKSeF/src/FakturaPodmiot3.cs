@@ -112,7 +112,7 @@ public class FakturaPodmiot3
     [HelpInfoAttribute("Dane identyfikujące podmiot trzeci")]
     public TPodmiot3 DaneIdentyfikacyjne {
         get {
-            if(this.daneIdentyfikacyjneField == null) this.daneIdentyfikacyjneField = new TPodmiot3();
+            if(this.daneIdentyfikacyjneField == null && !ValidationOptions.SuspendLazyObjectInitialization) this.daneIdentyfikacyjneField = new TPodmiot3();
             return this.daneIdentyfikacyjneField;
         }
         set {
@@ -128,7 +128,7 @@ public class FakturaPodmiot3
     [HelpInfoAttribute("Adres podmiotu trzeciego")]
     public TAdres Adres {
         get {
-            if(this.adresField == null) this.adresField = new TAdres();
+            if(this.adresField == null && !ValidationOptions.SuspendLazyObjectInitialization) this.adresField = new TAdres();
             return this.adresField;
         }
         set {
@@ -141,7 +141,7 @@ public class FakturaPodmiot3
     [HelpInfoAttribute("Adres korespondencyjny podmiotu trzeciego")]
     public TAdres AdresKoresp {
         get {
-            if(this.adresKorespField == null) this.adresKorespField = new TAdres();
+            if(this.adresKorespField == null && !ValidationOptions.SuspendLazyObjectInitialization) this.adresKorespField = new TAdres();
             return this.adresKorespField;
         }
         set {
@@ -154,7 +154,7 @@ public class FakturaPodmiot3
     [HelpInfoAttribute("Dane kontaktowe podmiotu trzeciego")]
     public System.Collections.Generic.List<FakturaPodmiot3DaneKontaktowe> DaneKontaktowe {
         get {
-            if(this.daneKontaktoweField == null) this.daneKontaktoweField = new List<FakturaPodmiot3DaneKontaktowe>();
+            if(this.daneKontaktoweField == null && !ValidationOptions.SuspendLazyObjectInitialization) this.daneKontaktoweField = new List<FakturaPodmiot3DaneKontaktowe>();
             return this.daneKontaktoweField;
         }
         set {

@@ -75,7 +75,7 @@ public class FakturaPodmiotUpowazniony
     [HelpInfoAttribute("Dane identyfikujące podmiotu upoważnionego")]
     public TPodmiot1 DaneIdentyfikacyjne {
         get {
-            if(this.daneIdentyfikacyjneField == null) this.daneIdentyfikacyjneField = new TPodmiot1();
+            if(this.daneIdentyfikacyjneField == null && !ValidationOptions.SuspendLazyObjectInitialization) this.daneIdentyfikacyjneField = new TPodmiot1();
             return this.daneIdentyfikacyjneField;
         }
         set {
@@ -86,7 +86,7 @@ public class FakturaPodmiotUpowazniony
     [HelpInfoAttribute("Adres podmiotu upoważnionego")]
     public TAdres Adres {
         get {
-            if(this.adresField == null) this.adresField = new TAdres();
+            if(this.adresField == null && !ValidationOptions.SuspendLazyObjectInitialization) this.adresField = new TAdres();
             return this.adresField;
         }
         set {
@@ -97,7 +97,7 @@ public class FakturaPodmiotUpowazniony
     [HelpInfoAttribute("Adres korespondencyjny podmiotu upoważnionego")]
     public TAdres AdresKoresp {
         get {
-            if(this.adresKorespField == null) this.adresKorespField = new TAdres();
+            if(this.adresKorespField == null && !ValidationOptions.SuspendLazyObjectInitialization) this.adresKorespField = new TAdres();
             return this.adresKorespField;
         }
         set {
@@ -110,7 +110,7 @@ public class FakturaPodmiotUpowazniony
     [HelpInfoAttribute("Dane kontaktowe podmiotu upoważnionego")]
     public System.Collections.Generic.List<FakturaPodmiotUpowaznionyDaneKontaktowe> DaneKontaktowe {
         get {
-            if(this.daneKontaktoweField == null) this.daneKontaktoweField = new List<FakturaPodmiotUpowaznionyDaneKontaktowe>();
+            if(this.daneKontaktoweField == null && !ValidationOptions.SuspendLazyObjectInitialization) this.daneKontaktoweField = new List<FakturaPodmiotUpowaznionyDaneKontaktowe>();
             return this.daneKontaktoweField;
         }
         set {

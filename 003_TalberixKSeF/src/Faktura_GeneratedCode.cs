@@ -848,7 +848,11 @@ namespace Talberix.KSeF
             {
                 return;
             }
-            FakturaStopkaRejestry rejestr = new FakturaStopkaRejestry() { BDO = bdo, KRS = krs, REGON = regon, PelnaNazwa = pelnaNazwa };
+            FakturaStopkaRejestry rejestr = new FakturaStopkaRejestry();
+            if (!string.IsNullOrEmpty(bdo)) rejestr.BDO = bdo;
+            if (!string.IsNullOrEmpty(krs)) rejestr.KRS = krs;
+            if (!string.IsNullOrEmpty(regon)) rejestr.REGON = regon;
+            if (!string.IsNullOrEmpty(pelnaNazwa)) rejestr.PelnaNazwa = pelnaNazwa;
             this.RejestrAdd(rejestr);
         }
         
@@ -885,7 +889,7 @@ namespace Talberix.KSeF
         {
             get
             {
-                if (this.informacjeField == null)
+                if (this.informacjeField == null && !ValidationOptions.SuspendLazyObjectInitialization)
                 {
                     this.informacjeField = new System.Collections.Generic.List<FakturaStopkaInformacje>();
                     this.informacjeFieldSpecified = true;
@@ -921,7 +925,7 @@ namespace Talberix.KSeF
         {
             get
             {
-                if (this.rejestryField == null)
+                if (this.rejestryField == null && !ValidationOptions.SuspendLazyObjectInitialization)
                 {
                     this.rejestryField = new System.Collections.Generic.List<FakturaStopkaRejestry>();
                     this.rejestryFieldSpecified = true;

@@ -72,7 +72,7 @@ namespace Talberix.KSeF
         [System.Xml.Serialization.XmlElementAttribute("Obciazenia")]
         public System.Collections.Generic.List<FakturaFARozliczenieObciazenia> Obciazenia {
             get {
-                if (obciazeniaField == null) { obciazeniaField = new System.Collections.Generic.List<FakturaFARozliczenieObciazenia> { }; }
+                if (obciazeniaField == null && !ValidationOptions.SuspendLazyObjectInitialization) { obciazeniaField = new System.Collections.Generic.List<FakturaFARozliczenieObciazenia> { }; }
                 return this.obciazeniaField;
             }
             set {
@@ -106,7 +106,7 @@ namespace Talberix.KSeF
         [System.Xml.Serialization.XmlElementAttribute("Odliczenia")]
         public System.Collections.Generic.List<FakturaFARozliczenieOdliczenia> Odliczenia {
             get {
-                if (odliczeniaField == null) { odliczeniaField = new System.Collections.Generic.List<FakturaFARozliczenieOdliczenia> { }; }
+                if (odliczeniaField == null && !ValidationOptions.SuspendLazyObjectInitialization) { odliczeniaField = new System.Collections.Generic.List<FakturaFARozliczenieOdliczenia> { }; }
                 return this.odliczeniaField;
             }
             set {
@@ -492,7 +492,7 @@ namespace Talberix.KSeF
         [System.Xml.Serialization.XmlElementAttribute("Umowy")]
         public System.Collections.Generic.List<FakturaFAWarunkiTransakcjiUmowy> Umowy {
             get {
-                if (umowyField == null) { umowyField = new System.Collections.Generic.List<FakturaFAWarunkiTransakcjiUmowy> { }; }
+                if (umowyField == null && !ValidationOptions.SuspendLazyObjectInitialization) { umowyField = new System.Collections.Generic.List<FakturaFAWarunkiTransakcjiUmowy> { }; }
                 return this.umowyField;
             }
             set {
@@ -503,7 +503,7 @@ namespace Talberix.KSeF
         [System.Xml.Serialization.XmlElementAttribute("Zamowienia")]
         public System.Collections.Generic.List<FakturaFAWarunkiTransakcjiZamowienia> Zamowienia {
             get {
-                if (zamowieniaField == null) { zamowieniaField = new System.Collections.Generic.List<FakturaFAWarunkiTransakcjiZamowienia> { }; }
+                if (zamowieniaField == null && !ValidationOptions.SuspendLazyObjectInitialization) { zamowieniaField = new System.Collections.Generic.List<FakturaFAWarunkiTransakcjiZamowienia> { }; }
                 return this.zamowieniaField;
             }
             set {
@@ -515,7 +515,7 @@ namespace Talberix.KSeF
         [System.Xml.Serialization.XmlElementAttribute("NrPartiiTowaru", DataType="token")]
         public System.Collections.Generic.List<string> NrPartiiTowaru {
             get {
-                if (nrPartiiTowaruField == null) { nrPartiiTowaruField = new System.Collections.Generic.List<string> { }; }
+                if (nrPartiiTowaruField == null && !ValidationOptions.SuspendLazyObjectInitialization) { nrPartiiTowaruField = new System.Collections.Generic.List<string> { }; }
                 return this.nrPartiiTowaruField;
             }
             set {
@@ -563,7 +563,7 @@ namespace Talberix.KSeF
         [System.Xml.Serialization.XmlElementAttribute("Transport")]
         public System.Collections.Generic.List<FakturaFAWarunkiTransakcjiTransport> Transport {
             get {
-                if (transportField == null) { transportField = new System.Collections.Generic.List<FakturaFAWarunkiTransakcjiTransport> { }; }
+                if (transportField == null && !ValidationOptions.SuspendLazyObjectInitialization) { transportField = new System.Collections.Generic.List<FakturaFAWarunkiTransakcjiTransport> { }; }
                 return this.transportField;
             }
             set {

@@ -20,7 +20,7 @@ namespace Talberix.KSeF {
         {
             get 
             {
-                if (this._blokDanych == null)
+                if (this._blokDanych == null && !ValidationOptions.SuspendLazyObjectInitialization)
                 {
                     this._blokDanych = new List<FakturaBlokDanych>();
                 }

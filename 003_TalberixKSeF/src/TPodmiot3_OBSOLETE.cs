@@ -45,7 +45,7 @@ namespace Talberix.KSeF {
         [System.Xml.Serialization.XmlChoiceIdentifierAttribute("ItemsElementName")]
         public object Items {
             get {
-                if(itemsField == null) itemsField = new List<object>();
+                if(itemsField == null && !ValidationOptions.SuspendLazyObjectInitialization) itemsField = new List<object>();
                 return this.itemsField;
             }
             set {

@@ -86,7 +86,7 @@ namespace Talberix.KSeF
         public static bool ValidateDown(this object obj, List<string> errorLogger = null, bool skipValidateOnMe = false)
         {
             bool resultValidate = true;
-            if (obj == null) return true;
+            if (obj == null || obj.GetType().IsSimpleType()) return true;
             if (!skipValidateOnMe)
             {
                 var validateMethod = obj.GetType().GetMethod("Validate");

@@ -6,6 +6,11 @@ namespace Talberix.KSeF
         /// Shared process-wide; changing it affects every caller at once.
         /// </summary>
         public static bool COMDoNotThrowErrors { get; set; } = false;
-        public static bool SuspendLazyObjectInitialization { get; set; } = false;
+        /// <summary>
+        /// Osobno dla każdego wątku: walidacja w jednym wątku nie wstrzymuje tworzenia obiektów w innych
+        /// </summary>
+        public static bool SuspendLazyObjectInitialization { get { return suspendLazyObjectInitialization; } set { suspendLazyObjectInitialization = value; } }
+        [System.ThreadStatic]
+        private static bool suspendLazyObjectInitialization;
     }
 }

@@ -75,6 +75,26 @@ public class ConversionTests
     }
 
     [Fact]
+    public void SellerAccountWithoutBankDataValidatesTwiceWithoutChange()
+    {
+        var pyramidInvoice = new SerializeDeserialize<PyramidInvoice>().DeserializeDataFromFile(Path.Combine("Data", "pyramid_invoice.xml"));
+        var seller = pyramidInvoice.Ftgs.Single(f => f.Code == "SE");
+        seller.BankCode = null;
+        seller.BankName = null;
+        var converter = new PyramidConverter(pyramidInvoice);
+        converter.SetCustomFields(new ObservableCollection<KsefCustomField>());
+        var faktura = converter.ConvertToKsefFaktura();
+        var xml = faktura.ToXml();
+
+        Assert.True(faktura.XsdValidated(), string.Join("; ", faktura.ErrorLog));
+        Assert.True(faktura.XsdValidated(), string.Join("; ", faktura.ErrorLog));
+        Assert.Equal(xml, faktura.ToXml());
+        Assert.Contains("<NrRB>61109010140000071219812874</NrRB>", xml);
+        Assert.DoesNotContain("<SWIFT", xml);
+        Assert.DoesNotContain("<NazwaBanku", xml);
+    }
+
+    [Fact]
     public void CustomFieldPathsSetValuesAndEnums()
     {
         var faktura = Convert("pyramid_invoice.xml", fields: new[]

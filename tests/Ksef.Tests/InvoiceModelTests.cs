@@ -36,6 +36,37 @@ public class InvoiceModelTests
     }
 
     [Fact]
+    public void ExemptLinesSumIntoP13_7()
+    {
+        var faktura = new Faktura();
+        faktura.Podmiot2.Adres = new TAdres { KodKraju = TKodKraju.PL, AdresL1 = "ul. Leśna 1" };
+        faktura.Fa.AutoCalcInvoiceSummaries = true;
+        faktura.Fa.AddWiersz(1, "szt", 100m, "I-1", "Towar", TStawkaPodatku.Item23);
+        faktura.Fa.AddWiersz(1, "szt", 50m, "I-2", "Usługa zwolniona", TStawkaPodatku.zw);
+
+        Assert.Equal((100m, 23m, 50m, 0m), (faktura.Fa.P_13_1, faktura.Fa.P_14_1, faktura.Fa.P_13_7, faktura.Fa.P_13_6_1));
+        Assert.Equal(173m, faktura.Fa.P_15);
+    }
+
+    [Fact]
+    public void ValidationLeavesInvoiceAsItWas()
+    {
+        var faktura = new Faktura();
+        faktura.Naglowek.DataWytworzeniaFa = new DateTime(2026, 1, 2);
+        faktura.Fa.P_1 = new DateTime(2026, 1, 2);
+        faktura.Fa.P_2 = "F/2";
+        faktura.Stopka = new FakturaStopka();
+        faktura.Stopka.RejestrAdd(krs: "0000012345");
+
+        Assert.True(faktura.XsdValidated(), string.Join("; ", faktura.ErrorLog));
+        Assert.True(faktura.XsdValidated(), string.Join("; ", faktura.ErrorLog));
+        var xml = faktura.ToXml();
+        Assert.DoesNotContain("<Adres", xml);
+        Assert.DoesNotContain("<Platnosc", xml);
+        Assert.Contains("<Rejestry><KRS>0000012345</KRS></Rejestry>", xml);
+    }
+
+    [Fact]
     public void DetectsFa2AndFa3OnLoad()
     {
         var fa2Xml = Fa2Invoice().ToXml();
@@ -61,6 +92,37 @@ public class InvoiceModelTests
         Assert.Equal(TStawkaPodatku.Item23, fa3.Fa.FaWiersz.Single().P_12);
         Assert.Equal(123m, fa3.Fa.P_15);
         Assert.Contains("<NoweSrodkiTransportu><P_22N>1</P_22N></NoweSrodkiTransportu>", xml);
+    }
+
+    [Fact]
+    public void Fa2ConversionKeepsChoicesAndYesValues()
+    {
+        var f2 = Fa2Invoice();
+        f2.Naglowek.DataWytworzeniaFa = new DateTime(2025, 10, 1);
+        f2.Fa.Item = new DateTime(2024, 4, 30);
+        f2.Fa.Adnotacje.P_18A = TWybor1_2.Item1;
+        f2.Fa.Adnotacje.Zwolnienie.P_19 = TWybor1.Item1;
+        f2.Fa.Adnotacje.Zwolnienie.P_19A = "art. 43 ust. 1 pkt 37";
+        var p3 = new FA2.FakturaPodmiot3();
+        p3.DaneIdentyfikacyjne.NIP = "1111111111";
+        p3.DaneIdentyfikacyjne.Nazwa = "Faktor";
+        p3.Items.Add(FA2.TRolaPodmiotu3.Item1);
+        f2.Podmiot3 = new List<FA2.FakturaPodmiot3> { p3 };
+
+        var fa3 = ((FA2.Faktura)Faktura.DetectAndLoadFromXml(f2.ToXml())).ConvertToFA3();
+        var xml = fa3.ToXml();
+
+        Assert.True(fa3.XsdValidated(), string.Join("; ", fa3.ErrorLog));
+        Assert.Contains("<P_18A>1</P_18A>", xml);
+        Assert.Contains("<P_6>2024-04-30</P_6>", xml);
+        Assert.Contains("<Rola>1</Rola>", xml);
+        Assert.Contains("<Zwolnienie><P_19>1</P_19><P_19A>art. 43 ust. 1 pkt 37</P_19A></Zwolnienie>", xml);
+
+        p3.Items.Clear();
+        p3.Items.AddRange(new object[] { (sbyte)1, "Pośrednik" });
+        Assert.True(f2.XsdValidated(), string.Join("; ", f2.ErrorLog));
+        xml = f2.ConvertToFA3().ToXml();
+        Assert.Contains("<RolaInna>1</RolaInna><OpisRoli>Pośrednik</OpisRoli>", xml);
     }
 
     [Fact]

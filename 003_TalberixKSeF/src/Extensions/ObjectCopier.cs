@@ -85,8 +85,9 @@ namespace Talberix.KSeF.Extensions
                     object sourceValue = prop.GetValue(obj, null);
                     object valueToSet = CopyValue(sourceValue, targetProp.PropertyType);
 
-                    // 2) Pomiń NULL/„domyślne”
-                    if (IsDefaultForType(valueToSet, targetProp.PropertyType))
+                    // 2) Pomiń NULL/„domyślne”; wartość z flagą "<Name>Specified" i wyliczenie zapisywane w XML są zawsze ustawione
+                    bool xmlValue = specProp != null || (propType.IsEnum && !prop.IsDefined(typeof(System.Xml.Serialization.XmlIgnoreAttribute), false));
+                    if (valueToSet == null || (!xmlValue && IsDefaultForType(valueToSet, targetProp.PropertyType)))
                     {
                         continue;
                     }

@@ -741,7 +741,7 @@ namespace Talberix.KSeF.FA2
         [HelpInfo("Dane identyfikujące nabywcę")]
         public TPodmiot2 DaneIdentyfikacyjne {
             get {
-                if ((this.daneIdentyfikacyjneField == null))
+                if ((this.daneIdentyfikacyjneField == null && !ValidationOptions.SuspendLazyObjectInitialization))
                     this.daneIdentyfikacyjneField = new TPodmiot2 ();
                 return this.daneIdentyfikacyjneField;
             }
@@ -753,7 +753,7 @@ namespace Talberix.KSeF.FA2
         [HelpInfo("Adres nabywcy. Pola opcjonalne dla przypadków określonych w art. 106e ust. 5 pkt 3 ustawy")]
         public TAdres Adres {
             get {
-                if ((this.adresField == null))
+                if ((this.adresField == null && !ValidationOptions.SuspendLazyObjectInitialization))
                     this.adresField = new TAdres ();
                 return this.adresField;
             }
@@ -766,7 +766,7 @@ namespace Talberix.KSeF.FA2
         [HelpInfo("Adres korespondencyjny nabywcy")]
         public TAdres AdresKoresp {
             get {
-                if ((this.adresKorespField == null))
+                if ((this.adresKorespField == null && !ValidationOptions.SuspendLazyObjectInitialization))
                     this.adresKorespField = new TAdres ();
                 return this.adresKorespField;
             }
@@ -780,7 +780,7 @@ namespace Talberix.KSeF.FA2
         [XmlElement("DaneKontaktowe")]
         public List<FakturaPodmiot2DaneKontaktowe> DaneKontaktowe {
             get {
-                if ((this.daneKontaktoweField == null))
+                if ((this.daneKontaktoweField == null && !ValidationOptions.SuspendLazyObjectInitialization))
                     this.daneKontaktoweField = new List<FakturaPodmiot2DaneKontaktowe>();
                 return this.daneKontaktoweField;
             }
@@ -924,7 +924,7 @@ namespace Talberix.KSeF.FA2
         [HelpInfo("Dane identyfikujące podmiotu upoważnionego")]
         public TPodmiot1 DaneIdentyfikacyjne {
             get {
-                if ((this.daneIdentyfikacyjneField == null))
+                if ((this.daneIdentyfikacyjneField == null && !ValidationOptions.SuspendLazyObjectInitialization))
                     this.daneIdentyfikacyjneField = new TPodmiot1 ();
                 return this.daneIdentyfikacyjneField;
             }
@@ -936,7 +936,7 @@ namespace Talberix.KSeF.FA2
         [HelpInfo("Adres podmiotu upoważnionego")]
         public TAdres Adres {
             get {
-                if ((this.adresField == null))
+                if ((this.adresField == null && !ValidationOptions.SuspendLazyObjectInitialization))
                     this.adresField = new TAdres ();
                 return this.adresField;
             }
@@ -948,7 +948,7 @@ namespace Talberix.KSeF.FA2
         [HelpInfo("Adres korespondencyjny podmiotu upoważnionego")]
         public TAdres AdresKoresp {
             get {
-                if ((this.adresKorespField == null))
+                if ((this.adresKorespField == null && !ValidationOptions.SuspendLazyObjectInitialization))
                     this.adresKorespField = new TAdres ();
                 return this.adresKorespField;
             }
@@ -962,7 +962,7 @@ namespace Talberix.KSeF.FA2
         [XmlElement("DaneKontaktowe")]
         public List<FakturaPodmiotUpowaznionyDaneKontaktowe> DaneKontaktowe {
             get {
-                if ((this.daneKontaktoweField == null))
+                if ((this.daneKontaktoweField == null && !ValidationOptions.SuspendLazyObjectInitialization))
                     this.daneKontaktoweField = new List<FakturaPodmiotUpowaznionyDaneKontaktowe>();
                 return this.daneKontaktoweField;
             }

@@ -105,7 +105,7 @@ namespace Talberix.KSeF.FA2
         {
             get
             {
-                if (this.podmiot1Field == null)
+                if (this.podmiot1Field == null && !ValidationOptions.SuspendLazyObjectInitialization)
                 {
                     this.podmiot1Field = new FakturaPodmiot1();
                 }
@@ -169,6 +169,35 @@ namespace Talberix.KSeF.FA2
 
             outInvoice.Naglowek.KodFormularza = testInvoice.Naglowek.KodFormularza;
             outInvoice.Naglowek.WariantFormularza = testInvoice.Naglowek.WariantFormularza;
+
+            // Pola wyboru FA(2), których nazwy w FA(3) są inne
+            if (Fa.Item is DateTime p6)
+                outInvoice.Fa.P_6 = p6;
+            else if (Fa.Item is FakturaFAOkresFa okresFa)
+                outInvoice.Fa.OkresFa = ObjectCopier.CopyObject(okresFa, typeof(Talberix.KSeF.FakturaFAOkresFa)) as Talberix.KSeF.FakturaFAOkresFa;
+
+            for (int i = 0; i < outInvoice.Podmiot3.Count; i++)
+            {
+                foreach (var item in Podmiot3[i].Items)
+                {
+                    if (item is TRolaPodmiotu3 rola)
+                        outInvoice.Podmiot3[i].Rola = (Talberix.KSeF.TRolaPodmiotu3)rola;
+                    else if (item is sbyte rolaInna)
+                        outInvoice.Podmiot3[i].RolaInna = rolaInna;
+                    else if (item is string opisRoli)
+                        outInvoice.Podmiot3[i].OpisRoli = opisRoli;
+                }
+            }
+
+            var zwolnienie = Fa.Adnotacje.Zwolnienie;
+            if (zwolnienie.P_19Specified)
+            {
+                var zwolnienieFA3 = outInvoice.Fa.Adnotacje.Zwolnienie;
+                zwolnienieFA3.ItemsElementName = ZwolnienieChoiceType.P_19;
+                if (zwolnienie.P_19ASpecified) zwolnienieFA3.P_19A = zwolnienie.P_19A;
+                if (zwolnienie.P_19BSpecified) zwolnienieFA3.P_19B = zwolnienie.P_19B;
+                if (zwolnienie.P_19CSpecified) zwolnienieFA3.P_19C = zwolnienie.P_19C;
+            }
 
             return outInvoice;
             
@@ -242,7 +271,7 @@ namespace Talberix.KSeF.FA2
         {
             get
             {
-                if (this.naglowekField == null)
+                if (this.naglowekField == null && !ValidationOptions.SuspendLazyObjectInitialization)
                 {
                     this.naglowekField = new TNaglowek();
                 }
@@ -259,7 +288,7 @@ namespace Talberix.KSeF.FA2
         {
             get
             {
-                if (this.podmiot2Field == null)
+                if (this.podmiot2Field == null && !ValidationOptions.SuspendLazyObjectInitialization)
                 {
                     this.podmiot2Field = new FakturaPodmiot2();
                 }
@@ -277,7 +306,7 @@ namespace Talberix.KSeF.FA2
         {
             get
             {
-                if (this.podmiot3Field == null)
+                if (this.podmiot3Field == null && !ValidationOptions.SuspendLazyObjectInitialization)
                 {
                     this.podmiot3Field = new System.Collections.Generic.List<FakturaPodmiot3>();
                 }
@@ -295,7 +324,7 @@ namespace Talberix.KSeF.FA2
         {
             get
             {
-                if (this.podmiotUpowaznionyField == null)
+                if (this.podmiotUpowaznionyField == null && !ValidationOptions.SuspendLazyObjectInitialization)
                 {
                     this.podmiotUpowaznionyField = new FakturaPodmiotUpowazniony();
                 }
@@ -313,7 +342,7 @@ namespace Talberix.KSeF.FA2
         {
             get
             {
-                if (this.faField == null)
+                if (this.faField == null && !ValidationOptions.SuspendLazyObjectInitialization)
                 {
                     this.faField = new FakturaFA();
                 }
@@ -330,7 +359,7 @@ namespace Talberix.KSeF.FA2
         {
             get
             {
-                if (this.stopkaField == null)
+                if (this.stopkaField == null && !ValidationOptions.SuspendLazyObjectInitialization)
                 {
                     this.stopkaField = new FakturaStopka();
                 }
@@ -346,10 +375,14 @@ namespace Talberix.KSeF.FA2
         public bool XsdValidated()
         {
             ValidationOptions.SuspendLazyObjectInitialization = true;
-            bool retVal = ValidationHelper.ValidateDown(this, ErrorLog, true);
-            ValidationOptions.SuspendLazyObjectInitialization = false;
-
-            return retVal;
+            try
+            {
+                return ValidationHelper.ValidateDown(this, ErrorLog, true);
+            }
+            finally
+            {
+                ValidationOptions.SuspendLazyObjectInitialization = false;
+            }
         }
 
         public bool Validate__MaybeLater()
@@ -399,7 +432,7 @@ namespace Talberix.KSeF.FA2
         {
             get
             {
-                if (this.kodFormularzaField == null)
+                if (this.kodFormularzaField == null && !ValidationOptions.SuspendLazyObjectInitialization)
                 {
                     this.kodFormularzaField = new TNaglowekKodFormularza();
                 }

@@ -741,7 +741,7 @@ namespace Talberix.KSeF.FA2
         [HelpInfoAttribute("Pozostałe dane")]
         public System.Collections.Generic.List<FakturaStopkaInformacje> Informacje {
             get {
-                if (this.informacjeField == null) { this.informacjeField = new System.Collections.Generic.List<FakturaStopkaInformacje>() ; }
+                if (this.informacjeField == null && !ValidationOptions.SuspendLazyObjectInitialization) { this.informacjeField = new System.Collections.Generic.List<FakturaStopkaInformacje>() ; }
                 return this.informacjeField;
             }
             set {
@@ -757,7 +757,7 @@ namespace Talberix.KSeF.FA2
         [HelpInfoAttribute("Numery podmiotu lub grupy podmiotów w innych rejestrach i bazach danych")]
         public System.Collections.Generic.List<FakturaStopkaRejestry> Rejestry {
             get {
-                if (this.rejestryField == null) { this.rejestryField = new System.Collections.Generic.List<FakturaStopkaRejestry>(); }
+                if (this.rejestryField == null && !ValidationOptions.SuspendLazyObjectInitialization) { this.rejestryField = new System.Collections.Generic.List<FakturaStopkaRejestry>(); }
                 return this.rejestryField;
             }
             set {

@@ -662,7 +662,7 @@ namespace Talberix.KSeF.FA2
         {
             get
             {
-                if (this.wzField == null)
+                if (this.wzField == null && !ValidationOptions.SuspendLazyObjectInitialization)
                     this.wzField = new System.Collections.Generic.List<string>();
                 return this.wzField;
             }
@@ -1270,7 +1270,7 @@ namespace Talberix.KSeF.FA2
         {
             get
             {
-                if (this.adnotacjeField == null)
+                if (this.adnotacjeField == null && !ValidationOptions.SuspendLazyObjectInitialization)
                     this.adnotacjeField = new FakturaFAAdnotacje();
                 return this.adnotacjeField;
             }
@@ -1344,7 +1344,7 @@ namespace Talberix.KSeF.FA2
         {
             get
             {
-                if (this.daneFaKorygowanejField == null)
+                if (this.daneFaKorygowanejField == null && !ValidationOptions.SuspendLazyObjectInitialization)
                     this.daneFaKorygowanejField = new System.Collections.Generic.List<FakturaFADaneFaKorygowanej>();
                 return this.daneFaKorygowanejField;
             }
@@ -1391,7 +1391,7 @@ namespace Talberix.KSeF.FA2
         {
             get
             {
-                if (this.podmiot1KField == null)
+                if (this.podmiot1KField == null && !ValidationOptions.SuspendLazyObjectInitialization)
                     this.podmiot1KField = new FakturaFAPodmiot1K();
                 return this.podmiot1KField;
             }
@@ -1408,7 +1408,7 @@ namespace Talberix.KSeF.FA2
         {
             get
             {
-                if (this.podmiot2KField == null)
+                if (this.podmiot2KField == null && !ValidationOptions.SuspendLazyObjectInitialization)
                     this.podmiot2KField = new System.Collections.Generic.List<FakturaFAPodmiot2K>();
                 return this.podmiot2KField;
             }
@@ -1470,7 +1470,7 @@ namespace Talberix.KSeF.FA2
         {
             get
             {
-                if (this.zaliczkaCzesciowaField == null)
+                if (this.zaliczkaCzesciowaField == null && !ValidationOptions.SuspendLazyObjectInitialization)
                     this.zaliczkaCzesciowaField = new System.Collections.Generic.List<FakturaFAZaliczkaCzesciowa>();
                 return this.zaliczkaCzesciowaField;
             }
@@ -1546,7 +1546,7 @@ namespace Talberix.KSeF.FA2
         {
             get
             {
-                if (this.dodatkowyOpisField == null)
+                if (this.dodatkowyOpisField == null && !ValidationOptions.SuspendLazyObjectInitialization)
                 {
                     this.dodatkowyOpisField = new System.Collections.Generic.List<TKluczWartosc>();
                     this.dodatkowyOpisFieldSpecified = true;
@@ -1567,7 +1567,7 @@ namespace Talberix.KSeF.FA2
         {
             get
             {
-                if (this.fakturaZaliczkowaField == null)
+                if (this.fakturaZaliczkowaField == null && !ValidationOptions.SuspendLazyObjectInitialization)
                     this.fakturaZaliczkowaField = new System.Collections.Generic.List<FakturaFAFakturaZaliczkowa>();
                 return this.fakturaZaliczkowaField;
             }
@@ -1614,7 +1614,7 @@ namespace Talberix.KSeF.FA2
         {
             get
             {
-                if (this.faWierszField == null)
+                if (this.faWierszField == null && !ValidationOptions.SuspendLazyObjectInitialization)
                     this.faWierszField = new System.Collections.Generic.List<FakturaFAFaWiersz>();
                 return this.faWierszField;
             }
@@ -1631,7 +1631,7 @@ namespace Talberix.KSeF.FA2
         {
             get
             {
-                if (this.rozliczenieField == null)
+                if (this.rozliczenieField == null && !ValidationOptions.SuspendLazyObjectInitialization)
                     this.rozliczenieField = new FakturaFARozliczenie();
                 return this.rozliczenieField;
             }
@@ -1648,7 +1648,7 @@ namespace Talberix.KSeF.FA2
         {
             get
             {
-                if (this.platnoscField == null)
+                if (this.platnoscField == null && !ValidationOptions.SuspendLazyObjectInitialization)
                 {
                     this.platnoscField = new FakturaFAPlatnosc();
                     this.platnoscFieldSpecified = true;
@@ -1668,7 +1668,7 @@ namespace Talberix.KSeF.FA2
         {
             get
             {
-                if (this.warunkiTransakcjiField == null)
+                if (this.warunkiTransakcjiField == null && !ValidationOptions.SuspendLazyObjectInitialization)
                     this.warunkiTransakcjiField = new FakturaFAWarunkiTransakcji();
                 return this.warunkiTransakcjiField;
             }
@@ -1685,7 +1685,7 @@ namespace Talberix.KSeF.FA2
         {
             get
             {
-                if (this.zamowienieField == null)
+                if (this.zamowienieField == null && !ValidationOptions.SuspendLazyObjectInitialization)
                     this.zamowienieField = new FakturaFAZamowienie();
                 return this.zamowienieField;
             }

@@ -171,7 +171,7 @@ namespace Talberix.KSeF.FA2
         {
             get
             {
-                if ((this.zwolnienieField == null))
+                if ((this.zwolnienieField == null && !ValidationOptions.SuspendLazyObjectInitialization))
                 {
                     this.zwolnienieField = new FakturaFAAdnotacjeZwolnienie();
                 }
@@ -188,7 +188,7 @@ namespace Talberix.KSeF.FA2
         {
             get
             {
-                if ((this.noweSrodkiTransportuField == null))
+                if ((this.noweSrodkiTransportuField == null && !ValidationOptions.SuspendLazyObjectInitialization))
                 {
                     this.noweSrodkiTransportuField = new FakturaFAAdnotacjeNoweSrodkiTransportu();
                 }
@@ -221,7 +221,7 @@ namespace Talberix.KSeF.FA2
         {
             get
             {
-                if ((this.pMarzyField == null))
+                if ((this.pMarzyField == null && !ValidationOptions.SuspendLazyObjectInitialization))
                 {
                     this.pMarzyField = new FakturaFAAdnotacjePMarzy();
                 }

@@ -37,7 +37,7 @@ namespace Talberix.KSeF.FA2
         {
             get
             {
-                if ((this.NowySrodekTransportuField == null))
+                if ((this.NowySrodekTransportuField == null && !ValidationOptions.SuspendLazyObjectInitialization))
                 {
                     this.NowySrodekTransportuField = new List<FakturaFAAdnotacjeNoweSrodkiTransportuNowySrodekTransportu>();
                 }
@@ -145,7 +145,7 @@ namespace Talberix.KSeF.FA2
                     if (P_22NSpecified)
                     {
                         if (!P_22Specified)
-                            bValueCorrect = (this.NowySrodekTransportu.Count == 0);
+                            bValueCorrect = ((this.NowySrodekTransportu?.Count ?? 0) == 0);
                         else
                             bValueCorrect = false;
                     }

@@ -96,7 +96,7 @@ namespace Talberix.KSeF.FA2 {
         [System.Xml.Serialization.XmlElementAttribute("ZaplataCzesciowa")]
         public System.Collections.Generic.List<FakturaFAPlatnoscZaplataCzesciowa> ZaplataCzesciowa {
             get {
-                if ((this.ZaplataCzesciowaField == null)) {
+                if ((this.ZaplataCzesciowaField == null && !ValidationOptions.SuspendLazyObjectInitialization)) {
                     this.ZaplataCzesciowaField = new System.Collections.Generic.List<FakturaFAPlatnoscZaplataCzesciowa>();
                 }
                 return this.ZaplataCzesciowaField;
@@ -112,7 +112,7 @@ namespace Talberix.KSeF.FA2 {
         [System.Xml.Serialization.XmlElementAttribute("TerminPlatnosci")]
         public System.Collections.Generic.List<FakturaFAPlatnoscTerminPlatnosci> TerminPlatnosci {
             get {
-                if ((this.terminPlatnosciField == null)) {
+                if ((this.terminPlatnosciField == null && !ValidationOptions.SuspendLazyObjectInitialization)) {
                     this.terminPlatnosciField = new System.Collections.Generic.List<FakturaFAPlatnoscTerminPlatnosci>();
                 }
                 return this.terminPlatnosciField;
@@ -166,7 +166,7 @@ namespace Talberix.KSeF.FA2 {
         [System.Xml.Serialization.XmlElementAttribute("RachunekBankowy")]
         public System.Collections.Generic.List<TRachunekBankowy> RachunekBankowy {
             get {
-                if ((this.rachunekBankowyField == null)) {
+                if ((this.rachunekBankowyField == null && !ValidationOptions.SuspendLazyObjectInitialization)) {
                     this.rachunekBankowyField = new System.Collections.Generic.List<TRachunekBankowy>();
                 }
                 return this.rachunekBankowyField;
@@ -182,7 +182,7 @@ namespace Talberix.KSeF.FA2 {
         [System.Xml.Serialization.XmlElementAttribute("RachunekBankowyFaktora")]
         public System.Collections.Generic.List<TRachunekBankowy> RachunekBankowyFaktora {
             get {
-                if ((this.rachunekBankowyFaktoraField == null)) {
+                if ((this.rachunekBankowyFaktoraField == null && !ValidationOptions.SuspendLazyObjectInitialization)) {
                     this.rachunekBankowyFaktoraField = new System.Collections.Generic.List<TRachunekBankowy>();
                 }
                 return this.rachunekBankowyFaktoraField;
@@ -197,7 +197,7 @@ namespace Talberix.KSeF.FA2 {
         [HelpInfoAttribute("Skonto")]
         public FakturaFAPlatnoscSkonto Skonto {
             get {
-                if ((this.skontoField == null)) {
+                if ((this.skontoField == null && !ValidationOptions.SuspendLazyObjectInitialization)) {
                     this.skontoField = new FakturaFAPlatnoscSkonto();
                 }
                 return this.skontoField;
@@ -277,7 +277,7 @@ namespace Talberix.KSeF.FA2 {
                     errorMessage = "[Zaplacono]=1W, ale nie wypełniono pola [DataZaplaty]";
                     break;
                  case "ZnacznikZaplatyCzesciowej":
-                    ret = !ZnacznikZaplatyCzesciowejSpecified || ZaplataCzesciowa.Count > 0;
+                    ret = !ZnacznikZaplatyCzesciowejSpecified || ZaplataCzesciowa?.Count > 0;
                     errorMessage = "Zaznaczono pole [ZnacznikZaplatyCzesciowej], ale nie podano szczegółów zapłaty częściowej ([ZaplataCzesciowa])";
                     break;
                  case "ZaplataCzesciowa":

@@ -250,7 +250,7 @@ namespace Talberix.KSeF.FA2 {
         [System.Xml.Serialization.XmlElementAttribute("Umowy")]
         public List<FakturaFAWarunkiTransakcjiUmowy> Umowy {
             get {
-                if ((this.umowyField == null)) {
+                if ((this.umowyField == null && !ValidationOptions.SuspendLazyObjectInitialization)) {
                     this.umowyField = new List<FakturaFAWarunkiTransakcjiUmowy>();
                 }
                 return this.umowyField;
@@ -263,7 +263,7 @@ namespace Talberix.KSeF.FA2 {
         [System.Xml.Serialization.XmlElementAttribute("Zamowienia")]
         public List<FakturaFAWarunkiTransakcjiZamowienia> Zamowienia {
             get {
-                if ((this.zamowieniaField == null)) {
+                if ((this.zamowieniaField == null && !ValidationOptions.SuspendLazyObjectInitialization)) {
                     this.zamowieniaField = new List<FakturaFAWarunkiTransakcjiZamowienia>();
                 }
                 return this.zamowieniaField;
@@ -277,7 +277,7 @@ namespace Talberix.KSeF.FA2 {
         [HelpInfo("Numery partii towaru")]
         public List<string> NrPartiiTowaru {
             get {
-                if ((this.nrPartiiTowaruField == null)) {
+                if ((this.nrPartiiTowaruField == null && !ValidationOptions.SuspendLazyObjectInitialization)) {
                     this.nrPartiiTowaruField = new List<string>();
                 }
                 return this.nrPartiiTowaruField;
@@ -327,7 +327,7 @@ namespace Talberix.KSeF.FA2 {
         [System.Xml.Serialization.XmlElementAttribute("Transport")]
         public List<FakturaFAWarunkiTransakcjiTransport> Transport {
             get {
-                if ((this.transportField == null)) {
+                if ((this.transportField == null && !ValidationOptions.SuspendLazyObjectInitialization)) {
                     this.transportField = new List<FakturaFAWarunkiTransakcjiTransport>();
                 }
                 return this.transportField;

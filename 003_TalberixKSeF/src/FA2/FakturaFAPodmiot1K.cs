@@ -48,7 +48,7 @@ namespace Talberix.KSeF.FA2 {
         [HelpInfoAttribute("Dane identyfikujące podatnika")]
         public TPodmiot1 DaneIdentyfikacyjne {
             get {
-                if ((this.daneIdentyfikacyjneField == null)) {
+                if ((this.daneIdentyfikacyjneField == null && !ValidationOptions.SuspendLazyObjectInitialization)) {
                     this.daneIdentyfikacyjneField = new TPodmiot1();
                 }
                 return this.daneIdentyfikacyjneField;
@@ -62,7 +62,7 @@ namespace Talberix.KSeF.FA2 {
         [HelpInfoAttribute("Adres podatnika")]
         public TAdres Adres {
             get {
-                if ((this.adresField == null)) {
+                if ((this.adresField == null && !ValidationOptions.SuspendLazyObjectInitialization)) {
                     this.adresField = new TAdres();
                 }
                 return this.adresField;

@@ -43,7 +43,7 @@ namespace Talberix.KSeF.FA2 {
         [HelpInfoAttribute("Dane identyfikujące nabywcę")]
         public TPodmiot2 DaneIdentyfikacyjne {
             get {
-                if ((this.daneIdentyfikacyjneField == null)) {
+                if ((this.daneIdentyfikacyjneField == null && !ValidationOptions.SuspendLazyObjectInitialization)) {
                     this.daneIdentyfikacyjneField = new TPodmiot2();
                 }
                 return this.daneIdentyfikacyjneField;
@@ -56,7 +56,7 @@ namespace Talberix.KSeF.FA2 {
         [HelpInfoAttribute("Adres nabywcy. Pola opcjonalne dla przypadków określonych w art. 106e ust. 5 pkt 3 ustawy")]
         public TAdres Adres {
             get {
-                if ((this.adresField == null)) {
+                if ((this.adresField == null && !ValidationOptions.SuspendLazyObjectInitialization)) {
                     this.adresField = new TAdres();
                 }
                 return this.adresField;

@@ -63,7 +63,7 @@ namespace Talberix.KSeF.FA2 {
         [HelpInfo("Obciążenia")]
         public List<FakturaFARozliczenieObciazenia> Obciazenia {
             get {
-                if ((this.obciazeniaField == null)) {
+                if ((this.obciazeniaField == null && !ValidationOptions.SuspendLazyObjectInitialization)) {
                     this.obciazeniaField = new List<FakturaFARozliczenieObciazenia>();
                 }
                 return this.obciazeniaField;
@@ -99,7 +99,7 @@ namespace Talberix.KSeF.FA2 {
         [HelpInfo("Odliczenia")]
         public List<FakturaFARozliczenieOdliczenia> Odliczenia {
             get {
-                if ((this.odliczeniaField == null)) {
+                if ((this.odliczeniaField == null && !ValidationOptions.SuspendLazyObjectInitialization)) {
                     this.odliczeniaField = new List<FakturaFARozliczenieOdliczenia>();
                 }
                 return this.odliczeniaField;

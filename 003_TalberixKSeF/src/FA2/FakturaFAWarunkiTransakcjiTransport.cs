@@ -105,7 +105,7 @@ namespace Talberix.KSeF.FA2
         [System.Xml.Serialization.XmlElement("TransportInny", typeof(sbyte))]
         public List<Object> Items {
             get {
-                if (this.itemsField == null)
+                if (this.itemsField == null && !ValidationOptions.SuspendLazyObjectInitialization)
                 {
                     this.itemsField = new List<object>();
                 }
@@ -119,7 +119,7 @@ namespace Talberix.KSeF.FA2
         /// <remarks/>
         public FakturaFAWarunkiTransakcjiTransportPrzewoznik Przewoznik {
             get {
-                if (this.przewoznikField == null)
+                if (this.przewoznikField == null && !ValidationOptions.SuspendLazyObjectInitialization)
                 {
                     this.przewoznikField = new FakturaFAWarunkiTransakcjiTransportPrzewoznik();
                 }
@@ -149,7 +149,7 @@ namespace Talberix.KSeF.FA2
         [System.Xml.Serialization.XmlElement("OpisLadunku", typeof(TLadunek))]
         public List<Object> Items1 {
             get {
-                if (this.items1Field == null)
+                if (this.items1Field == null && !ValidationOptions.SuspendLazyObjectInitialization)
                 {
                     this.items1Field = new List<object>();
                 }
@@ -223,7 +223,7 @@ namespace Talberix.KSeF.FA2
         [HelpInfoAttribute("Adres miejsca wysyłki")]
         public TAdres WysylkaZ {
             get {
-                if (this.wysylkaZField == null)
+                if (this.wysylkaZField == null && !ValidationOptions.SuspendLazyObjectInitialization)
                 {
                     this.wysylkaZField = new TAdres();
                 }
@@ -240,7 +240,7 @@ namespace Talberix.KSeF.FA2
         [System.Xml.Serialization.XmlElementAttribute("WysylkaPrzez")]
         public List<TAdres> WysylkaPrzez {
             get {
-                if (this.wysylkaPrzezField == null)
+                if (this.wysylkaPrzezField == null && !ValidationOptions.SuspendLazyObjectInitialization)
                 {
                     this.wysylkaPrzezField = new List<TAdres>();
                 }
@@ -257,7 +257,7 @@ namespace Talberix.KSeF.FA2
         [HelpInfoAttribute("Adres miejsca docelowego, do którego został zlecony transport")]
         public TAdres WysylkaDo {
             get {
-                if (this.wysylkaDoField == null)
+                if (this.wysylkaDoField == null && !ValidationOptions.SuspendLazyObjectInitialization)
                 {
                     this.wysylkaDoField = new TAdres();
                 }

@@ -18,7 +18,7 @@ namespace Talberix.KSeF.FA2
         [HelpInfoAttribute("Dane identyfikacyjne przewoźnika")]
         public TPodmiot2 DaneIdentyfikacyjne {
             get {
-                if (this.daneIdentyfikacyjneField == null)
+                if (this.daneIdentyfikacyjneField == null && !ValidationOptions.SuspendLazyObjectInitialization)
                 {
                     this.daneIdentyfikacyjneField = new TPodmiot2();
                 }
@@ -33,7 +33,7 @@ namespace Talberix.KSeF.FA2
         [HelpInfoAttribute("Adres przewoźnika")]
         public TAdres AdresPrzewoznika {
             get {
-                if (this.adresPrzewoznikaField == null)
+                if (this.adresPrzewoznikaField == null && !ValidationOptions.SuspendLazyObjectInitialization)
                 {
                     this.adresPrzewoznikaField = new TAdres();
                 }

@@ -37,7 +37,7 @@ namespace Talberix.KSeF.FA2
         [System.Xml.Serialization.XmlElementAttribute("ZamowienieWiersz")]
         public List<FakturaFAZamowienieZamowienieWiersz> ZamowienieWiersz {
             get {
-                if (this.zamowienieWierszField == null)
+                if (this.zamowienieWierszField == null && !ValidationOptions.SuspendLazyObjectInitialization)
                 {
                     this.zamowienieWierszField = new List<FakturaFAZamowienieZamowienieWiersz>();
                 }

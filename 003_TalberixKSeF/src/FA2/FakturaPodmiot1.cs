@@ -113,7 +113,7 @@ namespace Talberix.KSeF.FA2 {
         [HelpInfoAttribute("Dane identyfikujące podatnika")]
         public TPodmiot1 DaneIdentyfikacyjne {
             get {
-                if ((this.daneIdentyfikacyjneField == null)) {
+                if ((this.daneIdentyfikacyjneField == null && !ValidationOptions.SuspendLazyObjectInitialization)) {
                     this.daneIdentyfikacyjneField = new TPodmiot1();
                 }
                 return this.daneIdentyfikacyjneField;
@@ -129,7 +129,7 @@ namespace Talberix.KSeF.FA2 {
         [HelpInfoAttribute("Adres podatnika")]
         public TAdres Adres {
             get {
-                if ((this.adresField == null)) {
+                if ((this.adresField == null && !ValidationOptions.SuspendLazyObjectInitialization)) {
                     this.adresField = new TAdres();
                 }
                 return this.adresField;
@@ -144,7 +144,7 @@ namespace Talberix.KSeF.FA2 {
         [HelpInfoAttribute("Adres korespondencyjny podatnika")]
         public FakturaPodmiot1AdresKoresp AdresKoresp {
             get {
-                if ((this.adresKorespField == null)) {
+                if ((this.adresKorespField == null && !ValidationOptions.SuspendLazyObjectInitialization)) {
                     this.adresKorespField = new FakturaPodmiot1AdresKoresp();
                 }
                 return this.adresKorespField;
@@ -160,7 +160,7 @@ namespace Talberix.KSeF.FA2 {
         [System.Xml.Serialization.XmlElementAttribute("DaneKontaktowe")]
         public System.Collections.Generic.List<FakturaPodmiot1DaneKontaktowe> DaneKontaktowe {
             get {
-                if ((this.daneKontaktoweField == null)) {
+                if ((this.daneKontaktoweField == null && !ValidationOptions.SuspendLazyObjectInitialization)) {
                     this.daneKontaktoweField = new System.Collections.Generic.List<FakturaPodmiot1DaneKontaktowe>();
                 }
                 return this.daneKontaktoweField;

@@ -147,7 +147,7 @@ namespace Talberix.KSeF.FA2
         {
             get
             {
-                if ((this.daneIdentyfikacyjneField == null))
+                if ((this.daneIdentyfikacyjneField == null && !ValidationOptions.SuspendLazyObjectInitialization))
                 {
                     this.daneIdentyfikacyjneField = new TPodmiot3();
                 }
@@ -164,7 +164,7 @@ namespace Talberix.KSeF.FA2
         {
             get
             {
-                if ((this.adresField == null))
+                if ((this.adresField == null && !ValidationOptions.SuspendLazyObjectInitialization))
                 {
                     this.adresField = new TAdres();
                 }
@@ -181,7 +181,7 @@ namespace Talberix.KSeF.FA2
         {
             get
             {
-                if ((this.adresKorespField == null))
+                if ((this.adresKorespField == null && !ValidationOptions.SuspendLazyObjectInitialization))
                 {
                     this.adresKorespField = new TAdres();
                 }
@@ -200,7 +200,7 @@ namespace Talberix.KSeF.FA2
         {
             get
             {
-                if ((this.daneKontaktoweField == null))
+                if ((this.daneKontaktoweField == null && !ValidationOptions.SuspendLazyObjectInitialization))
                 {
                     this.daneKontaktoweField = new System.Collections.Generic.List<FakturaPodmiot3DaneKontaktowe>();
                 }
@@ -220,7 +220,7 @@ namespace Talberix.KSeF.FA2
         {
             get
             {
-                if ((this.itemsField == null))
+                if ((this.itemsField == null && !ValidationOptions.SuspendLazyObjectInitialization))
                 {
                     this.itemsField = new System.Collections.Generic.List<object>();
                 }

@@ -28,7 +28,7 @@ namespace Talberix.KSeF.FA2 {
         [System.Xml.Serialization.XmlChoiceIdentifierAttribute("ItemsElementName")]
         public object Items {
             get {
-                if ((this.itemsField == null)) {
+                if ((this.itemsField == null && !ValidationOptions.SuspendLazyObjectInitialization)) {
                     this.itemsField = new System.Collections.Generic.List<object>();
                 }
                 return this.itemsField;

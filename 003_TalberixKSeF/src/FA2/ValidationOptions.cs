@@ -12,9 +12,11 @@ namespace Talberix.KSeF.FA2 {
         public static bool COMDoNotThrowErrors { get; set; } = false;
 
         /// <summary>
-        /// Gdy true, obiekt i jego potomkowie nie zostaną automatycznie stworzeni w momencie pierwszego dostępu
+        /// Gdy true, obiekt i jego potomkowie nie zostaną automatycznie stworzeni w momencie pierwszego dostępu (osobno dla każdego wątku)
         /// </summary>
-        public static bool SuspendLazyObjectInitialization { get; set; } = false;
+        public static bool SuspendLazyObjectInitialization { get { return suspendLazyObjectInitialization; } set { suspendLazyObjectInitialization = value; } }
+        [System.ThreadStatic]
+        private static bool suspendLazyObjectInitialization;
 
     }
 }
