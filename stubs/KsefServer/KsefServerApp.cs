@@ -21,7 +21,7 @@ public static partial class KsefServerApp
     internal static readonly JsonSerializerOptions Json = new(JsonSerializerDefaults.Web) { DefaultIgnoreCondition = JsonIgnoreCondition.WhenWritingNull, Encoder = JavaScriptEncoder.UnsafeRelaxedJsonEscaping };
     static readonly JsonNodeOptions NodeOptions = new() { PropertyNameCaseInsensitive = true };
 
-    /// <summary>Buduje serwer; args jak w Program.cs (--urls, --SeedToken).</summary>
+    /// <summary>Buduje serwer; args jak w Program.cs (--urls, --SeedToken, --SeedEntityRole).</summary>
     public static WebApplication Build(string[] args)
     {
         var b = WebApplication.CreateBuilder(args);

@@ -69,11 +69,13 @@ public static partial class KsefServerApp
                 if (ms.Length > 0 || !HttpMethods.IsGet(c.Request.Method)) req.Content = new ByteArrayContent(ms.ToArray());
                 foreach (var (k, v) in h.Where(x => x.Key != header && !ProxyHeaders.Contains(x.Key, StringComparer.OrdinalIgnoreCase)))
                     if (!req.Headers.TryAddWithoutValidation(k, (IEnumerable<string?>)v)) req.Content?.Headers.TryAddWithoutValidation(k, (IEnumerable<string?>)v);
+                // Klient zalogowany samodzielnie (bez logowania przez proxy) przesyła własny nagłówek Authorization
                 if (token != null) req.Headers.Authorization = new("Bearer", token);
+                else if (h.Authorization.FirstOrDefault() is { Length: > 0 } own) req.Headers.TryAddWithoutValidation("Authorization", own);
                 using var resp = await Http.SendAsync(req);
                 c.Response.StatusCode = (int)resp.StatusCode;
                 if (resp.Content.Headers.ContentType is { } type) c.Response.ContentType = type.ToString();
-                await resp.Content.CopyToAsync(c.Response.Body);
+                if (c.Response.StatusCode != StatusCodes.Status204NoContent) await resp.Content.CopyToAsync(c.Response.Body);
             }
         });
     }

@@ -93,6 +93,8 @@ sealed class State
     public readonly Dictionary<string, IssuedCert> Certs = [];
     public readonly Dictionary<string, Enrollment> Enrollments = [];
     public readonly List<LegacyGrant> LegacyGrants = [];
+    public static readonly string[] EntityRoleTypes = ["CourtBailiff", "EnforcementAuthority", "LocalGovernmentUnit", "LocalGovernmentSubUnit", "VatGroupUnit", "VatGroupSubUnit"];
+    public readonly List<(string Nip, string Role, DateTimeOffset Start)> EntityRoles = [];
     public readonly Dictionary<string, (int Code, string Desc)> LegacyOps = [];
 
     public State(IConfiguration cfg)
@@ -107,6 +109,12 @@ sealed class State
             var k = seed.IndexOf('|');
             if (k < 1 || k == seed.Length - 1) throw new ArgumentException("SeedToken ma postać NIP|TOKEN");
             NewToken(seed[..k], "Token startowy", [.. Perms[..4]], ("Nip", seed[..k]), seed[(k + 1)..]);
+        }
+        foreach (var seed in (cfg["SeedEntityRole"] ?? "").Split(',', StringSplitOptions.RemoveEmptyEntries | StringSplitOptions.TrimEntries))
+        {
+            var k = seed.IndexOf('|');
+            if (k < 1 || !EntityRoleTypes.Contains(seed[(k + 1)..])) throw new ArgumentException($"SeedEntityRole ma postać NIP|ROLA, ROLA: {string.Join(", ", EntityRoleTypes)}");
+            EntityRoles.Add((seed[..k], seed[(k + 1)..], DateTimeOffset.UtcNow));
         }
     }
 

@@ -160,8 +160,9 @@ public static partial class KsefServerApp
 
         app.MapGet("/api/v2/permissions/query/entities/roles", (HttpContext c) =>
         {
-            s.Who(c);
-            return J(new { roles = Array.Empty<object>(), hasMore = false });
+            var me = s.Who(c);
+            var (page, hasMore) = PageNo(s.EntityRoles.Where(r => r.Nip == me.Nip).ToList(), c.Request);
+            return J(new { roles = page.Select(r => new { role = r.Role, description = "Rola startowa", startDate = Iso(r.Start) }), hasMore });
         });
 
         app.MapGet("/api/v2/rate-limits", (HttpContext c) =>

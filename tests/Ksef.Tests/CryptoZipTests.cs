@@ -75,6 +75,22 @@ public class CryptoZipTests
     }
 
     [Fact]
+    public void CertificateIsExtendedWithPkcs1OrPkcs8Key()
+    {
+        using var certificate = NewCertificate();
+        using var publicOnly = X509CertificateLoader.LoadCertificate(certificate.RawData);
+        var rsa = certificate.GetRSAPrivateKey();
+        var data = Encoding.UTF8.GetBytes(Xml);
+
+        foreach (var key in new[] { rsa.ExportRSAPrivateKey(), rsa.ExportPkcs8PrivateKey() })
+        {
+            using var extended = publicOnly.ExtendWithPrivateKey(key);
+            var signature = extended.GetRSAPrivateKey().SignData(data, HashAlgorithmName.SHA256, RSASignaturePadding.Pkcs1);
+            Assert.True(certificate.GetRSAPublicKey().VerifyData(data, signature, HashAlgorithmName.SHA256, RSASignaturePadding.Pkcs1));
+        }
+    }
+
+    [Fact]
     public void BothZipProvidersWriteAndReadTheSameInvoiceZip()
     {
         var invoices = new Dictionary<string, FileMetadata>

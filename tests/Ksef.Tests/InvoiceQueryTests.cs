@@ -107,6 +107,15 @@ public class InvoiceQueryTests : IClassFixture<KsefServerFixture>
         Assert.Equal(sales, session.InvoicesMetadataQuery(filters).Invoices.Select(i => i.KsefNumber));
         filters.CurrencyCodes = new List<TKodWaluty> { TKodWaluty.EUR };
         Assert.Empty(session.InvoicesMetadataQuery(filters).Invoices);
+
+        // Filtr nabywcy: tylko faktury tego nabywcy
+        var other = Send(session, Invoice(Unique("INNY"), buyer: "5213000001")).Single();
+        filters.CurrencyCodes = null;
+        filters.DateRange.To = DateTime.Now.AddSeconds(1).KsefApiFormated(true);
+        filters.InvoiceQueryBuyerIdentifier = new InvoiceQueryBuyerIdentifier { Type = "Nip", Value = Buyer };
+        Assert.Equal(sales, session.InvoicesMetadataQuery(filters).Invoices.Select(i => i.KsefNumber));
+        filters.InvoiceQueryBuyerIdentifier.Value = "5213000001";
+        Assert.Equal(other, session.InvoicesMetadataQuery(filters).Invoices.Single().KsefNumber);
     }
 
     [Fact]
@@ -208,9 +217,17 @@ public class InvoiceQueryTests : IClassFixture<KsefServerFixture>
         Assert.False(privileges.HasMore);
         Assert.Equal(2, session.GetMyPrivilleges(Nip, 0, 2).Permissions.Count);
 
+        // Role podmiotu z ustawienia serwera --SeedEntityRole, tylko dla zalogowanego kontekstu, stronicowane
         var roles = session.GetEntityRoles();
-        Assert.Empty(roles.Roles);
+        Assert.Equal(new[] { EntityRoleType.VatGroupUnit, EntityRoleType.LocalGovernmentUnit }, roles.Roles.Select(r => r.Role));
         Assert.False(roles.HasMore);
+        var second = session.GetEntityRoles(1, 1);
+        Assert.Equal((EntityRoleType.LocalGovernmentUnit, false), (second.Roles.Single().Role, second.HasMore));
+        var pfx = PfxFile("CN=Anna Nowak, C=PL", "haslo");
+        var buyer = CertificateSession(server.Url, pfx, "haslo");
+        Assert.True(buyer.AuthorizationInit(Buyer));
+        File.Delete(pfx);
+        Assert.Empty(buyer.GetEntityRoles().Roles);
 
         var limits = Newtonsoft.Json.Linq.JObject.Parse(session.GetRateLimits());
         Assert.Equal(60, (int)limits["onlineSession"]["perMinute"]);

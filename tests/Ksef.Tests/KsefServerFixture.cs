@@ -15,7 +15,7 @@ public sealed class KsefServerFixture : IAsyncLifetime
 
     public async Task InitializeAsync()
     {
-        App = KsefServer.KsefServerApp.Build(new[] { "--urls", "http://127.0.0.1:0", $"--SeedToken={Nip}|{KsefToken}" });
+        App = KsefServer.KsefServerApp.Build(new[] { "--urls", "http://127.0.0.1:0", $"--SeedToken={Nip}|{KsefToken}", $"--SeedEntityRole={Nip}|VatGroupUnit,{Nip}|LocalGovernmentUnit" });
         await App.StartAsync();
         Url = App.Urls.First();
     }

@@ -3,6 +3,9 @@ using System.Security.Cryptography;
 using Talberix.KSeF.Communication;
 using Talberix.KSeF.Communication.Batch;
 using Talberix.KSeF.Communication.Credentials;
+using Talberix.KSeF.Communication.Invoice;
+using Talberix.KSeF.Communication.Invoice.V1;
+using Talberix.KSeF.Crypt;
 
 namespace Ksef.Tests;
 
@@ -47,6 +50,18 @@ public class LegacyV1Tests : IClassFixture<KsefServerFixture>
         Assert.Equal(invoice.KsefNumber, closed.Potwierdzenie.Dokument.Single().NumerKSeFDokumentu);
         // Brak aktywnej sesji do zakończenia
         Assert.False(session.V1SessionTerminate().IsSuccessfull());
+    }
+
+    [Fact]
+    public void InvoiceSendRequestBuildsEncryptedAndPlainPayloads()
+    {
+        var xml = ConversionTests.Convert("pyramid_invoice.xml").ToXml();
+        var key = new KeyParameters { Key = Convert.ToHexString(RandomNumberGenerator.GetBytes(32)), IV = Convert.ToHexString(RandomNumberGenerator.GetBytes(16)) };
+
+        var encrypted = Assert.IsType<InvoicePayloadEncryptedType>(new InvoiceSendRequest(xml, key).invoicePayload);
+        Assert.Equal(xml, new SymmetricHelper(key).Decrypt(encrypted.encryptedInvoiceBody));
+        var plain = Assert.IsType<InvoicePayloadPlainType>(new InvoiceSendRequest(xml).invoicePayload);
+        Assert.Equal(xml, System.Text.Encoding.UTF8.GetString(Convert.FromBase64String(plain.invoiceBody)));
     }
 
     [Fact]

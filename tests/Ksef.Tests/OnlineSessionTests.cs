@@ -111,6 +111,19 @@ public class OnlineSessionTests : IClassFixture<KsefServerFixture>
     }
 
     [Fact]
+    public void InitSessionSignedRequestXmlCarriesChallengeAndForm()
+    {
+        var session = TokenSession(server.Url);
+
+        var xml = System.Xml.Linq.XDocument.Parse(session.GetXml_InitSessionSignedRequest(Nip));
+
+        var values = xml.Descendants().Where(e => !e.HasElements).ToDictionary(e => e.Name.LocalName, e => e.Value);
+        Assert.Equal("InitSessionSignedRequest", xml.Root.Name.LocalName);
+        Assert.Matches("-CR-", values["Challenge"]);
+        Assert.Equal((Nip, "FA (3)", "FA"), (values["Identifier"], values["SystemCode"], values["Value"]));
+    }
+
+    [Fact]
     public void WrongKsefTokenIsRefused()
     {
         var wrong = TokenSession(server.Url, "zly-token");

@@ -76,6 +76,18 @@ public class ProxyTests : IClassFixture<KsefServerFixture>
     }
 
     [Fact]
+    public void ProxyClientLoggedInItselfSendsInvoice()
+    {
+        var session = ProxySession();
+        Assert.True(session.AuthorizationInit(KsefServerFixture.Nip));
+
+        var results = session.ProcessSingleInvoiceSending(ConversionTests.Convert("pyramid_invoice.xml"));
+
+        Assert.StartsWith($"{KsefServerFixture.Nip}-", results.InvoiceKsefNumber());
+        Assert.Equal(200, results.SessionFinalStatus());
+    }
+
+    [Fact]
     public void ProxyRefusesWhenItCannotLogIn()
     {
         var session = ProxySession("zly-token");

@@ -398,6 +398,7 @@ namespace Talberix.KSeF.Communication
 			}
 		}
 
+		[System.Xml.Serialization.XmlIgnoreAttribute()]
 		public Crypt.KeyParameters KeyParameters { get; internal set; }
 
 	}

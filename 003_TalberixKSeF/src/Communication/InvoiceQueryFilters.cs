@@ -17,9 +17,10 @@ namespace Talberix.KSeF.Communication
         public InvoiceQueryAmount Amount { get; set; }
         public string SellerNip { get; set; }
         /// <summary>
-        /// Holds only an identifier kind, not an identifier value.
+        /// Identyfikator nabywcy: rodzaj (np. "Nip") i wartość.
         /// </summary>
-        public BuyerIdentifierType? InvoiceQueryBuyerIdentifier { get; set; }		
+        [JsonProperty("buyerIdentifier")]
+        public InvoiceQueryBuyerIdentifier InvoiceQueryBuyerIdentifier { get; set; }		
         /// <summary>
         /// A list of currencies; an invoice can match any of them. Written as names (e.g. "PLN").
         /// </summary>

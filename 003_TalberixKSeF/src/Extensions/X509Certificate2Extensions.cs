@@ -19,9 +19,12 @@ using Org.BouncyCastle.Security;
             this X509Certificate2 cert,
             byte[] privateKeyBytes)
         {
+            // PKCS#8 ma na drugiej pozycji identyfikator algorytmu (sekwencję), PKCS#1 - moduł klucza RSA
+            var keyLabel = Org.BouncyCastle.Asn1.Asn1Sequence.GetInstance(privateKeyBytes)[1] is Org.BouncyCastle.Asn1.Asn1Sequence
+                ? "PRIVATE KEY" : "RSA PRIVATE KEY";
             return BuildPfxFromPem(
-                certPem: cert.GetPublicKeyString(),
-                keyPem: Convert.ToBase64String(privateKeyBytes),
+                certPem: cert.ExportCertificatePem(),
+                keyPem: new string(System.Security.Cryptography.PemEncoding.Write(keyLabel, privateKeyBytes)),
                 pfxPassword: string.Empty);
         }
 

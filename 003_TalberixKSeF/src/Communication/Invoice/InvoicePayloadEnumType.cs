@@ -7,7 +7,7 @@ namespace Talberix.KSeF.Communication.Invoice
     {
         encrypted,
         plain,
-        encryptedInvoice,
-        plainInvoice
+        encryptedInvoice = encrypted,
+        plainInvoice = plain
     }
 }
