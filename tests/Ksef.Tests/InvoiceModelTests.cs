@@ -103,6 +103,7 @@ public class InvoiceModelTests
         f2.Fa.Adnotacje.P_18A = TWybor1_2.Item1;
         f2.Fa.Adnotacje.Zwolnienie.P_19 = TWybor1.Item1;
         f2.Fa.Adnotacje.Zwolnienie.P_19A = "art. 43 ust. 1 pkt 37";
+        f2.Fa.AddWiersz(1, "szt", 50m, "X-2", "Usługa zwolniona", TStawkaPodatku.zw);
         var p3 = new FA2.FakturaPodmiot3();
         p3.DaneIdentyfikacyjne.NIP = "1111111111";
         p3.DaneIdentyfikacyjne.Nazwa = "Faktor";
@@ -117,6 +118,7 @@ public class InvoiceModelTests
         Assert.Contains("<P_6>2024-04-30</P_6>", xml);
         Assert.Contains("<Rola>1</Rola>", xml);
         Assert.Contains("<Zwolnienie><P_19>1</P_19><P_19A>art. 43 ust. 1 pkt 37</P_19A></Zwolnienie>", xml);
+        Assert.Contains("<P_12>zw</P_12>", xml);
 
         p3.Items.Clear();
         p3.Items.AddRange(new object[] { (sbyte)1, "Pośrednik" });

@@ -85,6 +85,8 @@ namespace Talberix.KSeF.FA2
 				case TStawkaPodatku.NP:
 				case TStawkaPodatku.NPUE:
 				case TStawkaPodatku.NPO:
+				case TStawkaPodatku.zw:
+				case TStawkaPodatku.oo:
 					return 0;
 					default:
 						var field = P_12.GetType().GetMember(P_12.ToString()).FirstOrDefault();
