@@ -8,10 +8,11 @@ namespace Ksef.Tests;
 
 public class ConversionTests
 {
-    internal static Faktura Convert(string file, bool wasIs = true, bool skipEmpty = true, params KsefCustomField[] fields)
+    internal static Faktura Convert(string file, bool wasIs = true, bool skipEmpty = true, Action<PyramidInvoice> edit = null, params KsefCustomField[] fields)
     {
         // Tak jak MainWindow.ProcessDroppedFile
         var pyramidInvoice = new SerializeDeserialize<PyramidInvoice>().DeserializeDataFromFile(Path.Combine("Data", file));
+        edit?.Invoke(pyramidInvoice);
         var converter = new PyramidConverter(pyramidInvoice)
         {
             TransformCreditNotesToWasIsForm = wasIs,
@@ -77,13 +78,12 @@ public class ConversionTests
     [Fact]
     public void SellerAccountWithoutBankDataValidatesTwiceWithoutChange()
     {
-        var pyramidInvoice = new SerializeDeserialize<PyramidInvoice>().DeserializeDataFromFile(Path.Combine("Data", "pyramid_invoice.xml"));
-        var seller = pyramidInvoice.Ftgs.Single(f => f.Code == "SE");
-        seller.BankCode = null;
-        seller.BankName = null;
-        var converter = new PyramidConverter(pyramidInvoice);
-        converter.SetCustomFields(new ObservableCollection<KsefCustomField>());
-        var faktura = converter.ConvertToKsefFaktura();
+        var faktura = Convert("pyramid_invoice.xml", edit: invoice =>
+        {
+            var seller = invoice.Ftgs.Single(f => f.Code == "SE");
+            seller.BankCode = null;
+            seller.BankName = null;
+        });
         var xml = faktura.ToXml();
 
         Assert.True(faktura.XsdValidated(), string.Join("; ", faktura.ErrorLog));

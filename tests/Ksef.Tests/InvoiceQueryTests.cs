@@ -44,6 +44,16 @@ public class InvoiceQueryTests : IClassFixture<KsefServerFixture>
         return references.Select(r => sender.GetSessionInvoiceStatus(open.ReferenceNumber, r).KsefNumber).ToList();
     }
 
+    /// <summary>Sesja innej osoby (certyfikat) w kontekście nabywcy Buyer</summary>
+    OnlineSession BuyerSession()
+    {
+        var pfx = PfxFile("CN=Anna Nowak, C=PL", "haslo");
+        var buyer = CertificateSession(server.Url, pfx, "haslo");
+        Assert.True(buyer.AuthorizationInit(Buyer));
+        File.Delete(pfx);
+        return buyer;
+    }
+
     static string Unique(string prefix) => $"{prefix}/{Guid.NewGuid():N}";
 
     [Fact]
@@ -69,10 +79,7 @@ public class InvoiceQueryTests : IClassFixture<KsefServerFixture>
         var numbers = Enumerable.Range(1, 3).Select(i => Unique($"FV{i}")).ToArray();
         var sales = Send(session, numbers.Select(n => Invoice(n)).ToArray());
         // Faktura zakupu: wystawiona przez innego sprzedawcę (logowanie certyfikatem w jego kontekście) dla Nip
-        var pfx = PfxFile("CN=Anna Nowak, C=PL", "haslo");
-        var seller = CertificateSession(server.Url, pfx, "haslo");
-        Assert.True(seller.AuthorizationInit(Buyer));
-        File.Delete(pfx);
+        var seller = BuyerSession();
         var purchase = Send(seller, Invoice(Unique("ZAK"), Buyer, Nip)).Single();
         var to = DateTime.Now.AddSeconds(1);
 
@@ -223,11 +230,7 @@ public class InvoiceQueryTests : IClassFixture<KsefServerFixture>
         Assert.False(roles.HasMore);
         var second = session.GetEntityRoles(1, 1);
         Assert.Equal((EntityRoleType.LocalGovernmentUnit, false), (second.Roles.Single().Role, second.HasMore));
-        var pfx = PfxFile("CN=Anna Nowak, C=PL", "haslo");
-        var buyer = CertificateSession(server.Url, pfx, "haslo");
-        Assert.True(buyer.AuthorizationInit(Buyer));
-        File.Delete(pfx);
-        Assert.Empty(buyer.GetEntityRoles().Roles);
+        Assert.Empty(BuyerSession().GetEntityRoles().Roles);
 
         var limits = Newtonsoft.Json.Linq.JObject.Parse(session.GetRateLimits());
         Assert.Equal(60, (int)limits["onlineSession"]["perMinute"]);

@@ -36,7 +36,7 @@ public class ProgramTests
     // Tak jak MainWindow.ProcessDroppedFile: konwersja z ustawieniami, potem zapis automatyczny
     private static Faktura ProcessFile(string file, OptionsViewModel options)
     {
-        var faktura = ConversionTests.Convert(file, options.TransformCreditNotesToWasIsForm, options.SkipEmptyInvoiceLines, options.CustomFields.ToArray());
+        var faktura = ConversionTests.Convert(file, options.TransformCreditNotesToWasIsForm, options.SkipEmptyInvoiceLines, fields: options.CustomFields.ToArray());
         if (options.AutoSaveConvertedFiles && !string.IsNullOrEmpty(options.KsefXmlPath))
             File.WriteAllText(Path.Combine(options.KsefXmlPath, $"{faktura.InvoiceId()}_KSeF.xml"), faktura.ToIndentXml(), Encoding.UTF8);
         return faktura;
