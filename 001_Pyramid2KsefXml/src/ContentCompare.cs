@@ -102,10 +102,14 @@ namespace Pyramid2KsefXml
                         return false;
                     for (int i = 0; i < list1.Count; i++)
                     {
-                        // Each item goes through the full comparison, so a list of strings
-                        // compares its items by their own public properties (for a string, its
-                        // Length) rather than through the string comparer.
-                        if (!AreContentsEqualIgnoreCase(list1[i], list2[i], fieldsExcluded, stringComparisonDelegate))
+                        // String items go through the string comparer; every other item goes
+                        // through the full comparison.
+                        if (list1[i] is string item1 && list2[i] is string item2)
+                        {
+                            if (!stringComparisonDelegate(item1, item2))
+                                return false;
+                        }
+                        else if (!AreContentsEqualIgnoreCase(list1[i], list2[i], fieldsExcluded, stringComparisonDelegate))
                             return false;
                     }
                 }
