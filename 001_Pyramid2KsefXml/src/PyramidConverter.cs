@@ -193,9 +193,8 @@ namespace Pyramid2KsefXml
                 }
                 // The sum is the Moa125 values of all tax rows, the same amounts AddTaxesSummary
                 // writes to the tax-base fields. MPP is set only when that sum reaches 15000 and
-                // the buyer's identification country is PL. A buyer identified by NIP alone does
-                // not set KodKraju here, so it does not qualify.
-                if (total >= 15000 && _faktura?.Podmiot2?.DaneIdentyfikacyjne?.KodKraju == TKodKraju.PL)
+                // the buyer is identified by a NIP or its identification country is PL.
+                if (total >= 15000 && (_faktura?.Podmiot2?.DaneIdentyfikacyjne?.KodKraju == TKodKraju.PL || !string.IsNullOrEmpty(_faktura?.Podmiot2?.DaneIdentyfikacyjne?.NIP)))
                 {
                     _faktura.Fa.Adnotacje.MPP = true;
                 }
@@ -574,7 +573,7 @@ namespace Pyramid2KsefXml
             // adds nothing.
             if (cn?.HasSignificantDifferences(delivery) == true)
             {
-                var delivery3 = ThirdPartyData(cn, TRolaPodmiotu3.Item1);
+                var delivery3 = ThirdPartyData(cn, TRolaPodmiotu3.Item2);
                 _faktura.Podmiot3.Add(delivery3);
             }
 
