@@ -16,7 +16,7 @@ public class VatNumInfo
     private static readonly HashSet<string> euCountries = new HashSet<string>
     {
         "AT", "BE", "BG", "HR", "CY", "CZ", "DK", "EE",
-        "FI", "FR", "DE", "GR", "HU", "IE", "IT", "LV",
+        "FI", "FR", "DE", "GR", "EL", "HU", "IE", "IT", "LV",
         "LT", "LU", "MT", "NL", "PT", "RO", "SK", "SI", "ES", "SE"
     };
 
