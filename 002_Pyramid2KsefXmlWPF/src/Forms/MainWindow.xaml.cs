@@ -90,17 +90,26 @@ namespace Pyramid2KsefXml.WPF.Forms
             // Copy internal options_template.xml from assembly resource next to application
             var assembly = System.Reflection.Assembly.GetExecutingAssembly();
             var resourceName = "Pyramid2KsefXml.WPF.options_template.xml";
-            // The embedded template is written to the current working directory on every start,
-            // overwriting any file of that name there.
+            // The embedded template is written to the current working directory (or to the temp
+            // folder when that is not writable) on every start, overwriting any file of that name there.
+            var templatePath = "options_template.xml";
             using (var stream = assembly.GetManifestResourceStream(resourceName))
             using (var sr = new StreamReader(stream))
             {
                 var content = sr.ReadToEnd();
-                File.WriteAllText("options_template.xml",content);
+                try
+                {
+                    File.WriteAllText(templatePath, content);
+                }
+                catch (Exception ex) when (ex is UnauthorizedAccessException || ex is IOException)
+                {
+                    templatePath = Path.Combine(Path.GetTempPath(), "options_template.xml");
+                    File.WriteAllText(templatePath, content);
+                }
             }
 
             // Load the template file and add its missing custom fields to the settings
-            var templateOptions = OptionsViewModel.LoadFromConfigFile("options_template.xml");
+            var templateOptions = OptionsViewModel.LoadFromConfigFile(templatePath);
             // Template fields are merged by Path. Only paths not already in the settings are
             // added, so values the user has edited are never overwritten.
             if (templateOptions?.CustomFields != null)
