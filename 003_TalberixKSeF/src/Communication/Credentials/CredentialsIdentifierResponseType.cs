@@ -3,7 +3,7 @@ using Talberix.KSeF.Attributes;
 
 namespace Talberix.KSeF.Communication.Credentials
 {
-    [MappingDiscriminator("type", "construct")]
+    [MappingDiscriminator("type", "create")]
     public class CredentialsIdentifierResponseType
     {
         public CredentialsIdentifierResponseTypeType type { get; set; }
