@@ -1,5 +1,6 @@
 using Talberix.KSeF.Extensions;
 using System;
+using System.Text;
 
 namespace Talberix.KSeF.Communication.Invoice
 {
@@ -12,9 +13,9 @@ namespace Talberix.KSeF.Communication.Invoice
 
 		public File2MBHashType(string text) : this()
 		{
-			// Length counts UTF-16 characters, not encoded bytes, so it differs from the byte size
+			// Size counts the UTF-8 encoded bytes, not UTF-16 characters, so it matches the byte size
 			// for non-ASCII text.
-			fileSize = text.Length;
+			fileSize = Encoding.UTF8.GetByteCount(text);
 			hashSHA = new HashSHAType()
 			{
 				TextToHash = text
