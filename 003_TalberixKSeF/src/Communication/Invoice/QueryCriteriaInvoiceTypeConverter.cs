@@ -1,4 +1,5 @@
 using Newtonsoft.Json;
+using Newtonsoft.Json.Linq;
 using System;
 
 namespace Talberix.KSeF.Communication.Invoice
@@ -12,12 +13,15 @@ namespace Talberix.KSeF.Communication.Invoice
 
 		public override void WriteJson(JsonWriter writer, QueryCriteriaInvoiceType value, JsonSerializer serializer)
 		{
-			// Writes each property value in turn, without property names or enclosing object.
+			// Writes each property with its name inside an enclosing object.
+			writer.WriteStartObject();
 			foreach (var p in value.GetType().GetProperties())
 			{
 				var pc = p.GetValue(value, null);
+				writer.WritePropertyName(p.Name);
 				serializer.Serialize(writer, pc);
 			}
+			writer.WriteEndObject();
 		}
 
 		public override QueryCriteriaInvoiceType ReadJson(JsonReader reader, Type objectType, QueryCriteriaInvoiceType existingValue, bool hasExistingValue, JsonSerializer serializer)
@@ -27,19 +31,25 @@ namespace Talberix.KSeF.Communication.Invoice
 				return null;
 			}
 
-			// The subclass comes from the existing value's type; a null existing value throws, and
-			// the JSON body is not read.
-			switch (existingValue.type)
+			// The subclass comes from the JSON "type" value; the JSON body is then read into it.
+			var obj = JObject.Load(reader);
+			QueryCriteriaInvoiceType result;
+			switch (obj["type"]?.ToObject<QueryCriteriaType>(serializer))
 			{
 				case QueryCriteriaType.incremental:
-					return new QueryCriteriaInvoiceIncrementalType();
+					result = new QueryCriteriaInvoiceIncrementalType();
+					break;
 				case QueryCriteriaType.range:
-					return new QueryCriteriaInvoiceRangeType();
+					result = new QueryCriteriaInvoiceRangeType();
+					break;
 				case QueryCriteriaType.detail:
-					return new QueryCriteriaInvoiceDetailType();
+					result = new QueryCriteriaInvoiceDetailType();
+					break;
 				default:
 					throw new Exception("Cannot unmarshal type QueryCriteriaInvoiceType");
 			}
+			serializer.Populate(obj.CreateReader(), result);
+			return result;
 		}
 	}
 }
