@@ -27,6 +27,8 @@ namespace Talberix.KSeF.Communication.JsonConverters
 
         public override object ReadJson(JsonReader reader, Type objectType, object existingValue, JsonSerializer serializer)
         {
+            if (reader.TokenType == JsonToken.Null)
+                return null;
             // The whole object is buffered first so that Create can inspect it before population.
             var jObject = JObject.Load(reader);
             var target = Create(objectType, jObject);
