@@ -151,14 +151,14 @@ namespace Talberix.KSeF.Communication
                             wc.Headers.Add(keyValue.Key, keyValue.Value);
 
                     if (!string.IsNullOrEmpty(token))
-                        wc.Headers.Add("Authorization", "Bearer " + token);
+                        wc.Headers["Authorization"] = "Bearer " + token;
 
                     lastRequestUrl = url;
                     // A null body goes through UploadData as well, so an empty POST or PUT is sent
                     // rather than failing on the string cast.
                     if (request is byte[] || request == null)
                     {
-                        var b = request as byte[];
+                        var b = request as byte[] ?? new byte[0];
                         var retBytes = wc.UploadData(url, method, b);
                         webCommunicationResponse.ApiData = retBytes;
                         // The raw bytes are kept in ApiData, and a UTF-8 text copy is kept
@@ -259,12 +259,12 @@ namespace Talberix.KSeF.Communication
                     if (SendAcceptHeader)
                         wc.Headers.Add("Accept", !string.IsNullOrEmpty(forcedContentType) ? forcedContentType : ContentType);
                     // A bearer token argument takes priority over a stored Authorization header.
-                    // The fallback adds the same header a second time, because the custom-header
-                    // loop already copied it.
+                    // Both branches replace the value copied by the custom-header loop, so the
+                    // header is sent once.
                     if (!string.IsNullOrEmpty(authorizationToken))
-                        wc.Headers.Add("Authorization", "Bearer " + authorizationToken);
+                        wc.Headers["Authorization"] = "Bearer " + authorizationToken;
                     else if (requestHeaders?.ContainsKey("Authorization") ?? false)
-                        wc.Headers.Add("Authorization", requestHeaders["Authorization"]);
+                        wc.Headers["Authorization"] = requestHeaders["Authorization"];
 
 
                     if (Encoding != null)
