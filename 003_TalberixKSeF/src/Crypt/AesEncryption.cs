@@ -97,7 +97,7 @@ namespace Talberix.KSeF.Crypt
         public string Decrypt(string cryptedTextBase64)
         {
             if (string.IsNullOrEmpty(keyParameters.IV))
-                GenerateIV();
+                throw new InvalidOperationException("Nie ustawiono wektora inicjalizującego (IV) użytego przy szyfrowaniu");
 
             var bytes = Convert.FromBase64String(cryptedTextBase64);
             // Both values are hex; a 32-character IV yields the 16 bytes AES requires.
