@@ -134,6 +134,10 @@ namespace Talberix.KSeF.Extensions
             // 1) Proste typy i enum
             if (IsSimpleType(underlyingTarget) && underlyingSource.Name == underlyingTarget.Name)
             {
+                if (underlyingTarget.IsEnum && underlyingSource.IsEnum && underlyingSource != underlyingTarget)
+                {
+                    return Enum.TryParse(underlyingTarget, sourceValue.ToString(), out object targetValue) ? targetValue : null;
+                }
                 return sourceValue;
             }
 
@@ -159,7 +163,7 @@ namespace Talberix.KSeF.Extensions
                 {
                     object converted = item == null
                         ? null
-                        : (IsSimpleType(dstElem) ? item : CopyObject(item, dstElem));
+                        : (IsSimpleType(dstElem) ? CopyValue(item, dstElem) : CopyObject(item, dstElem));
                     dstList.Add(converted);
                 }
 
@@ -183,7 +187,7 @@ namespace Talberix.KSeF.Extensions
                 for (int i = 0; i < srcArr.Length; i++)
                 {
                     object item = srcArr.GetValue(i);
-                    object newItem = item == null ? null : (IsSimpleType(dstElem) ? item : CopyObject(item, dstElem));
+                    object newItem = item == null ? null : (IsSimpleType(dstElem) ? CopyValue(item, dstElem) : CopyObject(item, dstElem));
                     dstArr.SetValue(newItem, i);
                 }
                 return dstArr;
