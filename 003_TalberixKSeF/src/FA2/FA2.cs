@@ -631,7 +631,7 @@ namespace Talberix.KSeF.FA2
                 case "NrID":
                      errorMessage = "Zaznaczono NrID, ale podano inny identyfikator podatkowy";
 
-                     result = this.NrIDSpecified == false || !(this.NrVatUESpecified || this.KodUESpecified || this.BrakIDSpecified || this.KodKrajuSpecified || this.NIPSpecified);
+                     result = this.NrIDSpecified == false || !(this.NrVatUESpecified || this.KodUESpecified || this.BrakIDSpecified || this.NIPSpecified);
                      break;
                 default:
                      result = true;
