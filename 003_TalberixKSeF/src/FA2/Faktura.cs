@@ -663,7 +663,7 @@ namespace Talberix.KSeF.FA2
                     errorMessage = "Długość pola [FakturaFAZamowienieZamowienieWiersz].[P_8AZ] powinna być z zakresu od 1 do 256 znaków";
                     break;
                 case "P_8BZ":
-                    validationResult = ValidationHelper.MatchXsdPattern(this.P_8BZ.ToString(), @"-?([1-9]\d{0,15}|0)(\.\d{1,6})?");
+                    validationResult = ValidationHelper.MatchXsdPattern(this.P_8BZ.ToString(System.Globalization.CultureInfo.InvariantCulture), @"-?([1-9]\d{0,15}|0)(\.\d{1,6})?");
                     errorMessage = @"Wartość pola [FakturaFAZamowienieZamowienieWiersz].[P_8BZ] musi być zgodna ze wzorcem zgodna ze wzorcem -?([1-9]\d{0,15}|0)(\.\d{1,6})?";
                     break;
                 case "P_9AZ":
@@ -1032,9 +1032,9 @@ namespace Talberix.KSeF.FA2
                     break;
                 case "REGON":
                     validationResult = (ValidationHelper.MatchXsdPattern(this.REGON.ToString(), @"\d{9}") 
-                                && ValidationHelper.MatchXsdPattern(this.REGON.ToString(), @"\d{14}"));
+                                || ValidationHelper.MatchXsdPattern(this.REGON.ToString(), @"\d{14}"));
                     errorMessage = "Wartość pola [FakturaStopkaRejestry].[REGON] musi być zgodna ze wzorcem zgodna ze wzorcem" +
-                        " \\d{9}  i zgodna ze wzorcem \\d{14}";
+                        " \\d{9}  lub zgodna ze wzorcem \\d{14}";
                     break;
                 case "BDO":
                     validationResult = (this.BDO != null) && (1 <= this.BDO.Length && this.BDO.Length <= 9);
