@@ -285,20 +285,22 @@ namespace Talberix.KSeF.FA2
                     P_14_3 += decimal.Round((wiersz.TaxRate() / 100 * wiersz.P_11), 2);
                     break;
                 case TStawkaPodatku.Item0:
-                case TStawkaPodatku.zw:
-                case TStawkaPodatku.oo:
-                    if (!isWNT())
-                        P_13_6_1 += wiersz.P_11;
+                    if (isExport())
+                        P_13_6_3 += wiersz.P_11;
                     else if (isWNT())
                         P_13_6_2 += wiersz.P_11;
-                    else if (isExport())
-                        P_13_6_3 += wiersz.P_11;
-
+                    else
+                        P_13_6_1 += wiersz.P_11;
+                    break;
+                case TStawkaPodatku.zw:
                     P_13_7 += wiersz.P_11;
+                    break;
+                case TStawkaPodatku.oo:
+                    P_13_10 += wiersz.P_11;
                     break;
             }
 
-            P_15 = P_13_1 + P_13_2 + P_13_3 + P_13_6_1 + P_13_6_2 + P_13_6_3 + P_14_1 + P_14_2 + P_14_3;
+            P_15 = P_13_1 + P_13_2 + P_13_3 + P_13_6_1 + P_13_6_2 + P_13_6_3 + P_13_7 + P_13_10 + P_14_1 + P_14_2 + P_14_3;
         }
 
 
@@ -1714,7 +1716,7 @@ namespace Talberix.KSeF.FA2
             switch (fieldName)
             {
                 case "P_1":
-                    result = P_1 >= DateTime.Parse("2006-01-01") && P_1 <= DateTime.Parse("2050-01-01") && (ValidationHelper.MatchXsdPattern(P_1.ToString(), @"((\d{4})-(\d{2})-(\d{2}))"));
+                    result = P_1 >= DateTime.Parse("2006-01-01") && P_1 <= DateTime.Parse("2050-01-01") && (ValidationHelper.MatchXsdPattern(P_1.ToString("yyyy-MM-dd", System.Globalization.CultureInfo.InvariantCulture), @"((\d{4})-(\d{2})-(\d{2}))"));
                     errorMessage = @"Wartość pola [FakturaFA].[P_1] powinna być z zakresu od 2006-01-01 do 2050-01-01  i zgodna ze wzorcem ((\d{4})-(\d{2})-(\d{2}))";
                     break;
                 case "P_1M":
