@@ -162,7 +162,7 @@ namespace Talberix.KSeF.FA2
                     if (P_22Specified )
                     {
                         if (!P_22NSpecified)
-                            bValueCorrect = (this.NowySrodekTransportu != null) && P_42_5Specified;
+                            bValueCorrect = ((this.NowySrodekTransportu?.Count ?? 0) != 0) && P_42_5Specified;
                         else
                             bValueCorrect = false;
 
@@ -171,7 +171,7 @@ namespace Talberix.KSeF.FA2
                         bValueCorrect = true;
                     errorMessage = "Niepoprawna wartość pola " + fieldName + " lub pól powiązanych";
                     if (!bValueCorrect)
-                        if (NowySrodekTransportu == null || !P_42_5Specified) 
+                        if ((NowySrodekTransportu?.Count ?? 0) == 0 || !P_42_5Specified) 
                             errorMessage = "Pole P_22=1, ale nie wypełniono szczegółów (NowySrodekTransportu lub P_42_5)."; 
                         else if (P_22N == TWybor1.Wybor1)
                             errorMessage = "Pola P_22 i P_22N nie mogą mieć wartości \"1\" jednocześnie";
@@ -180,12 +180,12 @@ namespace Talberix.KSeF.FA2
                     if (P_42_5 == TWybor1_2.Wybor2)
                         bValueCorrect = true;
                     else if (!P_22NSpecified)
-                        bValueCorrect = this.NowySrodekTransportu != null;
+                        bValueCorrect = (this.NowySrodekTransportu?.Count ?? 0) != 0;
                     else
                         bValueCorrect = false;
                     errorMessage = "Niepoprawna wartość pola " + fieldName + " lub pól powiązanych";
                     if (!bValueCorrect)
-                        if (NowySrodekTransportu == null) 
+                        if ((NowySrodekTransportu?.Count ?? 0) == 0) 
                             errorMessage = "Pole P_42_5=1, ale nie wypełniono szczegółów (NowySrodekTransportu)"; 
                         else if (P_22N == TWybor1.Wybor1)
                             errorMessage = "Pole P_42_5 nie powinno być i P_22N nie mogą mieć wartości \"1\" jednocześnie";
