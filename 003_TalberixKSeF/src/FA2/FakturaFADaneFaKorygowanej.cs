@@ -2,6 +2,7 @@ using System;
 using System.CodeDom.Compiler;
 using System.Collections.Generic;
 using System.ComponentModel;
+using System.Globalization;
 using System.Xml.Serialization;
 using Talberix.KSeF.Attributes;
 using Talberix.KSeF.Extensions;
@@ -89,7 +90,7 @@ namespace Talberix.KSeF.FA2 {
 
             switch (fieldName) {
                 case nameof(DataWystFaKorygowanej):
-                    isValid = (this.DataWystFaKorygowanej >= DateTime.Parse("2006-01-01") && this.DataWystFaKorygowanej <= DateTime.Parse("2050-01-01")) && (this.DataWystFaKorygowanej.ToString().MatchXsdPattern("((\\d{4})-(\\d{2})-(\\d{2}))"));
+                    isValid = (this.DataWystFaKorygowanej >= DateTime.Parse("2006-01-01") && this.DataWystFaKorygowanej <= DateTime.Parse("2050-01-01")) && (this.DataWystFaKorygowanej.ToString("yyyy-MM-dd", CultureInfo.InvariantCulture).MatchXsdPattern("((\\d{4})-(\\d{2})-(\\d{2}))"));
                     errorMessage = "Wartość pola [FakturaFADaneFaKorygowanej].[DataWystFaKorygowanej] powinna być z zakresu od 2006-01-01 do 2050-01-01  i zgodna ze wzorcem ((\\d{4})-(\\d{2})-(\\d{2}))";
                     break;
                 case nameof(NrFaKorygowanej):
