@@ -71,9 +71,9 @@ namespace Talberix.KSeF.FA2
 			P_8A = jm;
 			P_8B = qty;
 			P_9A = cenaNetto;
-			P_11 = qty * cenaNetto;
+			P_11 = System.Math.Round(qty * cenaNetto, 2, System.MidpointRounding.AwayFromZero);
 			P_12 = stawkaPodatku;
-			P_11Vat = P_11 * (TaxRate() / 100);
+			P_11Vat = System.Math.Round(P_11 * (TaxRate() / 100), 2, System.MidpointRounding.AwayFromZero);
 			P_11A = P_11 + P_11Vat;
 			P_9B = cenaNetto * (1 + TaxRate() / 100);
 		}
@@ -92,9 +92,10 @@ namespace Talberix.KSeF.FA2
 						var field = P_12.GetType().GetMember(P_12.ToString()).FirstOrDefault();
 						if(field != null) {
 							var attribute = field.GetCustomAttributes(typeof(XmlEnumAttribute), true).FirstOrDefault() as XmlEnumAttribute;
-							if(attribute == null)
-								throw new System.Exception(string.Format("Błąd wyliczenia stawki podatku dla wybranej wartości {0}", P_12));
-							return decimal.Parse(attribute.Name);
+							decimal rate;
+							if(attribute == null || !decimal.TryParse(attribute.Name, System.Globalization.NumberStyles.Number, System.Globalization.CultureInfo.InvariantCulture, out rate))
+								return 0;
+							return rate;
 						} else
 							throw new System.Exception(string.Format("Błąd wyliczenia stawki podatku dla wybranej wartości {0}", P_12));
 			}
@@ -649,7 +650,7 @@ namespace Talberix.KSeF.FA2
 					errorMessage = "Długość pola [FakturaFAFaWiersz].[UU_ID] powinna być z zakresu od 1 do 50 znaków";
 					break;
 				case "P_6A":
-					valid = P_6A >= System.DateTime.Parse("2006-01-01") && P_6A <= System.DateTime.Parse("2050-01-01") && ValidationHelper.MatchXsdPattern(P_6A.ToString(), "((\\d{4})-(\\d{2})-(\\d{2}))");
+					valid = P_6A >= System.DateTime.Parse("2006-01-01") && P_6A <= System.DateTime.Parse("2050-01-01") && ValidationHelper.MatchXsdPattern(P_6A.ToString("yyyy-MM-dd", System.Globalization.CultureInfo.InvariantCulture), "((\\d{4})-(\\d{2})-(\\d{2}))");
 					errorMessage = "Wartość pola [FakturaFAFaWiersz].[P_6A] powinna być z zakresu od 2006-01-01 do 2050-01-01  i zgodna ze wzorcem ((\\d{4})-(\\d{2})-(\\d{2}))";
 					break;
 				case "P_7":
@@ -681,31 +682,31 @@ namespace Talberix.KSeF.FA2
 					errorMessage = "Długość pola [FakturaFAFaWiersz].[P_8A] powinna być z zakresu od 1 do 256 znaków";
 					break;
 				case "P_8B":
-					valid = ValidationHelper.MatchXsdPattern(P_8B.ToString(), "-?([1-9]\\d{0,15}|0)(\\.\\d{1,6})?");
+					valid = ValidationHelper.MatchXsdPattern(P_8B.ToString(System.Globalization.CultureInfo.InvariantCulture), "-?([1-9]\\d{0,15}|0)(\\.\\d{1,6})?");
 					errorMessage = "Wartość pola [FakturaFAFaWiersz].[P_8B] musi być zgodna ze wzorcem zgodna ze wzorcem -?([1-9]\\d{0,15}|0)(\\.\\d{1,6})?";
 					break;
 				case "P_9A":
-					valid = ValidationHelper.MatchXsdPattern(P_9A.ToString(), "-?([1-9]\\d{0,13}|0)(\\.\\d{1,8})?");
+					valid = ValidationHelper.MatchXsdPattern(P_9A.ToString(System.Globalization.CultureInfo.InvariantCulture), "-?([1-9]\\d{0,13}|0)(\\.\\d{1,8})?");
 					errorMessage = "Wartość pola [FakturaFAFaWiersz].[P_9A] musi być zgodna ze wzorcem zgodna ze wzorcem -?([1-9]\\d{0,13}|0)(\\.\\d{1,8})?";
 					break;
 				case "P_9B":
-					valid = ValidationHelper.MatchXsdPattern(P_9B.ToString(), "-?([1-9]\\d{0,13}|0)(\\.\\d{1,8})?");
+					valid = ValidationHelper.MatchXsdPattern(P_9B.ToString(System.Globalization.CultureInfo.InvariantCulture), "-?([1-9]\\d{0,13}|0)(\\.\\d{1,8})?");
 					errorMessage = "Wartość pola [FakturaFAFaWiersz].[P_9B] musi być zgodna ze wzorcem zgodna ze wzorcem -?([1-9]\\d{0,13}|0)(\\.\\d{1,8})?";
 					break;
 				case "P_10":
-					valid = ValidationHelper.MatchXsdPattern(P_10.ToString(), "-?([1-9]\\d{0,13}|0)(\\.\\d{1,8})?");
+					valid = ValidationHelper.MatchXsdPattern(P_10.ToString(System.Globalization.CultureInfo.InvariantCulture), "-?([1-9]\\d{0,13}|0)(\\.\\d{1,8})?");
 					errorMessage = "Wartość pola [FakturaFAFaWiersz].[P_10] musi być zgodna ze wzorcem zgodna ze wzorcem -?([1-9]\\d{0,13}|0)(\\.\\d{1,8})?";
 					break;
 				case "P_11":
-					valid = ValidationHelper.MatchXsdPattern(P_11.ToString(), "-?([1-9]\\d{0,15}|0)(\\.\\d{1,2})?");
+					valid = ValidationHelper.MatchXsdPattern(P_11.ToString(System.Globalization.CultureInfo.InvariantCulture), "-?([1-9]\\d{0,15}|0)(\\.\\d{1,2})?");
 					errorMessage = "Wartość pola [FakturaFAFaWiersz].[P_11] musi być zgodna ze wzorcem zgodna ze wzorcem -?([1-9]\\d{0,15}|0)(\\.\\d{1,2})?";
 					break;
 				case "P_11A":
-					valid = ValidationHelper.MatchXsdPattern(P_11A.ToString(), "-?([1-9]\\d{0,15}|0)(\\.\\d{1,2})?");
+					valid = ValidationHelper.MatchXsdPattern(P_11A.ToString(System.Globalization.CultureInfo.InvariantCulture), "-?([1-9]\\d{0,15}|0)(\\.\\d{1,2})?");
 					errorMessage = "Wartość pola [FakturaFAFaWiersz].[P_11A] musi być zgodna ze wzorcem zgodna ze wzorcem -?([1-9]\\d{0,15}|0)(\\.\\d{1,2})?";
 					break;
 				case "P_11Vat":
-					valid = ValidationHelper.MatchXsdPattern(P_11Vat.ToString(), "-?([1-9]\\d{0,15}|0)(\\.\\d{1,2})?");
+					valid = ValidationHelper.MatchXsdPattern(P_11Vat.ToString(System.Globalization.CultureInfo.InvariantCulture), "-?([1-9]\\d{0,15}|0)(\\.\\d{1,2})?");
 					errorMessage = "Wartość pola [FakturaFAFaWiersz].[P_11Vat] musi być zgodna ze wzorcem zgodna ze wzorcem -?([1-9]\\d{0,15}|0)(\\.\\d{1,2})?";
 					break;
 				case "P_12_XII":
@@ -713,11 +714,11 @@ namespace Talberix.KSeF.FA2
 					errorMessage = "Wartość pola [FakturaFAFaWiersz].[P_12_XII] powinna być z zakresu od 0 do 100";
 					break;
 				case "KwotaAkcyzy":
-					valid = ValidationHelper.MatchXsdPattern(KwotaAkcyzy.ToString(), "-?([1-9]\\d{0,15}|0)(\\.\\d{1,2})?");
+					valid = ValidationHelper.MatchXsdPattern(KwotaAkcyzy.ToString(System.Globalization.CultureInfo.InvariantCulture), "-?([1-9]\\d{0,15}|0)(\\.\\d{1,2})?");
 					errorMessage = "Wartość pola [FakturaFAFaWiersz].[KwotaAkcyzy] musi być zgodna ze wzorcem zgodna ze wzorcem -?([1-9]\\d{0,15}|0)(\\.\\d{1,2})?";
 					break;
 				case "KursWaluty":
-					valid = ValidationHelper.MatchXsdPattern(KursWaluty.ToString(), "-?([1-9]\\d{0,15}|0)(\\.\\d{1,6})?");
+					valid = ValidationHelper.MatchXsdPattern(KursWaluty.ToString(System.Globalization.CultureInfo.InvariantCulture), "-?([1-9]\\d{0,15}|0)(\\.\\d{1,6})?");
 					errorMessage = "Wartość pola [FakturaFAFaWiersz].[KursWaluty] musi być zgodna ze wzorcem zgodna ze wzorcem -?([1-9]\\d{0,15}|0)(\\.\\d{1,6})?";
 					break;
 				default:
