@@ -77,7 +77,7 @@ namespace Talberix.KSeF.FA2 {
             {
                 case "Termin":
                     result = Termin >= DateTime.Parse("2016-07-01") && Termin <= DateTime.Parse("2050-01-01") &&
-                             ValidationHelper.MatchXsdPattern(Termin.ToString(),
+                             ValidationHelper.MatchXsdPattern(Termin.ToString("yyyy-MM-dd", System.Globalization.CultureInfo.InvariantCulture),
                                  "((\\d{4})-(\\d{2})-(\\d{2}))");
                     errorMessage =
                         "Wartość pola [FakturaFAPlatnoscTerminPlatnosci].[Termin] powinna być z zakresu od 2016-07-01 do 2050-01-01  i zgodna ze wzorcem ((\\d{4})-(\\d{2})-(\\d{2}))";
@@ -387,7 +387,7 @@ namespace Talberix.KSeF.FA2 {
                         "Długość pola [FakturaFAWarunkiTransakcji].[WarunkiDostawy] powinna być z zakresu od 1 do 256 znaków";
                     break;
                 case "KursUmowny":
-                    result = ValidationHelper.MatchXsdPattern(KursUmowny.ToString(), "-?([1-9]\\d{0,15}|0)(\\.\\d{1,6})?");
+                    result = ValidationHelper.MatchXsdPattern(KursUmowny.ToString(System.Globalization.CultureInfo.InvariantCulture), "-?([1-9]\\d{0,15}|0)(\\.\\d{1,6})?");
                     errorMessage =
                         "Wartość pola [FakturaFAWarunkiTransakcji].[KursUmowny] musi być zgodna ze wzorcem zgodna ze wzorcem -?([1-9]\\d{0,15}|0)(\\.\\d{1,6})?";
                     break;
@@ -480,7 +480,7 @@ namespace Talberix.KSeF.FA2 {
             {
                 case "DataUmowy":
                     result = DataUmowy >= DateTime.Parse("2016-07-01") && DataUmowy <= DateTime.Parse("2050-01-01") &&
-                             ValidationHelper.MatchXsdPattern(DataUmowy.ToString(),
+                             ValidationHelper.MatchXsdPattern(DataUmowy.ToString("yyyy-MM-dd", System.Globalization.CultureInfo.InvariantCulture),
                                  "((\\d{4})-(\\d{2})-(\\d{2}))");
                     errorMessage =
                         "Wartość pola [FakturaFAWarunkiTransakcjiUmowy].[DataUmowy] powinna być z zakresu od 2016-07-01 do 2050-01-01  i zgodna ze wzorcem ((\\d{4})-(\\d{2})-(\\d{2}))";
