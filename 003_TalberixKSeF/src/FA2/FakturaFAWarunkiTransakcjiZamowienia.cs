@@ -95,7 +95,7 @@ namespace Talberix.KSeF.FA2
             {
             case "DataZamowienia":
                 output &= (DataZamowienia >= DateTime.Parse("2016-07-01") && DataZamowienia <= DateTime.Parse("2050-01-01"));
-                output &= ValidationHelper.MatchXsdPattern(Convert.ToString(DataZamowienia), "((\\d{4})-(\\d{2})-(\\d{2}))");
+                output &= ValidationHelper.MatchXsdPattern(DataZamowienia.ToString("yyyy-MM-dd", System.Globalization.CultureInfo.InvariantCulture), "((\\d{4})-(\\d{2})-(\\d{2}))");
                 errorMessage = "Wartość pola [FakturaFAWarunkiTransakcjiZamowienia].[DataZamowienia] powinna być z zakresu od 2016-07-01 do 2050-01-01 " +
                     " i zgodna ze wzorcem ((\\d{4})-(\\d{2})-(\\d{2}))";
                 break;
