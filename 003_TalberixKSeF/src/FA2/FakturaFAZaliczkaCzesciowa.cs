@@ -75,7 +75,7 @@ namespace Talberix.KSeF.FA2 {
 
             switch (fieldName) {
                 case nameof(P_6Z):
-                    isValid = (this.P_6Z >= DateTime.Parse("2006-01-01") && this.P_6Z <= DateTime.Parse("2050-01-01")) && (this.P_6Z.ToString().MatchXsdPattern("((\\d{4})-(\\d{2})-(\\d{2}))"));
+                    isValid = (this.P_6Z >= DateTime.Parse("2006-01-01") && this.P_6Z <= DateTime.Parse("2050-01-01")) && (this.P_6Z.ToString("yyyy-MM-dd", System.Globalization.CultureInfo.InvariantCulture).MatchXsdPattern("((\\d{4})-(\\d{2})-(\\d{2}))"));
                     errorMessage = "Wartość pola [FakturaFAZaliczkaCzesciowa].[P_6Z] powinna być z zakresu od 2006-01-01 do 2050-01-01  i zgodna ze wzorcem ((\\d{4})-(\\d{2})-(\\d{2}))";
                     break;
                 case nameof(P_15Z):
