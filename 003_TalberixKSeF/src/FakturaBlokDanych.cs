@@ -55,12 +55,8 @@ namespace Talberix.KSeF {
                 return this.tekstField;
             }
             set {
-                if ((((this.tekstField != value) 
-                    && (value?.Count > 0))))
-                {
-                    this.tekstField = value;
-                    this.tekstFieldSpecified = true;
-                }
+                this.tekstField = value;
+                this.tekstFieldSpecified = (value?.Count > 0);
             }
         }
         
