@@ -73,6 +73,7 @@ namespace Talberix.KSeF {
             }
             set {
                 this.sumaField = value;
+                this._sumaSpecified = (value?.Count > 0);
             }
         }
         
