@@ -363,6 +363,10 @@ namespace Talberix.KSeF {
             {
                 wiersz.NrWierszaFa = string.Format("{0}", this.FaWiersz.Count + 1);
             }
+            else
+            {
+                wiersz.NrWierszaFa = string.Format("{0}", nrWiersza);
+            }
             this.FaWiersz.Add(wiersz);
             this.FaWierszSpecified = true;
 
@@ -380,6 +384,10 @@ namespace Talberix.KSeF {
                 var tStawkaPodatku = (TStawkaPodatku)Enum.Parse(typeof(TStawkaPodatku), zaleTag);
                 this.AddWierszBrutto(qty, jm, cenaBrutto, indeksTowarowy, opisWiersza, tStawkaPodatku, nrWiersza);
             }
+            else
+            {
+                throw new Exception($"Błąd wyszukiwania TStawkaPodatku dla tekstu \"{stawkaPodatku}\"");
+            }
         }
 
         public void AddWierszBruttoStr(string qty, string jm, string cenaBrutto, string indeksTowarowy, string opisWiersza, string stawkaPodatku, int nrWiersza = 0)
@@ -389,6 +397,10 @@ namespace Talberix.KSeF {
             {
                 var tStawkaPodatku = (TStawkaPodatku)Enum.Parse(typeof(TStawkaPodatku), zaleTag);
                 this.AddWierszBrutto(Convert.ToDecimal(qty, System.Globalization.CultureInfo.InvariantCulture), jm, Convert.ToDecimal(cenaBrutto, System.Globalization.CultureInfo.InvariantCulture), indeksTowarowy, opisWiersza, tStawkaPodatku, nrWiersza);
+            }
+            else
+            {
+                throw new Exception($"Błąd wyszukiwania TStawkaPodatku dla tekstu \"{stawkaPodatku}\"");
             }
         }
 
@@ -492,17 +504,17 @@ namespace Talberix.KSeF {
                 case TStawkaPodatku.Item0_EX:
                 case TStawkaPodatku.zw:
                     vatValue = (wiersz.P_11Specified ? wiersz.P_11 : wiersz.P_11A - wiersz.P_11Vat);
-                    if (this.isWNT())
+                    if (wiersz.IsZwolniona())
+                    {
+                        this.P_13_7 += vatValue;
+                    }
+                    else if (this.isWNT())
                     {
                         this.P_13_6_2 += vatValue;
                     }
                     else if (this.isExport())
                     {
                         this.P_13_6_3 += vatValue;
-                    }
-                    else if (wiersz.IsZwolniona())
-                    {
-                        this.P_13_7 += vatValue;
                     }
                     else
                     {
