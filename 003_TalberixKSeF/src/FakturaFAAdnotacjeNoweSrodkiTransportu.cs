@@ -64,7 +64,7 @@ using Talberix.KSeF.Extensions;
                     if (P_22Specified)
                     {
                         if (!P_22NSpecified)
-                            isValid = NowySrodekTransportu != null && P_42_5Specified;
+                            isValid = (NowySrodekTransportu?.Count ?? 0) != 0 && P_42_5Specified;
                         else
                             isValid = false;
                     }
@@ -75,7 +75,7 @@ using Talberix.KSeF.Extensions;
                     errorMessage = "Niepoprawna wartość pola " + fieldName + " lub pól powiązanych";
                     if (!isValid)
                     {
-                        if (NowySrodekTransportu == null || !P_42_5Specified)
+                        if ((NowySrodekTransportu?.Count ?? 0) == 0 || !P_42_5Specified)
                             errorMessage = "Pole P_22=1, ale nie wypełniono szczegółów (NowySrodekTransportu lub P_42_5).";
                         else if (P_22N == TWybor1.Wybor1)
                             errorMessage = "Pola P_22 i P_22N nie mogą mieć wartości \"1\" jednocześnie";
@@ -84,14 +84,14 @@ using Talberix.KSeF.Extensions;
 
                 case "P_42_5":
                     if (P_42_5 != TWybor1_2.Wybor2 && !P_22NSpecified)
-                        isValid = NowySrodekTransportu != null;
+                        isValid = (NowySrodekTransportu?.Count ?? 0) != 0;
                     else
                         isValid = P_42_5 == TWybor1_2.Wybor2;
 
                     errorMessage = "Niepoprawna wartość pola " + fieldName + " lub pól powiązanych";
                     if (!isValid)
                     {
-                        if (NowySrodekTransportu == null)
+                        if ((NowySrodekTransportu?.Count ?? 0) == 0)
                             errorMessage = "Pole P_42_5=1, ale nie wypełniono szczegółów (NowySrodekTransportu)";
                         else if (P_22N == TWybor1.Wybor1)
                             errorMessage = "Pole P_42_5 nie powinno być i P_22N nie mogą mieć wartości \"1\" jednocześnie";
