@@ -36,7 +36,7 @@ namespace Talberix.KSeF {
                 case "DataWystFaKorygowanej":
                     result = DataWystFaKorygowanej >= System.DateTime.Parse("2006-01-01") &&
                         DataWystFaKorygowanej <= System.DateTime.Parse("2050-01-01") &&
-                        ValidationHelper.MatchXsdPattern(DataWystFaKorygowanej.ToString(), @"((\d{4})-(\d{2})-(\d{2}))");
+                        ValidationHelper.MatchXsdPattern(DataWystFaKorygowanej.ToString("yyyy-MM-dd", System.Globalization.CultureInfo.InvariantCulture), @"((\d{4})-(\d{2})-(\d{2}))");
                     errorMessage = "Wartość pola [FakturaFADaneFaKorygowanej].[DataWystFaKorygowanej] powinna być z zakresu od 2006-01-01 do 2050-01-01  i zgodna ze wzorcem ((\\d{4})-(\\d{2})-(\\d{2}))";
                     break;
                 case "NrFaKorygowanej":
@@ -260,7 +260,7 @@ namespace Talberix.KSeF {
                 case "P_6Z":
                     result = P_6Z >= System.DateTime.Parse("2006-01-01") &&
                         P_6Z <= System.DateTime.Parse("2050-01-01") &&
-                        ValidationHelper.MatchXsdPattern(P_6Z.ToString(), @"((\d{4})-(\d{2})-(\d{2}))");
+                        ValidationHelper.MatchXsdPattern(P_6Z.ToString("yyyy-MM-dd", System.Globalization.CultureInfo.InvariantCulture), @"((\d{4})-(\d{2})-(\d{2}))");
                     errorMessage = "Wartość pola [FakturaFAZaliczkaCzesciowa].[P_6Z] powinna być z zakresu od 2006-01-01 do 2050-01-01  i zgodna ze wzorcem ((\\d{4})-(\\d{2})-(\\d{2}))";
                     break;
                 case "P_15Z":
