@@ -183,7 +183,7 @@ namespace Talberix.KSeF
                     errorMessage = "Długość pola [FakturaFAFaWiersz].[UU_ID] powinna być z zakresu od 1 do 50 znaków";
                     break;
                 case "P_6A":
-                    isValid = P_6A >= DateTime.Parse("2006-01-01") && P_6A <= DateTime.Parse("2050-01-01") && ValidationHelper.MatchXsdPattern(P_6A.ToString(), @"((\d{4})-(\d{2})-(\d{2}))");
+                    isValid = P_6A >= DateTime.Parse("2006-01-01") && P_6A <= DateTime.Parse("2050-01-01") && ValidationHelper.MatchXsdPattern(P_6A.ToString("yyyy-MM-dd", System.Globalization.CultureInfo.InvariantCulture), @"((\d{4})-(\d{2})-(\d{2}))");
                     errorMessage = "Wartość pola [FakturaFAFaWiersz].[P_6A] powinna być z zakresu od 2006-01-01 do 2050-01-01  i zgodna ze wzorcem ((\\d{4})-(\\d{2})-(\\d{2}))";
                     break;
                 case "P_7":
@@ -215,7 +215,7 @@ namespace Talberix.KSeF
                     errorMessage = "Długość pola [FakturaFAFaWiersz].[P_8A] powinna być z zakresu od 1 do 256 znaków";
                     break;
                 case "P_8B":
-                    isValid = ValidationHelper.MatchXsdPattern(P_8B.ToString(), @"-?([1-9]\d{0,15}|0)(\.\d{1,6})?");
+                    isValid = ValidationHelper.MatchXsdPattern(P_8B.ToString(System.Globalization.CultureInfo.InvariantCulture), @"-?([1-9]\d{0,15}|0)(\.\d{1,6})?");
                     errorMessage = "Wartość pola [FakturaFAFaWiersz].[P_8B] musi być zgodna ze wzorcem zgodna ze wzorcem -?([1-9]\\d{0,15}|0)(\\.\\d{1,6})?";
                     break;
                 case "P_9A":
