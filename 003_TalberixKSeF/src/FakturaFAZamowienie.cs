@@ -35,7 +35,7 @@ namespace Talberix.KSeF {
                 return true;
             }
             if ((fieldName == "WartoscZamowienia")) {
-                returnValue = Talberix.KSeF.ValidationHelper.MatchXsdPattern(WartoscZamowienia.ToString(), "-?([1-9]\\d{0,15}|0)(\\.\\d{1,2})?");
+                returnValue = Talberix.KSeF.ValidationHelper.MatchXsdPattern(WartoscZamowienia.ToString(System.Globalization.CultureInfo.InvariantCulture), "-?([1-9]\\d{0,15}|0)(\\.\\d{1,2})?");
                 errorMessage = "Wartość pola [FakturaFAZamowienie].[WartoscZamowienia] musi być zgodn" +
                     "a ze wzorcem zgodna ze wzorcem -?([1-9]\\d{0,15}|0)(\\.\\d{1," +
                     "2})?";
