@@ -166,6 +166,7 @@ public class FakturaPodmiot3
     public void DaneKontaktoweAdd(string email, string phone)
     {
         this.DaneKontaktowe.Add(new FakturaPodmiot3DaneKontaktowe { Email = email, Telefon = phone });
+        this.daneKontaktoweFieldSpecified = true;
     }
 
     [System.Xml.Serialization.XmlIgnoreAttribute()]
