@@ -147,7 +147,7 @@ namespace Talberix.KSeF
                     errorMessage = "Długość pola [FakturaFAZamowienieZamowienieWiersz].[P_8AZ] powinna być z zakresu od 1 do 256 znaków";
                     break;
                 case "P_8BZ":
-                    result = ValidationHelper.MatchXsdPattern(this.P_8BZ.ToString(), "-?([1-9]\\d{0,15}|0)(\\.\\d{1,6})?");
+                    result = ValidationHelper.MatchXsdPattern(this.P_8BZ.ToString(System.Globalization.CultureInfo.InvariantCulture), "-?([1-9]\\d{0,15}|0)(\\.\\d{1,6})?");
                     errorMessage = "Wartość pola [FakturaFAZamowienieZamowienieWiersz].[P_8BZ] musi być zgodna ze wzorcem zgodna ze wzorcem -?([1-9]\\d{0,15}|0)(\\.\\d{1,6})?";
                     break;
                 case "P_9AZ":
@@ -155,11 +155,11 @@ namespace Talberix.KSeF
                     errorMessage = "Wartość pola [FakturaFAZamowienieZamowienieWiersz].[P_9AZ] musi być zgodna ze wzorcem zgodna ze wzorcem -?([1-9]\\d{0,13}|0)(\\.\\d{1,8})?";
                     break;
                 case "P_11NettoZ":
-                    result = ValidationHelper.MatchXsdPattern(this.P_11NettoZ.ToString(), "-?([1-9]\\d{0,15}|0)(\\.\\d{1,2})?");
+                    result = ValidationHelper.MatchXsdPattern(this.P_11NettoZ.ToString(System.Globalization.CultureInfo.InvariantCulture), "-?([1-9]\\d{0,15}|0)(\\.\\d{1,2})?");
                     errorMessage = "Wartość pola [FakturaFAZamowienieZamowienieWiersz].[P_11NettoZ] musi być zgodna ze wzorcem zgodna ze wzorcem -?([1-9]\\d{0,15}|0)(\\.\\d{1,2})?";
                     break;
                 case "P_11VatZ":
-                    result = ValidationHelper.MatchXsdPattern(this.P_11VatZ.ToString(), "-?([1-9]\\d{0,15}|0)(\\.\\d{1,2})?");
+                    result = ValidationHelper.MatchXsdPattern(this.P_11VatZ.ToString(System.Globalization.CultureInfo.InvariantCulture), "-?([1-9]\\d{0,15}|0)(\\.\\d{1,2})?");
                     errorMessage = "Wartość pola [FakturaFAZamowienieZamowienieWiersz].[P_11VatZ] musi być zgodna ze wzorcem zgodna ze wzorcem -?([1-9]\\d{0,15}|0)(\\.\\d{1,2})?";
                     break;
                 case "P_12Z_XII":
@@ -167,7 +167,7 @@ namespace Talberix.KSeF
                     errorMessage = "Wartość pola [FakturaFAZamowienieZamowienieWiersz].[P_12Z_XII] powinna być z zakresu od 0 do 100";
                     break;
                 case "KwotaAkcyzyZ":
-                    result = ValidationHelper.MatchXsdPattern(this.KwotaAkcyzyZ.ToString(), "-?([1-9]\\d{0,15}|0)(\\.\\d{1,2})?");
+                    result = ValidationHelper.MatchXsdPattern(this.KwotaAkcyzyZ.ToString(System.Globalization.CultureInfo.InvariantCulture), "-?([1-9]\\d{0,15}|0)(\\.\\d{1,2})?");
                     errorMessage = "Wartość pola [FakturaFAZamowienieZamowienieWiersz].[KwotaAkcyzyZ] musi być zgodna ze wzorcem zgodna ze wzorcem -?([1-9]\\d{0,15}|0)(\\.\\d{1,2})?";
                     break;
                 default:
@@ -818,7 +818,7 @@ namespace Talberix.KSeF
             switch (fieldName)
             {
                 case "Informacje":
-                    result = this.Informacje != null && !this.Informacje.Any(i => i.StopkaFaktury.Length < 1 || i.StopkaFaktury.Length > 3500);
+                    result = this.Informacje != null && !this.Informacje.Any(i => i.StopkaFaktury != null && (i.StopkaFaktury.Length < 1 || i.StopkaFaktury.Length > 3500));
                     errorMessage = "Długość pola [FakturaStopka].[Informacje] powinna być z zakresu od 1 do 3500 znaków";
                     break;
                 case "Rejestry":
