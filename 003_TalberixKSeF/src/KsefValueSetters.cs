@@ -52,12 +52,17 @@ namespace Talberix.KSeF
                     prop.SetValue(obj, Convert.ChangeType(value, prop.PropertyType), null);
                     setConnectedSpecifiedProperty(obj, fieldName);
                 }
-                catch (Exception)
+                catch (Exception ex)
                 {
                     string errMessage = $"Błąd przypisywania właściwości {fieldName}=\"{value.ToString()}\" dla obiektu {obj.GetType().Name}";
                     if (errorLog != null)
                     {
                         errorLog.Add(errMessage);
+                    }
+
+                    if (!doNotThrowErrors)
+                    {
+                        throw new ValueMismatchException(errMessage, ex.InnerException);
                     }
                 }
             }
@@ -108,12 +113,17 @@ namespace Talberix.KSeF
                     prop.SetValue(obj, Convert.ChangeType(value, prop.PropertyType), null);
                     setConnectedSpecifiedProperty(obj, fieldName);
                 }
-                catch (Exception)
+                catch (Exception ex)
                 {
                     string errMessage = $"Błąd zwiększania właściwości {fieldName}=\"{value.ToString()}\" dla obiektu {obj.GetType().Name}";
                     if (errorLog != null)
                     {
                         errorLog.Add(errMessage);
+                    }
+
+                    if (!doNotThrowErrors)
+                    {
+                        throw new ValueMismatchException(errMessage, ex.InnerException);
                     }
                 }
             }
