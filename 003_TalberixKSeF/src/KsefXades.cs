@@ -71,7 +71,7 @@ namespace Talberix.KSeF
         /// </summary>
         public X509Certificate2 Certificate2WithKey(byte[] ksefCertBytes, byte[] ksefCertBytesKey)
         {
-            X509KeyStorageFlags flags = X509KeyStorageFlags.MachineKeySet | X509KeyStorageFlags.Exportable | X509KeyStorageFlags.PersistKeySet;
+            X509KeyStorageFlags flags = X509KeyStorageFlags.MachineKeySet | X509KeyStorageFlags.Exportable;
             X509Certificate2 ksefCert;
 
             // First try reads the bytes as a password-protected PKCS#12; when that fails they are
@@ -115,8 +115,8 @@ namespace Talberix.KSeF
                 pfxBytes = ms.ToArray();
             }
 
-            // MachineKeySet and PersistKeySet keep the imported key in the machine store, so the
-            // process needs rights to write there.
+            // MachineKeySet keeps the imported key in the machine store until the certificate is
+            // released, so the process needs rights to write there.
             return new X509Certificate2(pfxBytes, pwd, flags);
         }
 
@@ -235,7 +235,14 @@ namespace Talberix.KSeF
                 throw new Exception("Nie przekazano certyfikatu");
             }
 
-            return signer.Sign(xml, cert);
+            try
+            {
+                return signer.Sign(xml, cert);
+            }
+            finally
+            {
+                cert.Reset();
+            }
         }
 
 
