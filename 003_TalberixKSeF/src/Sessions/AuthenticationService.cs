@@ -78,7 +78,8 @@ namespace Talberix.KSeF.Sessions
 
             // Keeps the session's container in step with AuthData when the two are separate
             // objects.
-            _session.AuthDataContainer.LastAuthenticationTokens = AuthData.LastAuthenticationTokens;
+            if (_session != null)
+                _session.AuthDataContainer.LastAuthenticationTokens = AuthData.LastAuthenticationTokens;
             return result;
         }
     }
