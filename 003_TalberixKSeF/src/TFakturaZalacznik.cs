@@ -40,8 +40,9 @@ namespace Talberix.KSeF {
         /// <remarks/>
         [System.Xml.Serialization.XmlIgnoreAttribute()]
         public bool BlokDanychSpecified {
-            get;
-            set;
+            get { return ((this._blokDanych != null) 
+                        && (this._blokDanych.Count > 0)); }
+            set { }
         }
     }
 }
