@@ -36,9 +36,9 @@ namespace Talberix.KSeF
                 case "Nazwa": validationStatus = this.Nazwa != null && this.Nazwa.Length >= 1 && this.Nazwa.Length <= 512; errorMessage = "Długość pola [TPodmiot2].[Nazwa] powinna być z zakresu od 1 do 512 znaków"; break;
                 case "KodUE":
                 case "NrVatUE": validationStatus = this.NrVatUESpecified == this.KodUESpecified; errorMessage = "W wypadku podmiotu UE oba pola [KodUE] i [NrVatUE] muszą być wypełnione"; break;
-                case "NIP": validationStatus = !this.NIPSpecified || !(this.NrVatUESpecified == this.KodUESpecified == this.NrIDSpecified == this.KodKrajuSpecified == this.BrakIDSpecified); errorMessage = "Jeśli podany jest polski numer NIP żaden inny identyfikator podatkowy nie może być wypełniony"; break;
-                case "BrakID": validationStatus = !this.BrakIDSpecified || !(this.NrVatUESpecified == this.KodUESpecified == this.NrIDSpecified == this.KodKrajuSpecified == this.NIPSpecified); errorMessage = "Zaznaczono BrakID, ale podano inny identyfikator podatkowy"; break;
-                case "NrID": validationStatus = !this.NrIDSpecified || !(this.NrVatUESpecified == this.KodUESpecified == this.BrakIDSpecified == this.KodKrajuSpecified == this.NIPSpecified); errorMessage = "Zaznaczono NrID, ale podano inny identyfikator podatkowy"; break;
+                case "NIP": validationStatus = !this.NIPSpecified || !(this.NrVatUESpecified || this.KodUESpecified || this.NrIDSpecified || this.KodKrajuSpecified || this.BrakIDSpecified); errorMessage = "Jeśli podany jest polski numer NIP żaden inny identyfikator podatkowy nie może być wypełniony"; break;
+                case "BrakID": validationStatus = !this.BrakIDSpecified || !(this.NrVatUESpecified || this.KodUESpecified || this.NrIDSpecified || this.KodKrajuSpecified || this.NIPSpecified); errorMessage = "Zaznaczono BrakID, ale podano inny identyfikator podatkowy"; break;
+                case "NrID": validationStatus = !this.NrIDSpecified || !(this.NrVatUESpecified || this.KodUESpecified || this.BrakIDSpecified || this.NIPSpecified); errorMessage = "Zaznaczono NrID, ale podano inny identyfikator podatkowy"; break;
                 default: validationStatus = true; errorMessage = null; break;
             }
             return validationStatus;
