@@ -19,7 +19,7 @@ namespace Talberix.KSeF.XSL
         /// Nullable so that MergeOptions can tell a value that was never set from an explicit
         /// false.
         /// </summary>
-        public bool? IncludePageNumber { get; set; } = false;
+        public bool? IncludePageNumber { get; set; }
         public bool? PageNumberFirstPage { get; set; } = true;
         public string? ExtractHtmlSection(string html)
         {
