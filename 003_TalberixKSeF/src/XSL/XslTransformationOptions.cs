@@ -81,8 +81,8 @@ namespace Talberix.KSeF.XSL
         private string? MimeTypeFromFileName(string _filename)
         {
             FileInfo info = new FileInfo(_filename);
-            // The extension check is case-sensitive, so ".PNG" gives null.
-            switch (info.Extension)
+            // The extension check ignores case, so ".PNG" gives "image/png".
+            switch (info.Extension.ToLowerInvariant())
             {
                 case ".png":
                     return "image/png";
