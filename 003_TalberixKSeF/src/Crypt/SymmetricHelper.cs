@@ -49,7 +49,7 @@ namespace Talberix.KSeF.Crypt
         public byte[] Key { get => key; set => key = value; }
 
         /// <summary>
-        /// Tablica bajtów zawierająca wektor inicjalizujący szyfrowanie. Musi mieć 16 bajtów. Jeżeli nie zostanie ustawiony, a nastąpi szyfrowanie/deszyfrowanie,
+        /// Tablica bajtów zawierająca wektor inicjalizujący szyfrowanie. Musi mieć 16 bajtów. Jeżeli nie zostanie ustawiony, a nastąpi szyfrowanie,
         /// klasa ustawi go automatycznie i go udostępni.
         /// </summary>
         public byte[] InitializationVector { get => initializationVector; set => initializationVector = value; }
@@ -136,13 +136,9 @@ namespace Talberix.KSeF.Crypt
             {
                 aes.Key = key;
 
-                if (initializationVector != null)
-                    aes.IV = initializationVector;
-                else
-                {
-                    aes.GenerateIV();
-                    initializationVector = aes.IV;
-                }
+                if (initializationVector == null)
+                    throw new InvalidOperationException("Nie ustawiono wektora inicjalizującego (IV) użytego przy szyfrowaniu");
+                aes.IV = initializationVector;
 
                 // Decoded as UTF-8, matching Encrypt2Bytes(string).
                 return DecryptStringBing(aes, Convert.FromBase64String(base64Text));
@@ -159,13 +155,9 @@ namespace Talberix.KSeF.Crypt
             {
                 aes.Key = key;
 
-                if (initializationVector != null)
-                    aes.IV = initializationVector;
-                else
-                {
-                    aes.GenerateIV();
-                    initializationVector = aes.IV;
-                }
+                if (initializationVector == null)
+                    throw new InvalidOperationException("Nie ustawiono wektora inicjalizującego (IV) użytego przy szyfrowaniu");
+                aes.IV = initializationVector;
 
                 return DecryptBytesBing(aes, bytes);
             }
