@@ -44,7 +44,7 @@ namespace Talberix.KSeF
         [System.Xml.Serialization.XmlIgnoreAttribute()]
         public bool AdresKorespSpecified { get { return this.adresKorespFieldSpecified; } set { this.adresKorespFieldSpecified = value; } }
         [System.Xml.Serialization.XmlIgnoreAttribute()]
-        public bool DaneKontaktoweSpecified { get { return this.daneKontaktoweFieldSpecified; } set { this.daneKontaktoweFieldSpecified = value; } }
+        public bool DaneKontaktoweSpecified { get { return this.daneKontaktoweFieldSpecified || (this.daneKontaktoweField != null && this.daneKontaktoweField.Count > 0); } set { this.daneKontaktoweFieldSpecified = value; } }
 
         #endregion
 

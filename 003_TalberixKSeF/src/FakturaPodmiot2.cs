@@ -87,7 +87,7 @@ public class FakturaPodmiot2
     public bool AdresKorespSpecified{get {return this.adresKorespFieldSpecified;}set{ this.adresKorespFieldSpecified = value; } }
     
     [System.Xml.Serialization.XmlIgnoreAttribute()]
-    public bool DaneKontaktoweSpecified{get {return this.daneKontaktoweFieldSpecified;}set{ this.daneKontaktoweFieldSpecified = value; } }
+    public bool DaneKontaktoweSpecified{get {return this.daneKontaktoweFieldSpecified || (this.daneKontaktoweField != null && this.daneKontaktoweField.Count > 0);}set{ this.daneKontaktoweFieldSpecified = value; } }
     
     [System.Xml.Serialization.XmlIgnoreAttribute()]
     public bool NrKlientaSpecified{get {return this.nrKlientaFieldSpecified;}set{ this.nrKlientaFieldSpecified = value; } }

@@ -708,7 +708,7 @@ namespace Talberix.KSeF.FA2
         [XmlIgnore()]
         public bool DaneKontaktoweSpecified
         {
-            get { return this.daneKontaktoweFieldSpecified; }
+            get { return this.daneKontaktoweFieldSpecified || (this.daneKontaktoweField != null && this.daneKontaktoweField.Count > 0); }
             set { this.daneKontaktoweFieldSpecified = value; }
         }
 
@@ -905,7 +905,7 @@ namespace Talberix.KSeF.FA2
         [XmlIgnore()]
         public bool DaneKontaktoweSpecified
         {
-            get { return this.daneKontaktoweFieldSpecified; }
+            get { return this.daneKontaktoweFieldSpecified || (this.daneKontaktoweField != null && this.daneKontaktoweField.Count > 0); }
             set { this.daneKontaktoweFieldSpecified = value; }
         }
 

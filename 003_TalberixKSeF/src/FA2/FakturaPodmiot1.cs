@@ -59,7 +59,7 @@ namespace Talberix.KSeF.FA2 {
         [System.Xml.Serialization.XmlIgnoreAttribute()]
         public bool DaneKontaktoweSpecified {
             get {
-                return this.daneKontaktoweFieldSpecified;
+                return this.daneKontaktoweFieldSpecified || (this.daneKontaktoweField != null && this.daneKontaktoweField.Count > 0);
             }
             set {
                 this.daneKontaktoweFieldSpecified = value;

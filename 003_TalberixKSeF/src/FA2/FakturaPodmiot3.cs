@@ -89,7 +89,7 @@ namespace Talberix.KSeF.FA2
         {
             get
             {
-                return this.daneKontaktoweFieldSpecified;
+                return this.daneKontaktoweFieldSpecified || (this.daneKontaktoweField != null && this.daneKontaktoweField.Count > 0);
             }
             set
             {
