@@ -95,6 +95,30 @@ public class ConversionTests
     }
 
     [Fact]
+    public void ForeignBuyersAreIdentifiedByCountry()
+    {
+        var other = Convert("pyramid_invoice.xml", edit: invoice => invoice.Ftgs.Single(f => f.Code == "BY").VatNo = "US123456789");
+        Assert.Equal((TKodKraju.US, "123456789"), (other.Podmiot2.DaneIdentyfikacyjne.KodKraju, other.Podmiot2.DaneIdentyfikacyjne.NrID));
+        Assert.True(other.XsdValidated(), string.Join("; ", other.ErrorLog));
+
+        var greek = Convert("pyramid_invoice.xml", edit: invoice => invoice.Ftgs.Single(f => f.Code == "BY").VatNo = "EL123456789");
+        Assert.Equal((TKodyKrajowUE.EL, "123456789"), (greek.Podmiot2.DaneIdentyfikacyjne.KodUE, greek.Podmiot2.DaneIdentyfikacyjne.NrVatUE));
+    }
+
+    [Fact]
+    public void LargeDomesticInvoiceHasSplitPaymentAndConsigneeAsRecipient()
+    {
+        var xml = Convert("pyramid_invoice.xml", edit: invoice =>
+        {
+            invoice.SumTaxes[0].Moa125 = 15000m;
+            invoice.Ftgs.Add(new PyramidFtg { Code = "CN", Name = "Magazyn", Address1 = "ul. Składowa 3", Address2 = "Kraków", Address3 = "30-002", Address4 = "PL", VatNo = "PL7740001454" });
+        }).ToXml();
+
+        Assert.Contains("<P_18A>1</P_18A>", xml);
+        Assert.Contains("<Nazwa>Magazyn</Nazwa></DaneIdentyfikacyjne><Adres><KodKraju>PL</KodKraju><AdresL1>ul. Składowa 3</AdresL1><AdresL2>30-002 Kraków</AdresL2></Adres><Rola>2</Rola>", xml);
+    }
+
+    [Fact]
     public void CustomFieldPathsSetValuesAndEnums()
     {
         var faktura = Convert("pyramid_invoice.xml", fields: new[]

@@ -45,6 +45,8 @@ public class CryptoZipTests
         EncryptHelper.DecryptAes256CbcFile(new MemoryStream(cipher), output, key, aes.InitializationVector);
         Assert.Equal(plain, output.ToArray());
         Assert.Equal(plain, aes.Decrypt(cipher));
+        Assert.Throws<InvalidOperationException>(() => new SymmetricHelper { Key = key }.Decrypt(cipher));
+        Assert.Throws<InvalidOperationException>(() => new AesEncryption(Convert.ToHexString(key)).Decrypt(Convert.ToBase64String(cipher)));
         Assert.ThrowsAny<CryptographicException>(() => EncryptHelper.DecryptAes256CbcFile(new MemoryStream(cipher), new MemoryStream(), SymmetricHelper.GenerateSymmetricKey256(), aes.InitializationVector));
 
         using var certificate = NewCertificate();

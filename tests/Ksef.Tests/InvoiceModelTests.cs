@@ -49,6 +49,38 @@ public class InvoiceModelTests
     }
 
     [Fact]
+    public void Fa2LinesSumByRateAndRoundToGrosze()
+    {
+        var f2 = new FA2.Faktura();
+        f2.Fa.AddWiersz(1, "szt", 10m, "A", "Towar 0%", TStawkaPodatku.Item0);
+        f2.Fa.AddWiersz(1, "szt", 20m, "B", "Usługa zwolniona", TStawkaPodatku.zw);
+        f2.Fa.AddWiersz(1, "szt", 40m, "C", "Odwrotne obciążenie", TStawkaPodatku.oo);
+        f2.Fa.AddWiersz(3, "szt", 0.335m, "D", "Drobne", TStawkaPodatku.Item23);
+
+        Assert.Equal((10m, 20m, 40m), (f2.Fa.P_13_6_1, f2.Fa.P_13_7, f2.Fa.P_13_10));
+        Assert.Equal((1.01m, 0.23m), (f2.Fa.FaWiersz[3].P_11, f2.Fa.FaWiersz[3].P_11Vat));
+        Assert.Equal(71.24m, f2.Fa.P_15);
+    }
+
+    [Fact]
+    public void ListsFilledThroughGettersAreWrittenAndReadBack()
+    {
+        var faktura = new Faktura();
+        faktura.Naglowek.DataWytworzeniaFa = new DateTime(2026, 1, 2);
+        faktura.Fa.P_2 = "F/3";
+        faktura.Podmiot2.DaneKontaktowe.Add(new FakturaPodmiot2DaneKontaktowe { Email = "biuro@sklep.pl" });
+        faktura.Zalacznik = new TFakturaZalacznik();
+        faktura.Zalacznik.BlokDanych.Add(new FakturaBlokDanych { Tekst = new List<string> { "Akapit 1" }, Tabela = new List<FakturaBlokDanychTabela> { new() } });
+        var xml = faktura.ToXml();
+
+        Assert.Contains("<DaneKontaktowe><Email>biuro@sklep.pl</Email></DaneKontaktowe>", xml);
+        Assert.Contains("<Zalacznik><BlokDanych><Tekst><Akapit>Akapit 1</Akapit></Tekst>", xml);
+        var reloaded = Faktura.LoadFromXml(xml);
+        Assert.Equal("Akapit 1", reloaded.Zalacznik.BlokDanych.Single().Tekst.Single());
+        Assert.DoesNotContain("<Suma", reloaded.ToXml());
+    }
+
+    [Fact]
     public void ValidationLeavesInvoiceAsItWas()
     {
         var faktura = new Faktura();
@@ -83,7 +115,9 @@ public class InvoiceModelTests
     [Fact]
     public void Fa2ConvertsToFa3()
     {
-        var fa3 = Fa2Invoice().ConvertToFA3();
+        var f2 = Fa2Invoice();
+        f2.Fa.KodWaluty = FA2.TKodWaluty.ZAR;
+        var fa3 = f2.ConvertToFA3();
         var xml = fa3.ToXml();
 
         Assert.Contains("xmlns=\"http://crd.gov.pl/wzor/2025/06/25/13775/\"", xml);
@@ -91,6 +125,7 @@ public class InvoiceModelTests
         Assert.Equal("FA2/05/1", fa3.Fa.P_2);
         Assert.Equal(TStawkaPodatku.Item23, fa3.Fa.FaWiersz.Single().P_12);
         Assert.Equal(123m, fa3.Fa.P_15);
+        Assert.Equal(TKodWaluty.ZAR, fa3.Fa.KodWaluty);
         Assert.Contains("<NoweSrodkiTransportu><P_22N>1</P_22N></NoweSrodkiTransportu>", xml);
     }
 
