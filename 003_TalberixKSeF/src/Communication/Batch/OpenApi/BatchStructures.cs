@@ -1,4 +1,4 @@
-namespace Talberix.KSeF.Communication.Batch.AAAA
+namespace Talberix.KSeF.Communication.Batch.OpenApi
 {
     using System;
     using System.Collections.Generic;

@@ -1,6 +1,6 @@
 using Newtonsoft.Json;
 
-namespace Talberix.KSeF.Communication.Batch.AAAA
+namespace Talberix.KSeF.Communication.Batch.OpenApi
 {
     using System;
     using System.Collections.Generic;
