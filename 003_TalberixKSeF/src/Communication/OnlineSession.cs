@@ -451,7 +451,7 @@ namespace Talberix.KSeF.Communication
          {
             try
             {
-               var deserializedInvoice = Faktura.LoadFromXml(rd.ApiResponse as string);
+               var deserializedInvoice = Faktura.LoadFromXml(rd.ApiResponse);
                var container = new KsefInvoiceContainer()
                {
                   referenceNumber = ksefReferenceNumber,
@@ -818,7 +818,7 @@ namespace Talberix.KSeF.Communication
 
       public QueryInvoicesMetadataResponse SalesInvoicesMetadataQueryStr(string dateFrom, string dateTo)
       {
-         DateTime? dFrom = DateTime.TryParse(dateFrom, out DateTime dF) ? dF : (DateTime?)null;
+         DateTime? dFrom = DateTime.TryParse(dateFrom, out DateTime dF) ? dF : null;
          // An empty or unparsable end date falls back to the current local time. An unparsable
          // start date becomes null, so that bound is omitted.
          DateTime dTo = !String.IsNullOrEmpty(dateTo) && DateTime.TryParse(dateTo, out DateTime dT) ? dT : DateTime.Now;
@@ -828,7 +828,7 @@ namespace Talberix.KSeF.Communication
 
       public QueryInvoicesMetadataResponse PurchInvoicesMetadataQueryStr(string dateFrom, string dateTo)
       {
-         DateTime? dFrom = DateTime.TryParse(dateFrom, out DateTime dF) ? dF : (DateTime?)null;
+         DateTime? dFrom = DateTime.TryParse(dateFrom, out DateTime dF) ? dF : null;
          DateTime dTo = !String.IsNullOrEmpty(dateTo) && DateTime.TryParse(dateTo, out DateTime dT) ? dT : DateTime.Now;
 
          return InvoicesMetadataQueryAll(InvoiceQuerySubjectType.Subject2, dFrom, dTo);
@@ -838,7 +838,7 @@ namespace Talberix.KSeF.Communication
       {
          try
          {
-            DateTime? dFrom = DateTime.TryParse(dateFrom, out DateTime dF) ? dF : (DateTime?)null;
+            DateTime? dFrom = DateTime.TryParse(dateFrom, out DateTime dF) ? dF : null;
             DateTime dTo = !String.IsNullOrEmpty(dateTo) && DateTime.TryParse(dateTo, out DateTime dT) ? dT : DateTime.Now;
 
             // A subject type that does not parse, like any other exception, is returned inside the
@@ -1616,10 +1616,10 @@ namespace Talberix.KSeF.Communication
       /// Parsing uses the current culture. Empty or unparsable text yields null.
       /// </summary>
       public DateTime? CreateDateTime(string text) =>
-         !String.IsNullOrEmpty(text) && DateTime.TryParse(text, out DateTime output) ? output : (DateTime?)null;
+         !String.IsNullOrEmpty(text) && DateTime.TryParse(text, out DateTime output) ? output : null;
 
       public decimal? CreateDecimal(string text) =>
-         !String.IsNullOrEmpty(text) && decimal.TryParse(text, out decimal output) ? output : (decimal?)null;
+         !String.IsNullOrEmpty(text) && decimal.TryParse(text, out decimal output) ? output : null;
       #endregion helpery
 
       #endregion metody ogólne

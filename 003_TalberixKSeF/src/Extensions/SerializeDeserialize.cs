@@ -35,11 +35,6 @@ namespace Talberix.KSeF.Extensions
 
         public string SerializeData(T data, bool omitXml = false, bool indent = false)
         {
-            // This ns variable is never passed in. Serialisation uses the Namespaces property
-            // instead.
-            XmlSerializerNamespaces ns = new XmlSerializerNamespaces(new[] { XmlQualifiedName.Empty });
-            
-
             var s = new XmlSerializer(typeof(T));
 
             var settings = new XmlWriterSettings {  };

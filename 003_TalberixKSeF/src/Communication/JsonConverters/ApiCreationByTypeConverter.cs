@@ -19,8 +19,6 @@ namespace Talberix.KSeF.Communication.JsonConverters
         }
         protected override T Create(Type objectType, JObject jObject)
         {
-            var type = typeof(T).Name;
-
             // A first full deserialization is needed so the discriminator property has a value to
             // pass to the factory.
             var result = jObject.ToObject<T>();

@@ -15,8 +15,6 @@ namespace Talberix.KSeF.Communication.JsonConverters
 
         public override bool CanConvert(Type objectType)
         {
-            var inputType = objectType.Name;
-            var genericType = typeof(T).Name;
             // Also claims subtypes of T, so the converter is used for derived types as well.
             return typeof(T).IsAssignableFrom(objectType);
         }
