@@ -107,7 +107,7 @@ namespace Talberix.KSeF.Crypt
                     initializationVector = aes.IV;
                 }
 
-                return EncryptBytesBing(aes, bytes);
+                return EncryptBytes(aes, bytes);
             }
         }
         /// <summary>
@@ -141,7 +141,7 @@ namespace Talberix.KSeF.Crypt
                 aes.IV = initializationVector;
 
                 // Decoded as UTF-8, matching Encrypt2Bytes(string).
-                return DecryptStringBing(aes, Convert.FromBase64String(base64Text));
+                return DecryptString(aes, Convert.FromBase64String(base64Text));
             }
         }
         /// <summary>
@@ -159,14 +159,14 @@ namespace Talberix.KSeF.Crypt
                     throw new InvalidOperationException("Nie ustawiono wektora inicjalizującego (IV) użytego przy szyfrowaniu");
                 aes.IV = initializationVector;
 
-                return DecryptBytesBing(aes, bytes);
+                return DecryptBytes(aes, bytes);
             }
         }
-        byte[] EncryptStringBing(AesManaged aes, string plainText)
+        byte[] EncryptString(AesManaged aes, string plainText)
         {
-            return EncryptBytesBing(aes, Encoding.UTF8.GetBytes(plainText));
+            return EncryptBytes(aes, Encoding.UTF8.GetBytes(plainText));
         }
-        byte[] EncryptBytesBing(AesManaged aes, byte[] bytes)
+        byte[] EncryptBytes(AesManaged aes, byte[] bytes)
         {
             // Create an encryptor to perform the stream transform.
             ICryptoTransform encryptor = aes.CreateEncryptor();
@@ -182,7 +182,7 @@ namespace Talberix.KSeF.Crypt
                 return msEncrypt.ToArray();
             }
         }
-        string DecryptStringBing(AesManaged aes, byte[] cipherText)
+        string DecryptString(AesManaged aes, byte[] cipherText)
         {
             // Create a decrytor to perform the stream transform.
             ICryptoTransform decryptor = aes.CreateDecryptor();
@@ -199,7 +199,7 @@ namespace Talberix.KSeF.Crypt
                 }
             }
         }
-        byte[] DecryptBytesBing(AesManaged aes, byte[] cipherBytes)
+        byte[] DecryptBytes(AesManaged aes, byte[] cipherBytes)
         {
             // Create a decrytor to perform the stream transform.
             ICryptoTransform decryptor = aes.CreateDecryptor();
@@ -208,7 +208,7 @@ namespace Talberix.KSeF.Crypt
             {
                 using (CryptoStream csDecrypt = new CryptoStream(msDecrypt, decryptor, CryptoStreamMode.Read))
                 {
-                    // Same sizing as in DecryptStringBing: the ciphertext length bounds the
+                    // Same sizing as in DecryptString: the ciphertext length bounds the
                     // plaintext length.
                     byte[] bytes = new byte[cipherBytes.Length];
                     int decBytesRead = csDecrypt.ReadAtLeast(bytes, bytes.Length, false);
