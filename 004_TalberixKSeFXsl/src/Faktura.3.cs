@@ -12,7 +12,7 @@ namespace Talberix.KSeF.Xsl {
         /// styles), then every section inside a single div with class "faktura". Section writers
         /// run in the fixed order below, so reordering the calls reorders the page.
         /// </summary>
-        private static void e(XmlQueryRuntime runtime, XPathNavigator node) {
+        private static void WriteInvoicePage(XmlQueryRuntime runtime, XPathNavigator node) {
             ElementContentIterator _iter_0 = default(ElementContentIterator);
             ElementContentIterator _iter_1 = default(ElementContentIterator);
             ElementContentIterator _iter_2 = default(ElementContentIterator);
@@ -76,27 +76,27 @@ namespace Talberix.KSeF.Xsl {
             output.WriteStartAttributeUnchecked("class");
             output.WriteStringUnchecked("faktura");
             output.WriteEndAttributeUnchecked();
-            f(runtime, node);
-            h(runtime, node);
-            i(runtime, node);
-            j(runtime, node);
-            k(runtime, node);
-            l(runtime, node);
-            g(runtime, node);
-            m(runtime, node);
-            t(runtime, node);
-            n(runtime, node);
-            o(runtime, node);
-            p(runtime, node);
-            q(runtime, node);
+            WritePageHeader(runtime, node);
+            WriteSellerSection(runtime, node);
+            WriteBuyerSection(runtime, node);
+            WriteCorrectedPartiesSection(runtime, node);
+            WriteThirdPartiesSection(runtime, node);
+            WriteAuthorisedEntitySection(runtime, node);
+            WriteInvoiceDetails(runtime, node);
+            WriteInvoiceLines(runtime, node);
+            WriteTotalAmountDue(runtime, node);
+            WriteDiscountSection(runtime, node);
+            WriteTaxRateSummary(runtime, node);
+            WriteSettlementSection(runtime, node);
+            WritePaymentSection(runtime, node);
             WriteTransactionTerms(runtime, node);
-            r(runtime, node);
-            u(runtime, node);
-            s(runtime, node);
-            w(runtime, node);
-            x(runtime, node);
-            y(runtime, node);
-            z(runtime, node);
+            WriteAdditionalDescription(runtime, node);
+            WriteOrderSection(runtime, node);
+            WriteAdvanceInvoices(runtime, node);
+            WriteAnnotations(runtime, node);
+            WriteOtherInformationAndRegistries(runtime, node);
+            WriteQrCodeSection(runtime, node);
+            WritePrintFooter(runtime, node);
             output.WriteEndElement();
             output.WriteEndElementUnchecked("body");
             output.WriteEndElement();

@@ -10,7 +10,7 @@ namespace Talberix.KSeF.Xsl {
         /// invoice element(s) named by atomized name 20; all four lookups below start from it.
         /// Nothing is written unless some such element has a child named by atomized name 43.
         /// </summary>
-        private static void n(System.Xml.Xsl.Runtime.XmlQueryRuntime runtime, System.Xml.XPath.XPathNavigator context) {
+        private static void WriteDiscountSection(System.Xml.Xsl.Runtime.XmlQueryRuntime runtime, System.Xml.XPath.XPathNavigator context) {
             System.Xml.Xsl.Runtime.ElementContentIterator testFaktura = default(System.Xml.Xsl.Runtime.ElementContentIterator);
             System.Xml.Xsl.Runtime.ElementContentIterator testElement = default(System.Xml.Xsl.Runtime.ElementContentIterator);
             System.Xml.Xsl.Runtime.ElementContentIterator periodFaktura = default(System.Xml.Xsl.Runtime.ElementContentIterator);
@@ -139,11 +139,11 @@ namespace Talberix.KSeF.Xsl {
                 }
             }
             // The value is negated before formatting so the discount prints as a reduction, e.g.
-            // 150.5 prints as a negative figure laid out by the picture from ak and the "pl"
-            // decimal format. A leading minus in the source yields a positive figure. The picture
-            // string comes from ak(runtime) on each call, so any change there alters every amount
-            // shown here.
-            amountOutput.WriteStringUnchecked(xsltFunctions.FormatNumberDynamic(-System.Xml.Xsl.Runtime.XsltConvert.ToDouble(amount), System.Xml.Xsl.Runtime.XsltConvert.ToString(ak(runtime)), new System.Xml.XmlQualifiedName("pl", ""), "pl"));
+            // 150.5 prints as a negative figure laid out by the picture from AmountPicture and the
+            // "pl" decimal format. A leading minus in the source yields a positive figure. The
+            // picture string comes from AmountPicture(runtime) on each call, so any change there
+            // alters every amount shown here.
+            amountOutput.WriteStringUnchecked(xsltFunctions.FormatNumberDynamic(-System.Xml.Xsl.Runtime.XsltConvert.ToDouble(amount), System.Xml.Xsl.Runtime.XsltConvert.ToString(AmountPicture(runtime)), new System.Xml.XmlQualifiedName("pl", ""), "pl"));
             // The plain space separates the number from the currency code inside the same
             // data-value span.
             output.WriteStringUnchecked(" ");

@@ -15,7 +15,7 @@ namespace Talberix.KSeF.Xsl {
         /// <summary>
         ///Execute the transform.
         ///</summary>
-        private static void x(XmlQueryRuntime runtime, XPathNavigator current) {
+        private static void WriteOtherInformationAndRegistries(XmlQueryRuntime runtime, XPathNavigator current) {
             ElementContentIterator sectionCheck = default;
             ElementContentIterator sectionIterator = default;
             ElementContentIterator infoIterator = default;
@@ -239,7 +239,7 @@ namespace Talberix.KSeF.Xsl {
         /// <summary>
         ///Execute the transform.
         ///</summary>
-        private static void y(XmlQueryRuntime runtime, XPathNavigator current) {
+        private static void WriteQrCodeSection(XmlQueryRuntime runtime, XPathNavigator current) {
             ElementContentIterator qrParent = default;
             ElementContentIterator qrCheck = default;
             ElementContentIterator linkParent = default;
@@ -417,7 +417,7 @@ namespace Talberix.KSeF.Xsl {
         /// <summary>
         ///Execute the transform.
         ///</summary>
-        private static void z(XmlQueryRuntime runtime, XPathNavigator current) {
+        private static void WritePrintFooter(XmlQueryRuntime runtime, XPathNavigator current) {
             ElementContentIterator headerParent = default;
             ElementContentIterator dateIterator = default;
             ElementContentIterator systemParentCheck = default;
@@ -487,19 +487,19 @@ namespace Talberix.KSeF.Xsl {
         /// <summary>
         ///Execute the transform.
         ///</summary>
-        private static void aa(XmlQueryRuntime runtime, XPathNavigator current) {
+        private static void WriteCodeWithName(XmlQueryRuntime runtime, XPathNavigator current) {
             XmlQueryOutput output = runtime.Output;
             // The code element's own content is processed first through the general dispatcher, so
             // its text comes out before the trailing non-breaking space and any label span.
             ContentIterator children = default;
             children.Create(current);
             while (children.MoveNext()) {
-                ac(runtime, children.Current);
+                ApplyTemplates(runtime, children.Current);
             }
             output.WriteString("\u00A0\n\t\t");
-            // Whether the span is written depends only on the global parameter read by ag, which
-            // defaults to true. It does not depend on the node itself.
-            if (System.Xml.Xsl.Runtime.XsltConvert.ToBoolean(ag(runtime))) {
+            // Whether the span is written depends only on the global parameter read by
+            // CodeNamesParameter, which defaults to true. It does not depend on the node itself.
+            if (System.Xml.Xsl.Runtime.XsltConvert.ToBoolean(CodeNamesParameter(runtime))) {
                 output.WriteStartElementLocalName("span");
                 output.WriteNamespaceDeclarationUnchecked("tns", "http://crd.gov.pl/wzor/2023/06/29/12648/");
                 output.WriteNamespaceDeclarationUnchecked("talberix", "https://invoice-tools.example/ksef");
@@ -518,15 +518,15 @@ namespace Talberix.KSeF.Xsl {
         /// <summary>
         ///Execute the transform.
         ///</summary>
-        private static void ab(XmlQueryRuntime runtime, XPathNavigator current) {
+        private static void WriteBirthCountryCode(XmlQueryRuntime runtime, XPathNavigator current) {
             XmlQueryOutput output = runtime.Output;
             ContentIterator children = default;
             children.Create(current);
             while (children.MoveNext()) {
-                ac(runtime, children.Current);
+                ApplyTemplates(runtime, children.Current);
             }
             output.WriteString("\u00A0\n\t\t");
-            if (System.Xml.Xsl.Runtime.XsltConvert.ToBoolean(ag(runtime))) {
+            if (System.Xml.Xsl.Runtime.XsltConvert.ToBoolean(CodeNamesParameter(runtime))) {
                 output.WriteStartElementLocalName("span");
                 output.WriteNamespaceDeclarationUnchecked("tns", "http://crd.gov.pl/wzor/2023/06/29/12648/");
                 output.WriteNamespaceDeclarationUnchecked("talberix", "https://invoice-tools.example/ksef");
@@ -545,7 +545,7 @@ namespace Talberix.KSeF.Xsl {
         /// <summary>
         ///Execute the transform.
         ///</summary>
-        private static void ac(XmlQueryRuntime runtime, XPathNavigator node) {
+        private static void ApplyTemplates(XmlQueryRuntime runtime, XPathNavigator node) {
             XmlQueryOutput output = runtime.Output;
             int templateIndex;
             if ((node.NodeType == XPathNodeType.Element)) {
@@ -569,29 +569,30 @@ namespace Talberix.KSeF.Xsl {
             ContentIterator children = default;
             switch (templateIndex) {
                 case 0:
-                    e(runtime, node);
+                    WriteInvoicePage(runtime, node);
                     break;
                 case 1:
-                    aa(runtime, node);
+                    WriteCodeWithName(runtime, node);
                     break;
                 case 2:
-                    aa(runtime, node);
+                    WriteCodeWithName(runtime, node);
                     break;
                 case 3:
-                    aa(runtime, node);
+                    WriteCodeWithName(runtime, node);
                     break;
                 case 4:
-                    aa(runtime, node);
+                    WriteCodeWithName(runtime, node);
                     break;
                 case 5:
-                    aa(runtime, node);
+                    WriteCodeWithName(runtime, node);
                     break;
                 case 6:
-                    aa(runtime, node);
+                    WriteCodeWithName(runtime, node);
                     break;
-                // KodKrajuUrodzenia goes to ab instead of aa. Every other code name shares aa.
+                // KodKrajuUrodzenia goes to WriteBirthCountryCode instead of WriteCodeWithName. Every
+                // other code name shares WriteCodeWithName.
                 case 7:
-                    ab(runtime, node);
+                    WriteBirthCountryCode(runtime, node);
                     break;
                 default:
                     // Mask 508 sets bits 2 to 8, so only Root (0) and Element (1) fall into this
@@ -599,7 +600,7 @@ namespace Talberix.KSeF.Xsl {
                     if (((508 & (1 << (int)(node.NodeType))) == 0)) {
                         children.Create(node);
                         while (children.MoveNext()) {
-                            ac(runtime, children.Current);
+                            ApplyTemplates(runtime, children.Current);
                         }
                     }
                     else if (((395 & (1 << (int)(node.NodeType))) == 0)) {
@@ -612,7 +613,7 @@ namespace Talberix.KSeF.Xsl {
         /// <summary>
         ///Execute the default-initialized global variable.
         ///</summary>
-        private static double ad(XmlQueryRuntime runtime) {
+        private static double AmountFormatter(XmlQueryRuntime runtime) {
             // The formatter is registered once per transform run and cached in global slot 6, so
             // repeated calls reuse the same registration.
             if ((runtime.IsGlobalComputed(6) == false)) {
@@ -624,9 +625,9 @@ namespace Talberix.KSeF.Xsl {
         /// <summary>
         ///Execute the default-initialized global variable.
         ///</summary>
-        private static double ae(XmlQueryRuntime runtime) {
-            // Same picture and symbols as ad, but cached in slot 7, so the two are registered
-            // separately.
+        private static double SecondAmountFormatter(XmlQueryRuntime runtime) {
+            // Same picture and symbols as AmountFormatter, but cached in slot 7, so the two are
+            // registered separately.
             if ((runtime.IsGlobalComputed(7) == false)) {
                 runtime.SetGlobalValue(7, runtime.XsltFunctions.RegisterDecimalFormatter("### ### ##0.00", "Infinity", "NaN", ". %‰0#;-"));
             }
@@ -636,7 +637,7 @@ namespace Talberix.KSeF.Xsl {
         /// <summary>
         ///Execute the global variable declared in the stylesheet.
         ///</summary>
-        private static IList<XPathItem> af(XmlQueryRuntime runtime) {
+        private static IList<XPathItem> CountrySchemaParameter(XmlQueryRuntime runtime) {
             object parameter;
             XmlQueryItemSequence sequence = default;
             if ((runtime.IsGlobalComputed(0) == false)) {
@@ -657,7 +658,7 @@ namespace Talberix.KSeF.Xsl {
         /// <summary>
         ///Execute the global variable declared in the stylesheet.
         ///</summary>
-        private static IList<XPathItem> ag(XmlQueryRuntime runtime) {
+        private static IList<XPathItem> CodeNamesParameter(XmlQueryRuntime runtime) {
             object parameter;
             XmlQueryItemSequence sequence = default;
             if ((runtime.IsGlobalComputed(1) == false)) {

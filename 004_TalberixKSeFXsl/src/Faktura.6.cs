@@ -95,9 +95,9 @@ namespace Talberix.KSeF.Xsl {
         }
         
         /// <summary>
-        /// Writes a data line whose value is produced by the dispatcher ac for each child of the
-        /// given name, so country and currency codes get the code rendering of aa. Nothing is
-        /// written when there is no such child.
+        /// Writes a data line whose value is produced by the dispatcher ApplyTemplates for each
+        /// child of the given name, so country and currency codes get the code rendering of
+        /// WriteCodeWithName. Nothing is written when there is no such child.
         /// </summary>
         private static void WriteCodeLine(XmlQueryRuntime runtime, string header, XPathNavigator parent, int name) {
             ElementContentIterator codes = default(ElementContentIterator);
@@ -117,18 +117,18 @@ namespace Talberix.KSeF.Xsl {
             output.WriteEndAttributeUnchecked();
             codes.Create(parent, runtime.GetAtomizedName(name), runtime.GetAtomizedName(7));
             while (codes.MoveNext()) {
-                ac(runtime, codes.Current);
+                ApplyTemplates(runtime, codes.Current);
             }
             output.WriteEndElement();
             output.WriteEndElementUnchecked("div");
         }
         
         /// <summary>
-        /// Same job as ac: dispatches one node to its template (used for the address parts in the
-        /// transaction terms).
+        /// Same job as ApplyTemplates: dispatches one node to its template (used for the address
+        /// parts in the transaction terms).
         /// </summary>
         private static void WriteInlineTextUnchecked(XmlQueryRuntime runtime, XPathNavigator node) {
-            ac(runtime, node);
+            ApplyTemplates(runtime, node);
         }
         
         /// <summary>
@@ -145,7 +145,7 @@ namespace Talberix.KSeF.Xsl {
         /// <summary>
         ///Execute the global variable declared in the stylesheet.
         ///</summary>
-        private static IList<XPathItem> ak(XmlQueryRuntime runtime) {
+        private static IList<XPathItem> AmountPicture(XmlQueryRuntime runtime) {
             XmlQueryItemSequence sequence = default(XmlQueryItemSequence);
             // The picture for amounts: space grouping and two decimals under the "pl" decimal
             // format, cached in slot 2 after the first call.
@@ -158,7 +158,7 @@ namespace Talberix.KSeF.Xsl {
         /// <summary>
         ///Execute the global variable declared in the stylesheet.
         ///</summary>
-        private static IList<XPathItem> al(XmlQueryRuntime runtime) {
+        private static IList<XPathItem> PricePicture(XmlQueryRuntime runtime) {
             XmlQueryItemSequence sequence = default(XmlQueryItemSequence);
             // Unit prices keep up to eight decimals (slot 3).
             if ((runtime.IsGlobalComputed(3) == false)) {
@@ -170,7 +170,7 @@ namespace Talberix.KSeF.Xsl {
         /// <summary>
         ///Execute the global variable declared in the stylesheet.
         ///</summary>
-        private static IList<XPathItem> am(XmlQueryRuntime runtime) {
+        private static IList<XPathItem> QuantityPicture(XmlQueryRuntime runtime) {
             XmlQueryItemSequence sequence = default(XmlQueryItemSequence);
             // Quantities print without trailing zeros, up to six decimals (slot 4).
             if ((runtime.IsGlobalComputed(4) == false)) {
@@ -228,7 +228,7 @@ namespace Talberix.KSeF.Xsl {
         /// kind and form code. The header element carries no namespace declarations, so the PDF
         /// header extraction finds it by its opening tag.
         /// </summary>
-        private static void f(XmlQueryRuntime runtime, XPathNavigator node) {
+        private static void WritePageHeader(XmlQueryRuntime runtime, XPathNavigator node) {
             ElementContentIterator headers = default(ElementContentIterator);
             ElementContentIterator invoices = default(ElementContentIterator);
             XmlQueryOutput output = runtime.Output;
@@ -309,8 +309,8 @@ namespace Talberix.KSeF.Xsl {
         }
         
         /// <summary>
-        /// Writes one party as Podmiot3 is written by k: a two-column table with the identification
-        /// data on the left and the addresses and contacts on the right.
+        /// Writes one party as Podmiot3 is written by WriteThirdPartiesSection: a two-column table
+        /// with the identification data on the left and the addresses and contacts on the right.
         /// </summary>
         private static void WriteParty(XmlQueryRuntime runtime, XPathNavigator party, string heading) {
             ElementContentIterator identifications = default(ElementContentIterator);
@@ -387,8 +387,8 @@ namespace Talberix.KSeF.Xsl {
         }
         
         /// <summary>
-        /// Writes every address child of the given name: heading, country code (through ac), the
-        /// two address lines joined by a space, and GLN.
+        /// Writes every address child of the given name: heading, country code (through
+        /// ApplyTemplates), the two address lines joined by a space, and GLN.
         /// </summary>
         private static void WriteAddress(XmlQueryRuntime runtime, XPathNavigator party, int name, string heading) {
             ElementContentIterator addresses = default(ElementContentIterator);
@@ -405,7 +405,7 @@ namespace Talberix.KSeF.Xsl {
         /// <summary>
         /// Writes the seller (Podmiot1).
         /// </summary>
-        private static void h(XmlQueryRuntime runtime, XPathNavigator node) {
+        private static void WriteSellerSection(XmlQueryRuntime runtime, XPathNavigator node) {
             ElementContentIterator parties = default(ElementContentIterator);
             parties.Create(node, runtime.GetAtomizedName(60), runtime.GetAtomizedName(7));
             while (parties.MoveNext()) {
@@ -416,7 +416,7 @@ namespace Talberix.KSeF.Xsl {
         /// <summary>
         /// Writes the buyer (Podmiot2).
         /// </summary>
-        private static void i(XmlQueryRuntime runtime, XPathNavigator node) {
+        private static void WriteBuyerSection(XmlQueryRuntime runtime, XPathNavigator node) {
             ElementContentIterator parties = default(ElementContentIterator);
             parties.Create(node, runtime.GetAtomizedName(64), runtime.GetAtomizedName(7));
             while (parties.MoveNext()) {
@@ -428,7 +428,7 @@ namespace Talberix.KSeF.Xsl {
         /// Writes the seller and buyer data as they stood on the corrected invoice (Podmiot1K and
         /// Podmiot2K under Fa), present only on corrections that change them.
         /// </summary>
-        private static void j(XmlQueryRuntime runtime, XPathNavigator node) {
+        private static void WriteCorrectedPartiesSection(XmlQueryRuntime runtime, XPathNavigator node) {
             ElementContentIterator invoices = default(ElementContentIterator);
             ElementContentIterator parties = default(ElementContentIterator);
             invoices.Create(node, runtime.GetAtomizedName(20), runtime.GetAtomizedName(7));
@@ -448,7 +448,7 @@ namespace Talberix.KSeF.Xsl {
         /// Writes the invoice details: dates, place, period, currency, WZ numbers, flags, the data
         /// of the corrected invoice and the partial advance payments.
         /// </summary>
-        private static void g(XmlQueryRuntime runtime, XPathNavigator node) {
+        private static void WriteInvoiceDetails(XmlQueryRuntime runtime, XPathNavigator node) {
             ElementContentIterator invoices = default(ElementContentIterator);
             ElementContentIterator items = default(ElementContentIterator);
             XmlQueryOutput output = runtime.Output;
@@ -504,7 +504,7 @@ namespace Talberix.KSeF.Xsl {
                     }
                 }
                 WriteDataLine(runtime, "Poprawny numer faktury korygowanej: ", ChildValue(runtime, fa, 44));
-                WriteDataLine(runtime, "Kwota zapłaty przed korektą: ", FormatNumber(runtime, ChildValue(runtime, fa, 45), ak(runtime)));
+                WriteDataLine(runtime, "Kwota zapłaty przed korektą: ", FormatNumber(runtime, ChildValue(runtime, fa, 45), AmountPicture(runtime)));
                 WriteDataLine(runtime, "Kurs waluty przed korektą: ", ChildValue(runtime, fa, 46));
                 if (HasChild(runtime, fa, 47)) {
                     WriteTextElement(output, "h3", "mb5", "Zaliczki częściowe");
@@ -520,7 +520,7 @@ namespace Talberix.KSeF.Xsl {
                         output.WriteStartElementUnchecked("tr");
                         output.StartElementContentUnchecked();
                         WriteTextElement(output, "td", "srodek", ChildValue(runtime, items.Current, 48));
-                        WriteTextElement(output, "td", "prawa", FormatNumber(runtime, ChildValue(runtime, items.Current, 49), ak(runtime)));
+                        WriteTextElement(output, "td", "prawa", FormatNumber(runtime, ChildValue(runtime, items.Current, 49), AmountPicture(runtime)));
                         WriteTextElement(output, "td", "prawa", ChildValue(runtime, items.Current, 50));
                         output.WriteEndElementUnchecked("tr");
                     }

@@ -10,7 +10,7 @@ namespace Talberix.KSeF.Xsl {
         /// less common amounts of a line go under its name; a line marked as the state before
         /// correction gets the "korekta-bylo" class.
         /// </summary>
-        private static void m(XmlQueryRuntime runtime, XPathNavigator node) {
+        private static void WriteInvoiceLines(XmlQueryRuntime runtime, XPathNavigator node) {
             ElementContentIterator invoices = default(ElementContentIterator);
             ElementContentIterator lines = default(ElementContentIterator);
             XmlQueryOutput output = runtime.Output;
@@ -62,21 +62,21 @@ namespace Talberix.KSeF.Xsl {
                     WriteLineDetail(runtime, "Procedura: ", ChildValue(runtime, line, 111));
                     WriteLineDetail(runtime, "UU_ID: ", ChildValue(runtime, line, 90));
                     WriteLineDetail(runtime, "Data dostawy lub wykonania usługi: ", ChildValue(runtime, line, 91));
-                    WriteLineDetail(runtime, "Kwota podatku: ", FormatNumber(runtime, ChildValue(runtime, line, 105), ak(runtime)));
+                    WriteLineDetail(runtime, "Kwota podatku: ", FormatNumber(runtime, ChildValue(runtime, line, 105), AmountPicture(runtime)));
                     WriteLineDetail(runtime, "Stawka podatku OSS: ", ChildValue(runtime, line, 107));
-                    WriteLineDetail(runtime, "Kwota akcyzy: ", FormatNumber(runtime, ChildValue(runtime, line, 109), ak(runtime)));
+                    WriteLineDetail(runtime, "Kwota akcyzy: ", FormatNumber(runtime, ChildValue(runtime, line, 109), AmountPicture(runtime)));
                     WriteLineDetail(runtime, "Kurs waluty: ", ChildValue(runtime, line, 113));
                     WriteLineDetail(runtime, "Towar lub usługa z załącznika nr 15 do ustawy", ChildValue(runtime, line, 108) == "1" ? "" : null);
                     WriteLineDetail(runtime, "Stan przed korektą", before ? "" : null);
                     output.WriteEndElementUnchecked("td");
-                    WriteTextElement(output, "td", "prawa", FormatNumber(runtime, ChildValue(runtime, line, 100), al(runtime)));
-                    WriteTextElement(output, "td", "prawa", FormatNumber(runtime, ChildValue(runtime, line, 101), al(runtime)));
-                    WriteTextElement(output, "td", "prawa", FormatNumber(runtime, ChildValue(runtime, line, 99), am(runtime)));
+                    WriteTextElement(output, "td", "prawa", FormatNumber(runtime, ChildValue(runtime, line, 100), PricePicture(runtime)));
+                    WriteTextElement(output, "td", "prawa", FormatNumber(runtime, ChildValue(runtime, line, 101), PricePicture(runtime)));
+                    WriteTextElement(output, "td", "prawa", FormatNumber(runtime, ChildValue(runtime, line, 99), QuantityPicture(runtime)));
                     WriteTextElement(output, "td", "srodek", ChildValue(runtime, line, 98));
-                    WriteTextElement(output, "td", "prawa", FormatNumber(runtime, ChildValue(runtime, line, 102), ak(runtime)));
+                    WriteTextElement(output, "td", "prawa", FormatNumber(runtime, ChildValue(runtime, line, 102), AmountPicture(runtime)));
                     WriteTextElement(output, "td", "srodek", RateText(ChildValue(runtime, line, 106)));
-                    WriteTextElement(output, "td", "prawa", FormatNumber(runtime, ChildValue(runtime, line, 103), ak(runtime)));
-                    WriteTextElement(output, "td", "prawa", FormatNumber(runtime, ChildValue(runtime, line, 104), ak(runtime)));
+                    WriteTextElement(output, "td", "prawa", FormatNumber(runtime, ChildValue(runtime, line, 103), AmountPicture(runtime)));
+                    WriteTextElement(output, "td", "prawa", FormatNumber(runtime, ChildValue(runtime, line, 104), AmountPicture(runtime)));
                     output.WriteEndElementUnchecked("tr");
                 }
                 output.WriteEndElement();
@@ -104,7 +104,7 @@ namespace Talberix.KSeF.Xsl {
         /// Writes the total amount due (P_15) with the currency code, right-aligned as the payment
         /// summary.
         /// </summary>
-        private static void t(XmlQueryRuntime runtime, XPathNavigator node) {
+        private static void WriteTotalAmountDue(XmlQueryRuntime runtime, XPathNavigator node) {
             ElementContentIterator invoices = default(ElementContentIterator);
             XmlQueryOutput output = runtime.Output;
             invoices.Create(node, runtime.GetAtomizedName(20), runtime.GetAtomizedName(7));
@@ -115,7 +115,7 @@ namespace Talberix.KSeF.Xsl {
                 }
                 WriteStartLiteralElement(output, "div", "payment-summary mt10");
                 WriteTextElement(output, "span", "data-header", "Kwota należności ogółem: ");
-                WriteTextElement(output, "span", "data-value", FormatNumber(runtime, total, ak(runtime)) + " " + ChildValue(runtime, invoices.Current, 25));
+                WriteTextElement(output, "span", "data-value", FormatNumber(runtime, total, AmountPicture(runtime)) + " " + ChildValue(runtime, invoices.Current, 25));
                 output.WriteEndElement();
             }
         }
@@ -124,7 +124,7 @@ namespace Talberix.KSeF.Xsl {
         /// Writes the summary by tax rate (P_13_x net, P_14_x tax, P_14_xW tax in PLN) with the
         /// gross computed as net plus tax, then the excise refund flag.
         /// </summary>
-        private static void o(XmlQueryRuntime runtime, XPathNavigator node) {
+        private static void WriteTaxRateSummary(XmlQueryRuntime runtime, XPathNavigator node) {
             ElementContentIterator invoices = default(ElementContentIterator);
             XmlQueryOutput output = runtime.Output;
             int[] netNames = { 115, 118, 121, 124, 127, 129, 130, 131, 132, 133, 134, 135, 136 };
@@ -181,10 +181,10 @@ namespace Talberix.KSeF.Xsl {
             output.WriteStartElementUnchecked("tr");
             output.StartElementContentUnchecked();
             WriteTextElement(output, "td", "lewa", label);
-            WriteTextElement(output, "td", "prawa", FormatNumber(runtime, net, ak(runtime)));
-            WriteTextElement(output, "td", "prawa", FormatNumber(runtime, tax, ak(runtime)));
-            WriteTextElement(output, "td", "prawa", FormatNumber(runtime, XsltConvert.ToString(XsltConvert.ToDouble(net) + (tax == null ? 0 : XsltConvert.ToDouble(tax))), ak(runtime)));
-            WriteTextElement(output, "td", "prawa", FormatNumber(runtime, taxPlnName < 0 ? null : ChildValue(runtime, fa, taxPlnName), ak(runtime)));
+            WriteTextElement(output, "td", "prawa", FormatNumber(runtime, net, AmountPicture(runtime)));
+            WriteTextElement(output, "td", "prawa", FormatNumber(runtime, tax, AmountPicture(runtime)));
+            WriteTextElement(output, "td", "prawa", FormatNumber(runtime, XsltConvert.ToString(XsltConvert.ToDouble(net) + (tax == null ? 0 : XsltConvert.ToDouble(tax))), AmountPicture(runtime)));
+            WriteTextElement(output, "td", "prawa", FormatNumber(runtime, taxPlnName < 0 ? null : ChildValue(runtime, fa, taxPlnName), AmountPicture(runtime)));
             output.WriteEndElementUnchecked("tr");
         }
     }

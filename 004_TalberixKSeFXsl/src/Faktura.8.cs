@@ -9,7 +9,7 @@ namespace Talberix.KSeF.Xsl {
         /// Writes the payment terms (Platnosc): paid or partly paid, due dates, form of payment,
         /// bank accounts and the cash discount.
         /// </summary>
-        private static void q(XmlQueryRuntime runtime, XPathNavigator node) {
+        private static void WritePaymentSection(XmlQueryRuntime runtime, XPathNavigator node) {
             ElementContentIterator invoices = default(ElementContentIterator);
             ElementContentIterator payments = default(ElementContentIterator);
             ElementContentIterator items = default(ElementContentIterator);
@@ -30,7 +30,7 @@ namespace Talberix.KSeF.Xsl {
                     }
                     items.Create(payment, runtime.GetAtomizedName(151), runtime.GetAtomizedName(7));
                     while (items.MoveNext()) {
-                        WriteDataLine(runtime, "Zapłata częściowa: ", FormatNumber(runtime, ChildValue(runtime, items.Current, 152), ak(runtime)) + ", data: " + ChildValue(runtime, items.Current, 153));
+                        WriteDataLine(runtime, "Zapłata częściowa: ", FormatNumber(runtime, ChildValue(runtime, items.Current, 152), AmountPicture(runtime)) + ", data: " + ChildValue(runtime, items.Current, 153));
                     }
                     items.Create(payment, runtime.GetAtomizedName(154), runtime.GetAtomizedName(7));
                     while (items.MoveNext()) {
@@ -92,7 +92,7 @@ namespace Talberix.KSeF.Xsl {
         /// Writes the additional description (DodatkowyOpis) as one table of line number, key and
         /// value.
         /// </summary>
-        private static void r(XmlQueryRuntime runtime, XPathNavigator node) {
+        private static void WriteAdditionalDescription(XmlQueryRuntime runtime, XPathNavigator node) {
             ElementContentIterator invoices = default(ElementContentIterator);
             ElementContentIterator items = default(ElementContentIterator);
             XmlQueryOutput output = runtime.Output;
@@ -125,7 +125,7 @@ namespace Talberix.KSeF.Xsl {
         /// <summary>
         /// Writes the advance invoices that a settlement invoice refers to (FakturaZaliczkowa).
         /// </summary>
-        private static void s(XmlQueryRuntime runtime, XPathNavigator node) {
+        private static void WriteAdvanceInvoices(XmlQueryRuntime runtime, XPathNavigator node) {
             ElementContentIterator invoices = default(ElementContentIterator);
             ElementContentIterator items = default(ElementContentIterator);
             invoices.Create(node, runtime.GetAtomizedName(20), runtime.GetAtomizedName(7));
@@ -148,7 +148,7 @@ namespace Talberix.KSeF.Xsl {
         /// Writes the order or contract of an advance invoice (Zamowienie): its gross value and
         /// its lines.
         /// </summary>
-        private static void u(XmlQueryRuntime runtime, XPathNavigator node) {
+        private static void WriteOrderSection(XmlQueryRuntime runtime, XPathNavigator node) {
             ElementContentIterator invoices = default(ElementContentIterator);
             ElementContentIterator orders = default(ElementContentIterator);
             ElementContentIterator lines = default(ElementContentIterator);
@@ -158,7 +158,7 @@ namespace Talberix.KSeF.Xsl {
                 orders.Create(invoices.Current, runtime.GetAtomizedName(178), runtime.GetAtomizedName(7));
                 while (orders.MoveNext()) {
                     WriteSectionHeading(output, "Zamówienie");
-                    WriteDataLine(runtime, "Wartość zamówienia lub umowy z uwzględnieniem kwoty podatku: ", FormatNumber(runtime, ChildValue(runtime, orders.Current, 179), ak(runtime)));
+                    WriteDataLine(runtime, "Wartość zamówienia lub umowy z uwzględnieniem kwoty podatku: ", FormatNumber(runtime, ChildValue(runtime, orders.Current, 179), AmountPicture(runtime)));
                     WriteStartLiteralElement(output, "table", "wiersze-faktury bordered break-word");
                     output.WriteStartElementUnchecked("tr");
                     output.StartElementContentUnchecked();
@@ -198,16 +198,16 @@ namespace Talberix.KSeF.Xsl {
                         WriteLineDetail(runtime, "Procedura: ", ChildValue(runtime, line, 198));
                         WriteLineDetail(runtime, "UU_ID: ", ChildValue(runtime, line, 182));
                         WriteLineDetail(runtime, "Stawka podatku OSS: ", ChildValue(runtime, line, 195));
-                        WriteLineDetail(runtime, "Kwota akcyzy: ", FormatNumber(runtime, ChildValue(runtime, line, 199), ak(runtime)));
+                        WriteLineDetail(runtime, "Kwota akcyzy: ", FormatNumber(runtime, ChildValue(runtime, line, 199), AmountPicture(runtime)));
                         WriteLineDetail(runtime, "Towar lub usługa z załącznika nr 15 do ustawy", ChildValue(runtime, line, 196) == "1" ? "" : null);
                         WriteLineDetail(runtime, "Stan przed korektą", before ? "" : null);
                         output.WriteEndElementUnchecked("td");
-                        WriteTextElement(output, "td", "prawa", FormatNumber(runtime, ChildValue(runtime, line, 191), al(runtime)));
-                        WriteTextElement(output, "td", "prawa", FormatNumber(runtime, ChildValue(runtime, line, 190), am(runtime)));
+                        WriteTextElement(output, "td", "prawa", FormatNumber(runtime, ChildValue(runtime, line, 191), PricePicture(runtime)));
+                        WriteTextElement(output, "td", "prawa", FormatNumber(runtime, ChildValue(runtime, line, 190), QuantityPicture(runtime)));
                         WriteTextElement(output, "td", "srodek", ChildValue(runtime, line, 189));
                         WriteTextElement(output, "td", "srodek", RateText(ChildValue(runtime, line, 194)));
-                        WriteTextElement(output, "td", "prawa", FormatNumber(runtime, ChildValue(runtime, line, 192), ak(runtime)));
-                        WriteTextElement(output, "td", "prawa", FormatNumber(runtime, ChildValue(runtime, line, 193), ak(runtime)));
+                        WriteTextElement(output, "td", "prawa", FormatNumber(runtime, ChildValue(runtime, line, 192), AmountPicture(runtime)));
+                        WriteTextElement(output, "td", "prawa", FormatNumber(runtime, ChildValue(runtime, line, 193), AmountPicture(runtime)));
                         output.WriteEndElementUnchecked("tr");
                     }
                     output.WriteEndElement();
@@ -220,7 +220,7 @@ namespace Talberix.KSeF.Xsl {
         /// its legal basis, new means of transport with their data, and the margin scheme. The
         /// "N" markers (no exemption, no new means of transport, no margin) write nothing.
         /// </summary>
-        private static void w(XmlQueryRuntime runtime, XPathNavigator node) {
+        private static void WriteAnnotations(XmlQueryRuntime runtime, XPathNavigator node) {
             ElementContentIterator invoices = default(ElementContentIterator);
             ElementContentIterator notes = default(ElementContentIterator);
             ElementContentIterator items = default(ElementContentIterator);

@@ -164,7 +164,7 @@ namespace Talberix.KSeF.Xsl {
             XmlQueryOutput output = runtime.Output;
             output.WriteStartRoot();
             if ((runtime.XsltFunctions.RegisterDecimalFormat(new XmlQualifiedName("pl", ""), "Infinity", "NaN", ". %‰0#;-") == 0)) {
-                ac(runtime, runtime.ExternalContext.DefaultDataSource);
+                ApplyTemplates(runtime, runtime.ExternalContext.DefaultDataSource);
             }
             output.WriteEndRoot();
         }

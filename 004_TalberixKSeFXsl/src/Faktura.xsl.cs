@@ -11,7 +11,7 @@ namespace Talberix.KSeF.Xsl {
         /// table holds identifiers, name, addresses, correspondence addresses, contacts and role.
         /// Every row pairs an empty half-width cell with a half-width data cell.
         /// </summary>
-        private static void l(XmlQueryRuntime runtime, XPathNavigator input) {
+        private static void WriteAuthorisedEntitySection(XmlQueryRuntime runtime, XPathNavigator input) {
             XmlQueryOutput output = runtime.Output;
             // All iterators are value types starting at their default. Each Create call rebinds
             // one to a new parent, so the same variable can be reused for every loop pass and
@@ -367,9 +367,9 @@ namespace Talberix.KSeF.Xsl {
 						output.WriteStringUnchecked("data-value");
 						output.WriteEndAttributeUnchecked();
 						
-						// ac is called once per country-code child, so repeated codes are all
-						// written into the one span. The span's content is left to ac, because the
-						// span is opened without starting content here.
+						// ApplyTemplates is called once per country-code child, so repeated codes
+						// are all written into the one span. The span's content is left to
+						// ApplyTemplates, because the span is opened without starting content here.
 						_iter_i0_KodKraju.Create(_iter_i0_adres.Current, runtime.GetAtomizedName(56), runtime.GetAtomizedName(7));
 						while (true) {
 							if (_iter_i0_KodKraju.MoveNext()) {
@@ -377,10 +377,10 @@ namespace Talberix.KSeF.Xsl {
 							else {
 								break;
 							}
-							ac(runtime, _iter_i0_KodKraju.Current);
+							ApplyTemplates(runtime, _iter_i0_KodKraju.Current);
 						}
-						// This closes the value span, whose content was started inside ac or was
-						// never started at all.
+						// This closes the value span, whose content was started inside ApplyTemplates or
+						// was never started at all.
 						output.WriteEndElement();
 						output.WriteEndElementUnchecked("td");
 						output.WriteEndElementUnchecked("tr");
@@ -430,7 +430,7 @@ namespace Talberix.KSeF.Xsl {
 							else {
 								break;
 							}
-							ac(runtime, _iter_n_v7Adres.Current);
+							ApplyTemplates(runtime, _iter_n_v7Adres.Current);
 						}
 						// The separating space and the second address line are written only when
 						// that line exists. This avoids a trailing space after a single-line
@@ -450,11 +450,11 @@ namespace Talberix.KSeF.Xsl {
 								else {
 									break;
 								}
-								ac(runtime, _iter_n_wiersza1AdresuCD.Current);
+								ApplyTemplates(runtime, _iter_n_wiersza1AdresuCD.Current);
 							}
 						}
-						// This closes the value span whose content was written by ac. A generic
-						// end is used because the span was opened by local name.
+						// This closes the value span whose content was written by ApplyTemplates. A
+						// generic end is used because the span was opened by local name.
 						output.WriteEndElement();
 						output.WriteEndElementUnchecked("td");
 						output.WriteEndElementUnchecked("tr");
@@ -612,7 +612,7 @@ namespace Talberix.KSeF.Xsl {
 								else {
 									break;
 								}
-								ac(runtime, _iter_i0_KodKraju.Current);
+								ApplyTemplates(runtime, _iter_i0_KodKraju.Current);
 							}
 							output.WriteEndElement();
 							output.WriteEndElementUnchecked("td");
@@ -656,8 +656,8 @@ namespace Talberix.KSeF.Xsl {
 							output.WriteStringUnchecked("data-value");
 							output.WriteEndAttributeUnchecked();
 							
-							// ac writes each first-line child of the correspondence address into
-							// the value span in turn.
+							// ApplyTemplates writes each first-line child of the correspondence address
+							// into the value span in turn.
 							_iter_n_v8Adr.Create(_iter_i0_zwAdres.Current, runtime.GetAtomizedName(57), runtime.GetAtomizedName(7));
 							while (true) {
 								if (_iter_n_v8Adr.MoveNext()) {
@@ -665,7 +665,7 @@ namespace Talberix.KSeF.Xsl {
 								else {
 									break;
 								}
-								ac(runtime, _iter_n_v8Adr.Current);
+								ApplyTemplates(runtime, _iter_n_v8Adr.Current);
 							}
 							// The space and second line are written only when the second line
 							// exists, matching the main-address rule.
@@ -680,7 +680,7 @@ namespace Talberix.KSeF.Xsl {
 									else {
 										break;
 									}
-									ac(runtime, _iter_n_wiersza1AdresuCDCD.Current);
+									ApplyTemplates(runtime, _iter_n_wiersza1AdresuCDCD.Current);
 								}
 							}
 							// This closes the correspondence value span opened by local name.

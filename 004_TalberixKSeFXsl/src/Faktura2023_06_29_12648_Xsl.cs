@@ -19,7 +19,7 @@ using System.Collections.Generic;
 // ------------------------------------------------------------------------------
 public static partial class Faktura {
 
-    private static void k(XmlQueryRuntime runtime, XPathNavigator context) {
+    private static void WriteThirdPartiesSection(XmlQueryRuntime runtime, XPathNavigator context) {
         XmlQueryOutput output = runtime.Output;
         int position = 0;
         ElementContentIterator thirdPartyIterator = default(ElementContentIterator);
@@ -607,7 +607,7 @@ public static partial class Faktura {
                 ElementContentIterator countryCodeIterator = default(ElementContentIterator);
                 countryCodeIterator.Create(addressIterator.Current, runtime.GetAtomizedName(56), runtime.GetAtomizedName(7));
                 while (countryCodeIterator.MoveNext()) {
-                    ac(runtime, countryCodeIterator.Current);
+                    ApplyTemplates(runtime, countryCodeIterator.Current);
                 }
                 output.WriteEndElement();
                 output.WriteEndElementUnchecked("div");
@@ -630,7 +630,7 @@ public static partial class Faktura {
                 ElementContentIterator addressLine1Iterator = default(ElementContentIterator);
                 addressLine1Iterator.Create(addressIterator.Current, runtime.GetAtomizedName(57), runtime.GetAtomizedName(7));
                 while (addressLine1Iterator.MoveNext()) {
-                    ac(runtime, addressLine1Iterator.Current);
+                    ApplyTemplates(runtime, addressLine1Iterator.Current);
                 }
                 ElementContentIterator addressLine2CheckIterator = default(ElementContentIterator);
                 addressLine2CheckIterator.Create(addressIterator.Current, runtime.GetAtomizedName(58), runtime.GetAtomizedName(7));
@@ -639,7 +639,7 @@ public static partial class Faktura {
                     ElementContentIterator addressLine2Iterator = default(ElementContentIterator);
                     addressLine2Iterator.Create(addressIterator.Current, runtime.GetAtomizedName(58), runtime.GetAtomizedName(7));
                     while (addressLine2Iterator.MoveNext()) {
-                        ac(runtime, addressLine2Iterator.Current);
+                        ApplyTemplates(runtime, addressLine2Iterator.Current);
                     }
                 }
                 output.WriteEndElement();
@@ -700,7 +700,7 @@ public static partial class Faktura {
                     ElementContentIterator countryCodeIterator = default(ElementContentIterator);
                     countryCodeIterator.Create(correspondenceIterator.Current, runtime.GetAtomizedName(56), runtime.GetAtomizedName(7));
                     while (countryCodeIterator.MoveNext()) {
-                        ac(runtime, countryCodeIterator.Current);
+                        ApplyTemplates(runtime, countryCodeIterator.Current);
                     }
                     output.WriteEndElement();
                     output.WriteEndElementUnchecked("div");
@@ -723,7 +723,7 @@ public static partial class Faktura {
                     ElementContentIterator addressLine1Iterator = default(ElementContentIterator);
                     addressLine1Iterator.Create(correspondenceIterator.Current, runtime.GetAtomizedName(57), runtime.GetAtomizedName(7));
                     while (addressLine1Iterator.MoveNext()) {
-                        ac(runtime, addressLine1Iterator.Current);
+                        ApplyTemplates(runtime, addressLine1Iterator.Current);
                     }
                     ElementContentIterator addressLine2CheckIterator = default(ElementContentIterator);
                     addressLine2CheckIterator.Create(correspondenceIterator.Current, runtime.GetAtomizedName(58), runtime.GetAtomizedName(7));
@@ -732,7 +732,7 @@ public static partial class Faktura {
                         ElementContentIterator addressLine2Iterator = default(ElementContentIterator);
                         addressLine2Iterator.Create(correspondenceIterator.Current, runtime.GetAtomizedName(58), runtime.GetAtomizedName(7));
                         while (addressLine2Iterator.MoveNext()) {
-                            ac(runtime, addressLine2Iterator.Current);
+                            ApplyTemplates(runtime, addressLine2Iterator.Current);
                         }
                     }
                     output.WriteEndElement();

@@ -10,7 +10,7 @@ namespace Talberix.KSeF.Xsl {
         /// deductions table and a closing line break. Nothing at all is written when no invoice has
         /// a settlement.
         /// </summary>
-        private static void p(System.Xml.Xsl.Runtime.XmlQueryRuntime runtime, System.Xml.XPath.XPathNavigator current) {
+        private static void WriteSettlementSection(System.Xml.Xsl.Runtime.XmlQueryRuntime runtime, System.Xml.XPath.XPathNavigator current) {
             System.Xml.Xsl.Runtime.ElementContentIterator invoiceCheck = default;
             System.Xml.Xsl.Runtime.ElementContentIterator settlementCheck = default;
             System.Xml.Xsl.Runtime.ElementContentIterator invoices = default;
@@ -136,7 +136,7 @@ namespace Talberix.KSeF.Xsl {
                             System.Xml.Xsl.Runtime.XmlQueryOutput chargeAmountOutput = output;
                             System.Xml.Xsl.Runtime.XsltLibrary chargeFunctions = runtime.XsltFunctions;
                             chargeAmount.Create(charges.Current, runtime.GetAtomizedName(141), runtime.GetAtomizedName(7));
-                            chargeAmountOutput.WriteStringUnchecked(chargeFunctions.FormatNumberDynamic(System.Xml.Xsl.Runtime.XsltConvert.ToDouble(((chargeAmount.MoveNext() != true) ? "" : chargeAmount.Current.Value)), System.Xml.Xsl.Runtime.XsltConvert.ToString(ak(runtime)), new System.Xml.XmlQualifiedName("pl", ""), "pl"));
+                            chargeAmountOutput.WriteStringUnchecked(chargeFunctions.FormatNumberDynamic(System.Xml.Xsl.Runtime.XsltConvert.ToDouble(((chargeAmount.MoveNext() != true) ? "" : chargeAmount.Current.Value)), System.Xml.Xsl.Runtime.XsltConvert.ToString(AmountPicture(runtime)), new System.Xml.XmlQualifiedName("pl", ""), "pl"));
                             output.WriteEndElementUnchecked("td");
                             output.WriteEndElementUnchecked("tr");
                         }
@@ -159,7 +159,7 @@ namespace Talberix.KSeF.Xsl {
                         // Like the deductions total, read from its own element (SumaObciazen, name
                         // 146) rather than summed from the rows.
                         chargeTotal.Create(settlements.Current, runtime.GetAtomizedName(146), runtime.GetAtomizedName(7));
-                        output.WriteStringUnchecked(runtime.XsltFunctions.FormatNumberDynamic(System.Xml.Xsl.Runtime.XsltConvert.ToDouble(((chargeTotal.MoveNext() != true) ? "" : chargeTotal.Current.Value)), System.Xml.Xsl.Runtime.XsltConvert.ToString(ak(runtime)), new System.Xml.XmlQualifiedName("pl", ""), "pl"));
+                        output.WriteStringUnchecked(runtime.XsltFunctions.FormatNumberDynamic(System.Xml.Xsl.Runtime.XsltConvert.ToDouble(((chargeTotal.MoveNext() != true) ? "" : chargeTotal.Current.Value)), System.Xml.Xsl.Runtime.XsltConvert.ToString(AmountPicture(runtime)), new System.Xml.XmlQualifiedName("pl", ""), "pl"));
                         output.WriteEndElementUnchecked("td");
                         output.WriteEndElementUnchecked("tr");
                         output.WriteEndElement();
@@ -231,9 +231,10 @@ namespace Talberix.KSeF.Xsl {
                             System.Xml.Xsl.Runtime.XmlQueryOutput deductionAmountOutput = output;
                             System.Xml.Xsl.Runtime.XsltLibrary deductionFunctions = runtime.XsltFunctions;
                             deductionAmount.Create(deductions.Current, runtime.GetAtomizedName(141), runtime.GetAtomizedName(7));
-                            // Same formatting path as the charge amounts: the same picture from ak
-                            // and the same "pl" decimal format, with NaN for a missing value.
-                            deductionAmountOutput.WriteStringUnchecked(deductionFunctions.FormatNumberDynamic(System.Xml.Xsl.Runtime.XsltConvert.ToDouble(((deductionAmount.MoveNext() != true) ? "" : deductionAmount.Current.Value)), System.Xml.Xsl.Runtime.XsltConvert.ToString(ak(runtime)), new System.Xml.XmlQualifiedName("pl", ""), "pl"));
+                            // Same formatting path as the charge amounts: the same picture from
+                            // AmountPicture and the same "pl" decimal format, with NaN for a missing
+                            // value.
+                            deductionAmountOutput.WriteStringUnchecked(deductionFunctions.FormatNumberDynamic(System.Xml.Xsl.Runtime.XsltConvert.ToDouble(((deductionAmount.MoveNext() != true) ? "" : deductionAmount.Current.Value)), System.Xml.Xsl.Runtime.XsltConvert.ToString(AmountPicture(runtime)), new System.Xml.XmlQualifiedName("pl", ""), "pl"));
                             output.WriteEndElementUnchecked("td");
                             output.WriteEndElementUnchecked("tr");
                         }
@@ -259,7 +260,7 @@ namespace Talberix.KSeF.Xsl {
                         // The total is read from its own element under the settlement, not summed
                         // from the rows above. It can therefore differ from the listed deductions,
                         // and it shows NaN formatting when the element is absent.
-                        deductionTotalOutput.WriteStringUnchecked(deductionTotalFunctions.FormatNumberDynamic(System.Xml.Xsl.Runtime.XsltConvert.ToDouble(((deductionTotal.MoveNext() != true) ? "" : deductionTotal.Current.Value)), System.Xml.Xsl.Runtime.XsltConvert.ToString(ak(runtime)), new System.Xml.XmlQualifiedName("pl", ""), "pl"));
+                        deductionTotalOutput.WriteStringUnchecked(deductionTotalFunctions.FormatNumberDynamic(System.Xml.Xsl.Runtime.XsltConvert.ToDouble(((deductionTotal.MoveNext() != true) ? "" : deductionTotal.Current.Value)), System.Xml.Xsl.Runtime.XsltConvert.ToString(AmountPicture(runtime)), new System.Xml.XmlQualifiedName("pl", ""), "pl"));
                         output.WriteEndElementUnchecked("td");
                         output.WriteEndElementUnchecked("tr");
                         output.WriteEndElement();
@@ -302,7 +303,7 @@ namespace Talberix.KSeF.Xsl {
                             amountDue.Create(settlements.Current, runtime.GetAtomizedName(144), runtime.GetAtomizedName(7));
                             // Formatted exactly like the table amounts so that all figures in the
                             // section share one number style.
-                            amountDueOutput.WriteStringUnchecked(amountDueFunctions.FormatNumberDynamic(System.Xml.Xsl.Runtime.XsltConvert.ToDouble(((amountDue.MoveNext() != true) ? "" : amountDue.Current.Value)), System.Xml.Xsl.Runtime.XsltConvert.ToString(ak(runtime)), new System.Xml.XmlQualifiedName("pl", ""), "pl"));
+                            amountDueOutput.WriteStringUnchecked(amountDueFunctions.FormatNumberDynamic(System.Xml.Xsl.Runtime.XsltConvert.ToDouble(((amountDue.MoveNext() != true) ? "" : amountDue.Current.Value)), System.Xml.Xsl.Runtime.XsltConvert.ToString(AmountPicture(runtime)), new System.Xml.XmlQualifiedName("pl", ""), "pl"));
                             output.WriteEndElementUnchecked("td");
                         } else {
                             amountToSettleCheck.Create(settlements.Current, runtime.GetAtomizedName(145), runtime.GetAtomizedName(7));
@@ -320,7 +321,7 @@ namespace Talberix.KSeF.Xsl {
                                 output.StartElementContentUnchecked();
                                 output.WriteStringUnchecked("Do rozliczenia/zwrotu: ");
                                 output.WriteEndElementUnchecked("b");
-                                output.WriteStringUnchecked(runtime.XsltFunctions.FormatNumberDynamic(System.Xml.Xsl.Runtime.XsltConvert.ToDouble(amountToSettleCheck.Current.Value), System.Xml.Xsl.Runtime.XsltConvert.ToString(ak(runtime)), new System.Xml.XmlQualifiedName("pl", ""), "pl"));
+                                output.WriteStringUnchecked(runtime.XsltFunctions.FormatNumberDynamic(System.Xml.Xsl.Runtime.XsltConvert.ToDouble(amountToSettleCheck.Current.Value), System.Xml.Xsl.Runtime.XsltConvert.ToString(AmountPicture(runtime)), new System.Xml.XmlQualifiedName("pl", ""), "pl"));
                                 output.WriteEndElementUnchecked("td");
                             }
                         }
