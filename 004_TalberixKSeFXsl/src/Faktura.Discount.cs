@@ -87,7 +87,6 @@ namespace Talberix.KSeF.Xsl {
             output.WriteStringUnchecked("data-value");
             output.WriteEndAttributeUnchecked();
             output.StartElementContentUnchecked();
-            System.Xml.Xsl.Runtime.XmlQueryOutput periodOutput = output;
             // Starts empty so that, if no element is found, an empty string is written rather than
             // nothing.
             string period = "";
@@ -103,7 +102,7 @@ namespace Talberix.KSeF.Xsl {
                     break;
                 }
             }
-            periodOutput.WriteStringUnchecked(period);
+            output.WriteStringUnchecked(period);
             output.WriteEndElementUnchecked("span");
             output.WriteEndElement();
             output.WriteStartElementLocalName("div");
@@ -127,8 +126,6 @@ namespace Talberix.KSeF.Xsl {
             output.WriteStringUnchecked("data-value");
             output.WriteEndAttributeUnchecked();
             output.StartElementContentUnchecked();
-            System.Xml.Xsl.Runtime.XmlQueryOutput amountOutput = output;
-            System.Xml.Xsl.Runtime.XsltLibrary xsltFunctions = runtime.XsltFunctions;
             string amount = "";
             amountFaktura.Create(context, runtime.GetAtomizedName(20), runtime.GetAtomizedName(7));
             while (amountFaktura.MoveNext()) {
@@ -143,11 +140,10 @@ namespace Talberix.KSeF.Xsl {
             // "pl" decimal format. A leading minus in the source yields a positive figure. The
             // picture string comes from AmountPicture(runtime) on each call, so any change there
             // alters every amount shown here.
-            amountOutput.WriteStringUnchecked(xsltFunctions.FormatNumberDynamic(-System.Xml.Xsl.Runtime.XsltConvert.ToDouble(amount), System.Xml.Xsl.Runtime.XsltConvert.ToString(AmountPicture(runtime)), new System.Xml.XmlQualifiedName("pl", ""), "pl"));
+            output.WriteStringUnchecked(runtime.XsltFunctions.FormatNumberDynamic(-System.Xml.Xsl.Runtime.XsltConvert.ToDouble(amount), System.Xml.Xsl.Runtime.XsltConvert.ToString(AmountPicture(runtime)), new System.Xml.XmlQualifiedName("pl", ""), "pl"));
             // The plain space separates the number from the currency code inside the same
             // data-value span.
             output.WriteStringUnchecked(" ");
-            System.Xml.Xsl.Runtime.XmlQueryOutput currencyOutput = output;
             string currency = "";
             currencyFaktura.Create(context, runtime.GetAtomizedName(20), runtime.GetAtomizedName(7));
             while (currencyFaktura.MoveNext()) {
@@ -160,7 +156,7 @@ namespace Talberix.KSeF.Xsl {
                     break;
                 }
             }
-            currencyOutput.WriteStringUnchecked(currency);
+            output.WriteStringUnchecked(currency);
             output.WriteEndElementUnchecked("span");
             output.WriteEndElement();
             // The closing spacer mirrors the opening one so the section is padded on both sides.

@@ -119,24 +119,21 @@ namespace Talberix.KSeF.Xsl {
                             output.WriteStringUnchecked("lewa");
                             output.WriteEndAttributeUnchecked();
                             output.StartElementContentUnchecked();
-                            // The output writer is captured once per cell. Reason and amount are
-                            // written as plain text into the cell that was opened just before.
-                            System.Xml.Xsl.Runtime.XmlQueryOutput chargeReasonOutput = output;
+                            // Reason and amount are written as plain text into the cell that was
+                            // opened just before.
                             chargeReason.Create(charges.Current, runtime.GetAtomizedName(140), runtime.GetAtomizedName(7));
                             // Only the first reason element's text is used. An absent reason gives
                             // an empty cell rather than skipping the row, so every charge keeps
                             // its row.
-                            chargeReasonOutput.WriteStringUnchecked(((chargeReason.MoveNext() != true) ? "" : chargeReason.Current.Value));
+                            output.WriteStringUnchecked(((chargeReason.MoveNext() != true) ? "" : chargeReason.Current.Value));
                             output.WriteEndElementUnchecked("td");
                             output.WriteStartElementUnchecked("td");
                             output.WriteStartAttributeUnchecked("class");
                             output.WriteStringUnchecked("prawa");
                             output.WriteEndAttributeUnchecked();
                             output.StartElementContentUnchecked();
-                            System.Xml.Xsl.Runtime.XmlQueryOutput chargeAmountOutput = output;
-                            System.Xml.Xsl.Runtime.XsltLibrary chargeFunctions = runtime.XsltFunctions;
                             chargeAmount.Create(charges.Current, runtime.GetAtomizedName(141), runtime.GetAtomizedName(7));
-                            chargeAmountOutput.WriteStringUnchecked(chargeFunctions.FormatNumberDynamic(System.Xml.Xsl.Runtime.XsltConvert.ToDouble(((chargeAmount.MoveNext() != true) ? "" : chargeAmount.Current.Value)), System.Xml.Xsl.Runtime.XsltConvert.ToString(AmountPicture(runtime)), new System.Xml.XmlQualifiedName("pl", ""), "pl"));
+                            output.WriteStringUnchecked(runtime.XsltFunctions.FormatNumberDynamic(System.Xml.Xsl.Runtime.XsltConvert.ToDouble(((chargeAmount.MoveNext() != true) ? "" : chargeAmount.Current.Value)), System.Xml.Xsl.Runtime.XsltConvert.ToString(AmountPicture(runtime)), new System.Xml.XmlQualifiedName("pl", ""), "pl"));
                             output.WriteEndElementUnchecked("td");
                             output.WriteEndElementUnchecked("tr");
                         }
@@ -217,24 +214,21 @@ namespace Talberix.KSeF.Xsl {
                             output.WriteStringUnchecked("lewa");
                             output.WriteEndAttributeUnchecked();
                             output.StartElementContentUnchecked();
-                            System.Xml.Xsl.Runtime.XmlQueryOutput deductionReasonOutput = output;
                             deductionReason.Create(deductions.Current, runtime.GetAtomizedName(140), runtime.GetAtomizedName(7));
                             // Only the first reason is taken, and an empty cell is written when it
                             // is absent, so the rows stay aligned with the deductions.
-                            deductionReasonOutput.WriteStringUnchecked(((deductionReason.MoveNext() != true) ? "" : deductionReason.Current.Value));
+                            output.WriteStringUnchecked(((deductionReason.MoveNext() != true) ? "" : deductionReason.Current.Value));
                             output.WriteEndElementUnchecked("td");
                             output.WriteStartElementUnchecked("td");
                             output.WriteStartAttributeUnchecked("class");
                             output.WriteStringUnchecked("prawa");
                             output.WriteEndAttributeUnchecked();
                             output.StartElementContentUnchecked();
-                            System.Xml.Xsl.Runtime.XmlQueryOutput deductionAmountOutput = output;
-                            System.Xml.Xsl.Runtime.XsltLibrary deductionFunctions = runtime.XsltFunctions;
                             deductionAmount.Create(deductions.Current, runtime.GetAtomizedName(141), runtime.GetAtomizedName(7));
                             // Same formatting path as the charge amounts: the same picture from
                             // AmountPicture and the same "pl" decimal format, with NaN for a missing
                             // value.
-                            deductionAmountOutput.WriteStringUnchecked(deductionFunctions.FormatNumberDynamic(System.Xml.Xsl.Runtime.XsltConvert.ToDouble(((deductionAmount.MoveNext() != true) ? "" : deductionAmount.Current.Value)), System.Xml.Xsl.Runtime.XsltConvert.ToString(AmountPicture(runtime)), new System.Xml.XmlQualifiedName("pl", ""), "pl"));
+                            output.WriteStringUnchecked(runtime.XsltFunctions.FormatNumberDynamic(System.Xml.Xsl.Runtime.XsltConvert.ToDouble(((deductionAmount.MoveNext() != true) ? "" : deductionAmount.Current.Value)), System.Xml.Xsl.Runtime.XsltConvert.ToString(AmountPicture(runtime)), new System.Xml.XmlQualifiedName("pl", ""), "pl"));
                             output.WriteEndElementUnchecked("td");
                             output.WriteEndElementUnchecked("tr");
                         }
@@ -254,13 +248,11 @@ namespace Talberix.KSeF.Xsl {
                         output.StartElementContentUnchecked();
                         output.WriteStringUnchecked("Suma odliczeń: ");
                         output.WriteEndElementUnchecked("b");
-                        System.Xml.Xsl.Runtime.XmlQueryOutput deductionTotalOutput = output;
-                        System.Xml.Xsl.Runtime.XsltLibrary deductionTotalFunctions = runtime.XsltFunctions;
                         deductionTotal.Create(settlements.Current, runtime.GetAtomizedName(143), runtime.GetAtomizedName(7));
                         // The total is read from its own element under the settlement, not summed
                         // from the rows above. It can therefore differ from the listed deductions,
                         // and it shows NaN formatting when the element is absent.
-                        deductionTotalOutput.WriteStringUnchecked(deductionTotalFunctions.FormatNumberDynamic(System.Xml.Xsl.Runtime.XsltConvert.ToDouble(((deductionTotal.MoveNext() != true) ? "" : deductionTotal.Current.Value)), System.Xml.Xsl.Runtime.XsltConvert.ToString(AmountPicture(runtime)), new System.Xml.XmlQualifiedName("pl", ""), "pl"));
+                        output.WriteStringUnchecked(runtime.XsltFunctions.FormatNumberDynamic(System.Xml.Xsl.Runtime.XsltConvert.ToDouble(((deductionTotal.MoveNext() != true) ? "" : deductionTotal.Current.Value)), System.Xml.Xsl.Runtime.XsltConvert.ToString(AmountPicture(runtime)), new System.Xml.XmlQualifiedName("pl", ""), "pl"));
                         output.WriteEndElementUnchecked("td");
                         output.WriteEndElementUnchecked("tr");
                         output.WriteEndElement();
@@ -296,14 +288,12 @@ namespace Talberix.KSeF.Xsl {
                             output.StartElementContentUnchecked();
                             output.WriteStringUnchecked("Do zapłaty: ");
                             output.WriteEndElementUnchecked("b");
-                            System.Xml.Xsl.Runtime.XmlQueryOutput amountDueOutput = output;
-                            System.Xml.Xsl.Runtime.XsltLibrary amountDueFunctions = runtime.XsltFunctions;
                             // A fresh iterator over the same name as the check above. The check
                             // iterator's position is not reused for reading the value.
                             amountDue.Create(settlements.Current, runtime.GetAtomizedName(144), runtime.GetAtomizedName(7));
                             // Formatted exactly like the table amounts so that all figures in the
                             // section share one number style.
-                            amountDueOutput.WriteStringUnchecked(amountDueFunctions.FormatNumberDynamic(System.Xml.Xsl.Runtime.XsltConvert.ToDouble(((amountDue.MoveNext() != true) ? "" : amountDue.Current.Value)), System.Xml.Xsl.Runtime.XsltConvert.ToString(AmountPicture(runtime)), new System.Xml.XmlQualifiedName("pl", ""), "pl"));
+                            output.WriteStringUnchecked(runtime.XsltFunctions.FormatNumberDynamic(System.Xml.Xsl.Runtime.XsltConvert.ToDouble(((amountDue.MoveNext() != true) ? "" : amountDue.Current.Value)), System.Xml.Xsl.Runtime.XsltConvert.ToString(AmountPicture(runtime)), new System.Xml.XmlQualifiedName("pl", ""), "pl"));
                             output.WriteEndElementUnchecked("td");
                         } else {
                             amountToSettleCheck.Create(settlements.Current, runtime.GetAtomizedName(145), runtime.GetAtomizedName(7));

@@ -72,10 +72,9 @@ public static partial class Faktura {
                 }
             }
             if ((thirdPartyCount > 1)) {
-                XsltLibrary functions = runtime.XsltFunctions;
                 XmlQueryItemSequence numberSequence = default(XmlQueryItemSequence);
                 numberSequence = XmlQueryItemSequence.CreateOrReuse(numberSequence, XmlILStorageConverter.DoubleToAtomicValue(XsltConvert.ToDouble(position), 3, runtime));
-                output.WriteStringUnchecked(functions.NumberFormat(((System.Collections.Generic.IList<System.Xml.XPath.XPathItem>)(numberSequence)), "(1) ", 127, "default", "", 0));
+                output.WriteStringUnchecked(runtime.XsltFunctions.NumberFormat(numberSequence, "(1) ", 127, "default", "", 0));
             }
             output.WriteEndElementUnchecked("h2");
             ElementContentIterator buyerIdIterator = default(ElementContentIterator);
