@@ -1,4 +1,4 @@
-// Stand-in for the MahApps.Metro package (not served here): the XAML namespace 002 uses as xmlns:mah.
+// Stand-in for the MahApps.Metro package (not served here): the XAML namespace Pyramid2KsefXml.WPF uses as xmlns:mah.
 using System.Windows.Markup;
 
 [assembly: XmlnsDefinition("http://metro.mahapps.com/winfx/xaml/controls", "MahApps.Metro.Controls")]

@@ -1,4 +1,4 @@
-// Stand-in for MahApps.Metro.Controls.DateTimePicker and TimePickerFormat: only the members 002 uses.
+// Stand-in for MahApps.Metro.Controls.DateTimePicker and TimePickerFormat: only the members Pyramid2KsefXml.WPF uses.
 using System;
 using System.Globalization;
 using System.Windows;

@@ -1,4 +1,4 @@
-// Stand-in for MahApps.Metro.Controls.MetroWindow: 002 uses only what it inherits from Window.
+// Stand-in for MahApps.Metro.Controls.MetroWindow: Pyramid2KsefXml.WPF uses only what it inherits from Window.
 using System.Windows;
 
 namespace MahApps.Metro.Controls

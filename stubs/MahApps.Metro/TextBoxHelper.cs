@@ -1,4 +1,4 @@
-// Stand-in for MahApps.Metro.Controls.TextBoxHelper: the two attached properties 002 sets.
+// Stand-in for MahApps.Metro.Controls.TextBoxHelper: the two attached properties Pyramid2KsefXml.WPF sets.
 using System.Windows;
 
 namespace MahApps.Metro.Controls

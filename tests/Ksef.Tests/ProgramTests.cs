@@ -7,7 +7,7 @@ using Talberix.KSeF;
 namespace Ksef.Tests;
 
 /// <summary>
-/// Zadania programu 002 (WPF nie działa tutaj): kod 002 bez WPF i wywołania bibliotek w kolejności handlerów MainWindow
+/// Zadania programu Pyramid2KsefXml.WPF (WPF nie działa tutaj): jego kod bez WPF i wywołania bibliotek w kolejności handlerów MainWindow
 /// </summary>
 public class ProgramTests
 {
