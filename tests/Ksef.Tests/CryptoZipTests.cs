@@ -45,6 +45,15 @@ public class CryptoZipTests
         EncryptHelper.DecryptAes256CbcFile(new MemoryStream(cipher), output, key, aes.InitializationVector);
         Assert.Equal(plain, output.ToArray());
         Assert.Equal(plain, aes.Decrypt(cipher));
+        // Bez ustawionego IV każda wiadomość dostaje nowe IV
+        var iv = aes.InitializationVector;
+        Assert.NotEqual(cipher, aes.Encrypt2Bytes(plain));
+        Assert.NotEqual(iv, aes.InitializationVector);
+        Assert.Equal(plain, aes.Decrypt(aes.Encrypt2Bytes(plain)));
+        var aesEncryption = new AesEncryption(Convert.ToHexString(key));
+        var text = "<Faktura>zażółć</Faktura>";
+        Assert.NotEqual(aesEncryption.Encrypt(text), aesEncryption.Encrypt(text));
+        Assert.Equal(text, aesEncryption.Decrypt(aesEncryption.Encrypt(text)));
         Assert.Throws<InvalidOperationException>(() => new SymmetricHelper { Key = key }.Decrypt(cipher));
         Assert.Throws<InvalidOperationException>(() => new AesEncryption(Convert.ToHexString(key)).Decrypt(Convert.ToBase64String(cipher)));
         Assert.ThrowsAny<CryptographicException>(() => EncryptHelper.DecryptAes256CbcFile(new MemoryStream(cipher), new MemoryStream(), SymmetricHelper.GenerateSymmetricKey256(), aes.InitializationVector));

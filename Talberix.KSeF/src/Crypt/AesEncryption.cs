@@ -16,6 +16,8 @@ namespace Talberix.KSeF.Crypt
         /// </summary>
         private KeyParameters keyParameters;
         private EncryptHelperParameters encryptParameters;
+        // IV wygenerowany przez Encrypt (a nie ustawiony przez wołającego): przy każdym szyfrowaniu zastępowany nowym
+        private string generatedIV;
 
         /// <summary>
         /// Konstruktor
@@ -47,8 +49,8 @@ namespace Talberix.KSeF.Crypt
         /// <param name="iv">wektor inicjalizujący</param>
         public AesEncryption(string key, string iv = null) : this()
         {
-            // With iv omitted, the first Encrypt call generates one and stores it here; the caller
-            // has to read it back to decrypt later.
+            // With iv omitted, every Encrypt call generates a fresh one and stores it here; the
+            // caller has to read it back to decrypt later.
             this.keyParameters = new KeyParameters { Key = key, IV = iv };
         }
 
@@ -68,10 +70,13 @@ namespace Talberix.KSeF.Crypt
         /// <returns>zaszyfrowana wiadomość</returns>
         public string Encrypt(string plainText)
         {
-            // An IV is generated only when none is set; once stored it is reused by every later
-            // call with the same key parameters.
-            if (string.IsNullOrEmpty(keyParameters.IV))
+            // Without a preset IV a fresh one is generated for every call and stored in the key
+            // parameters, so no two messages share it; read it back after the call to decrypt.
+            if (string.IsNullOrEmpty(keyParameters.IV) || keyParameters.IV == generatedIV)
+            {
                 GenerateIV();
+                generatedIV = keyParameters.IV;
+            }
             // The result is base64 of the raw ciphertext only; the IV is not prefixed, so it must
             // be passed along separately.
             var res = Convert.ToBase64String(EncryptMS(plainText, keyParameters.KeyBytes, keyParameters.IVBytes));
@@ -84,8 +89,11 @@ namespace Talberix.KSeF.Crypt
         /// <returns>zaszyfrowana wiadomość</returns>
         public byte[] Encrypt(byte[] plainBytes)
         {
-            if (string.IsNullOrEmpty(keyParameters.IV))
+            if (string.IsNullOrEmpty(keyParameters.IV) || keyParameters.IV == generatedIV)
+            {
                 GenerateIV();
+                generatedIV = keyParameters.IV;
+            }
             return EncryptMS(plainBytes, keyParameters.KeyBytes, keyParameters.IVBytes);
         }
 

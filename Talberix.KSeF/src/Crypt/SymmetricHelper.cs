@@ -20,6 +20,11 @@ namespace Talberix.KSeF.Crypt
         byte[] key, initializationVector;
 
         /// <summary>
+        /// IV wygenerowany przez Encrypt2Bytes (a nie ustawiony przez wołającego): przy każdym szyfrowaniu zastępowany nowym.
+        /// </summary>
+        byte[] generatedInitializationVector;
+
+        /// <summary>
         /// Konstruktor
         /// </summary>
         public SymmetricHelper() { }
@@ -49,8 +54,8 @@ namespace Talberix.KSeF.Crypt
         public byte[] Key { get => key; set => key = value; }
 
         /// <summary>
-        /// Tablica bajtów zawierająca wektor inicjalizujący szyfrowanie. Musi mieć 16 bajtów. Jeżeli nie zostanie ustawiony, a nastąpi szyfrowanie,
-        /// klasa ustawi go automatycznie i go udostępni.
+        /// Tablica bajtów zawierająca wektor inicjalizujący szyfrowanie. Musi mieć 16 bajtów. Jeżeli nie zostanie ustawiony, każde szyfrowanie
+        /// ustawi nowy automatycznie i go udostępni.
         /// </summary>
         public byte[] InitializationVector { get => initializationVector; set => initializationVector = value; }
 
@@ -97,14 +102,14 @@ namespace Talberix.KSeF.Crypt
                 // for a 32-byte key; 16 or 24 bytes are also accepted as AES-128 or AES-192.
                 aes.Key = key;
 
-                // Without a preset IV a random one is generated and stored, so later calls on this
-                // instance reuse it; read InitializationVector to be able to decrypt.
-                if (initializationVector != null)
+                // Without a preset IV a fresh random one is generated for every call and stored, so
+                // no two messages share it; read InitializationVector after the call to decrypt.
+                if (initializationVector != null && initializationVector != generatedInitializationVector)
                     aes.IV = initializationVector;
                 else
                 {
                     aes.GenerateIV();
-                    initializationVector = aes.IV;
+                    initializationVector = generatedInitializationVector = aes.IV;
                 }
 
                 return EncryptBytes(aes, bytes);
