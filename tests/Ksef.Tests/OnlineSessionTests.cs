@@ -121,6 +121,11 @@ public class OnlineSessionTests : IClassFixture<KsefServerFixture>
         Assert.Equal("InitSessionSignedRequest", xml.Root.Name.LocalName);
         Assert.Matches("-CR-", values["Challenge"]);
         Assert.Equal((Nip, "FA (3)", "FA"), (values["Identifier"], values["SystemCode"], values["Value"]));
+
+        // Sesja szyfrowana kluczem wołającego: nowe IV przy każdym otwarciu
+        session.SymmetricKey = System.Convert.ToHexString(RandomNumberGenerator.GetBytes(32));
+        var iv = session.ConstructEncryption(PublicKeyCertificateUsage.SymmetricKeyEncryption).KeyParameters.IV;
+        Assert.NotEqual(iv, session.ConstructEncryption(PublicKeyCertificateUsage.SymmetricKeyEncryption).KeyParameters.IV);
     }
 
     [Fact]
@@ -147,8 +152,11 @@ public class OnlineSessionTests : IClassFixture<KsefServerFixture>
         Assert.Equal(Nip, session.RequestHeaders["X-Ksef-NIP"]);
         Assert.False(session.RequestHeaders.ContainsKey("X-Open-API"));
         Assert.Equal("KeySize: 32 b. bits, IV Size: 16 b.", info.SizeInfo);
-        // Ten sam klucz i IV dla kolejnych sesji tego obiektu
-        Assert.Equal(info.SymmetricKey, session.SymmetricKeyInfo(PublicKeyCertificateUsage.SymmetricKeyEncryption).SymmetricKey);
+        // Nowy klucz i IV dla każdej kolejnej sesji tego obiektu
+        var next = session.SymmetricKeyInfo(PublicKeyCertificateUsage.SymmetricKeyEncryption);
+        Assert.NotEqual(info.SymmetricKey, next.SymmetricKey);
+        Assert.NotEqual(info.InitializationVector, next.InitializationVector);
+        Assert.Equal((next.SymmetricKey, next.InitializationVector), (session.SymmetricKey, session.CurrentIV));
     }
 
     [Fact]
@@ -157,9 +165,12 @@ public class OnlineSessionTests : IClassFixture<KsefServerFixture>
         var session = TokenSession(server.Url);
         Assert.True(session.AuthorizationInit(Nip));
         var faktura = ConversionTests.Convert("pyramid_invoice.xml");
+        var open = session.SessionInitOrUseOpened(faktura);
 
         var results = session.ProcessSingleInvoiceSending(faktura);
 
+        // Otwarta, aktywna sesja zostaje użyta ponownie
+        Assert.Equal(open.ReferenceNumber, results.SessionReferenceNumber);
         var ksefNumber = results.InvoiceKsefNumber();
         Assert.StartsWith($"{Nip}-", ksefNumber);
         Assert.Equal(200, results.SessionFinalStatus());

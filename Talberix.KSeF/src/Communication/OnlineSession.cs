@@ -230,25 +230,16 @@ namespace Talberix.KSeF.Communication
             }
          }
 
-         // The AES key is generated once as 256 bits, which is 64 hex characters, and is kept in
-         // the field. Later sessions and exports reuse the same key until something clears it.
-         if (String.IsNullOrEmpty(symmetricKey)) symmetricKey = SymmetricHelper.GenerateSymmetricKey256().ByteArrayToHexString();
+         // A fresh 256-bit AES key, which is 64 hex characters, is generated for every session and
+         // export and kept in the field, so no two of them share a key.
+         symmetricKey = SymmetricHelper.GenerateSymmetricKey256().ByteArrayToHexString();
          EncryptHelper encryptHelper = new EncryptHelper();
          SymmetricHelper symHelper = new SymmetricHelper();
          byte[] aesKeyBytes = symmetricKey.HexStringToByteArray();
-         byte[] ivBytes;
 
-         // The IV is generated once and stored as hex. Any later call returns the same IV together
-         // with the same key.
-         if (String.IsNullOrEmpty(CurrentIV))
-         {
-            ivBytes = symHelper.GenerateInitializationVector();
-            currentIV = ivBytes.ByteArrayToHexString();
-         }
-         else
-         {
-            ivBytes = currentIV.HexStringToByteArray();
-         }
+         // A fresh IV is generated with the key and stored as hex.
+         byte[] ivBytes = symHelper.GenerateInitializationVector();
+         currentIV = ivBytes.ByteArrayToHexString();
 
          // The missing-certificate check comes after the key and IV are created. A failed call
          // still leaves those fields set for later calls.
@@ -678,8 +669,8 @@ namespace Talberix.KSeF.Communication
       {
          var req = _environmentUrl + "/api/v2/invoices/exports";
 
-         // The export reuses this instance's key and IV. The info is attached to the response so
-         // the caller can later decrypt the package parts.
+         // The export gets its own key and IV. The info is attached to the response so the caller
+         // can later decrypt the package parts.
          var info = SymmetricKeyInfo(PublicKeyCertificateUsage.SymmetricKeyEncryption);
 
          var json = new InvoiceExportRequest()
@@ -1132,7 +1123,7 @@ namespace Talberix.KSeF.Communication
          {
             // The status call is made silently so that routine reuse checks do not fill the trace.
             var lastStatus = GetSessionStatus(LastOpenOnlineSessionResponse.ReferenceNumber, true);
-            if (StatusInterpreted(lastStatus.Status?.code, SessionStatusPurpose.ActiveOperations) != SessionStatusInterpretation.Unknown || !lastStatus.IsValid)
+            if (StatusInterpreted(lastStatus.Status?.code, SessionStatusPurpose.SessionSummary) != SessionStatusInterpretation.Active || !lastStatus.IsValid)
             {
                var newSession = InteractiveSessionOpen(faktura);
                LastOpenOnlineSessionResponse = newSession;

@@ -436,8 +436,8 @@ namespace Talberix.KSeF.Sessions
             }
         }
 
-        // The symmetric key and the IV are each created only once and then reused by later calls
-        // until they are cleared. Both are kept as hex strings.
+        // The symmetric key is created only once and then reused by later calls until it is
+        // cleared; the IV is fresh for every call. Both are kept as hex strings.
         if (string.IsNullOrEmpty(symmetricKey))
         {
             symmetricKey = SymmetricHelper.GenerateSymmetricKey256().ByteArrayToHexString();
@@ -451,16 +451,8 @@ namespace Talberix.KSeF.Sessions
         byte[] keyBytes = symmetricKey.HexStringToByteArray();
 
         // IV 
-        byte[] ivBytes;
-        if (string.IsNullOrEmpty(currentIV))
-        {
-            ivBytes = sh.GenerateInitializationVector();
-            currentIV = ivBytes.ByteArrayToHexString();
-        }
-        else
-        {
-            ivBytes = currentIV.HexStringToByteArray();
-        }
+        byte[] ivBytes = sh.GenerateInitializationVector();
+        currentIV = ivBytes.ByteArrayToHexString();
 
         // The symmetric key is encrypted with RSA-OAEP/SHA-256 using the public certificate, which
         // is supplied as Base64. The IV is sent in plain text as Base64, together with its length
