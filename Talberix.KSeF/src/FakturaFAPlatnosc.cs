@@ -71,7 +71,7 @@ namespace Talberix.KSeF
 					errorMessage = "Jeśli nie wypełniono pole [FormaPlatnosci], pola [PlatnoscInna] i [OpisPlatnosci] powinny zostać wypełnione";
 				break;
 				case "LinkDoPlatnosci":
-					valid = LinkDoPlatnosci != null && LinkDoPlatnosci.Length >= 1 && LinkDoPlatnosci.Length <= 512 && ValidationHelper.MatchXsdPattern(linkDoPlatnosci, @"(https?)://([a-zA-Z0-9][a-zA-Z0-9-]*\.)+[a-zA-Z]{2,}(:[0-9]{1,5})?(/[^\s?#]*)?\?([^#\s]*&amp;)?IPKSeF=[0-9]{3}[a-zA-Z0-9]{10}(&amp;[^#\s]*)?(#.*)?");
+					valid = LinkDoPlatnosci != null && LinkDoPlatnosci.Length >= 1 && LinkDoPlatnosci.Length <= 512 && ValidationHelper.MatchXsdPattern(linkDoPlatnosci, @"(https?)://([a-zA-Z0-9][a-zA-Z0-9-]*\.)+[a-zA-Z]{2,}(:[0-9]{1,5})?(/[^\s?#]*)?\?([^#\s]*&)?IPKSeF=[0-9]{3}[a-zA-Z0-9]{10}(&[^#\s]*)?(#.*)?");
 					errorMessage = "Długość pola [FakturaFAPlatnosc].[LinkDoPlatnosci] ma nieprawidłową wartość";
 				break;
 				case "IPKSeF":
@@ -144,7 +144,7 @@ namespace Talberix.KSeF
 		}
 
 		[XmlIgnore()]
-		public bool DataZaplatyTextSpecified { get; set; }
+		public bool DataZaplatyTextSpecified { get => DataZaplatySpecified; set => DataZaplatySpecified = value; }
 		[XmlElement("DataZaplaty")]
 		public string DataZaplatyText
 		{

@@ -319,7 +319,7 @@ namespace Talberix.KSeF
 
             var prop = obj.GetType().GetProperty(propertyName);
             // A true value on an enum property selects the member parsed from "1", which becomes
-            // "Item1"; false falls through to direct assignment.
+            // "Item1"; false leaves the property and its Specified flag unset.
             if (prop.PropertyType.IsEnum && boolValue)
             {
                 // This call always throws on failure, ignoring the caller's doNotThrowErrors and
@@ -327,6 +327,7 @@ namespace Talberix.KSeF
                 SetEnumValue(obj, propertyName, "1", false, null);
                 return;
             }
+            if (prop.PropertyType.IsEnum) return;
 
             try
             {

@@ -81,6 +81,23 @@ public class InvoiceModelTests
     }
 
     [Fact]
+    public void PaymentDateIsWrittenAndReadBackInFa3AndFa2()
+    {
+        var faktura = ConversionTests.Convert("pyramid_invoice.xml");
+        faktura.FakturaFAPlatnosc().Zaplacono = TWybor1.Wybor1;
+        faktura.Fa.Platnosc.DataZaplaty = new DateTime(2026, 12, 10);
+        var reloaded = Faktura.LoadFromXml(faktura.ToXml());
+        Assert.Equal(new DateTime(2026, 12, 10), reloaded.Fa.Platnosc.DataZaplaty);
+        Assert.True(reloaded.XsdValidated(), string.Join("; ", reloaded.ErrorLog));
+
+        var f2 = Fa2Invoice();
+        f2.Fa.Platnosc = new FA2.FakturaFAPlatnosc { Zaplacono = TWybor1.Wybor1, DataZaplaty = new DateTime(2024, 5, 2), FormaPlatnosci = FA2.TFormaPlatnosci.Item6 };
+        var reloaded2 = (FA2.Faktura)Faktura.DetectAndLoadFromXml(f2.ToXml());
+        Assert.Equal(new DateTime(2024, 5, 2), reloaded2.Fa.Platnosc.DataZaplaty);
+        Assert.True(reloaded2.XsdValidated(), string.Join("; ", reloaded2.ErrorLog));
+    }
+
+    [Fact]
     public void ValidationLeavesInvoiceAsItWas()
     {
         var faktura = new Faktura();
@@ -169,10 +186,14 @@ public class InvoiceModelTests
         faktura.SetFieldValue(faktura.Fa, "P_2", "X/9");
         faktura.SetEnumValue(faktura.Fa, "TypKorekty", "3");
         faktura.Fa.Adnotacje.Zwolnienie.ItemsElementName = ZwolnienieChoiceType.P_19;
+        faktura.SetBoolValue(faktura.FakturaFAPlatnosc(), "Zaplacono", false);
 
         Assert.Equal("X/9", faktura.Fa.P_2);
         Assert.Equal(TTypKorekty.Item3, faktura.Fa.TypKorekty);
         Assert.True(faktura.Fa.Adnotacje.Zwolnienie.P_19Specified);
         Assert.Equal(TWybor1.Wybor1, faktura.Fa.Adnotacje.Zwolnienie.P_19);
+        // false w polu wyboru zostawia je niewypełnione, bez błędu
+        Assert.False(faktura.Fa.Platnosc.ZaplaconoSpecified);
+        Assert.Empty(faktura.ErrorLog);
     }
 }

@@ -65,7 +65,7 @@ namespace Talberix.KSeF.FA2 {
         }
         /// <remarks/>
         [System.Xml.Serialization.XmlIgnoreAttribute()]
-        public bool DataZaplatyTextSpecified { get; set; }
+        public bool DataZaplatyTextSpecified { get => DataZaplatySpecified; set => DataZaplatySpecified = value; }
         [System.Xml.Serialization.XmlElementAttribute("DataZaplaty")]
         public string DataZaplatyText {
             get {

@@ -170,12 +170,12 @@ namespace Talberix.KSeF.FA2 {
             switch (fieldName)
             {
                 case "SumaObciazen":
-                    result = ValidationHelper.MatchXsdPattern(SumaObciazen.ToString(), "-?([1-9]\\d{0,15}|0)(\\.\\d{1,2})?");
+                    result = ValidationHelper.MatchXsdPattern(SumaObciazen.ToString(System.Globalization.CultureInfo.InvariantCulture), "-?([1-9]\\d{0,15}|0)(\\.\\d{1,2})?");
                     errorMessage =
                         "Wartość pola [FakturaFARozliczenie].[SumaObciazen] musi być zgodna ze wzorcem zgodna ze wzorcem -?([1-9]\\d{0,15}|0)(\\.\\d{1,2})?";
                     break;
                 case "SumaOdliczen":
-                    result = ValidationHelper.MatchXsdPattern(SumaOdliczen.ToString(), "-?([1-9]\\d{0,15}|0)(\\.\\d{1,2})?");
+                    result = ValidationHelper.MatchXsdPattern(SumaOdliczen.ToString(System.Globalization.CultureInfo.InvariantCulture), "-?([1-9]\\d{0,15}|0)(\\.\\d{1,2})?");
                     errorMessage =
                         "Wartość pola [FakturaFARozliczenie].[SumaOdliczen] musi być zgodna ze wzorcem zgodna ze wzorcem -?([1-9]\\d{0,15}|0)(\\.\\d{1,2})?";
                     break;
@@ -241,7 +241,7 @@ namespace Talberix.KSeF.FA2 {
             switch (fieldName)
             {
                 case "Kwota":
-                    result = ValidationHelper.MatchXsdPattern(Kwota.ToString(), "-?([1-9]\\d{0,15}|0)(\\.\\d{1,2})?");
+                    result = ValidationHelper.MatchXsdPattern(Kwota.ToString(System.Globalization.CultureInfo.InvariantCulture), "-?([1-9]\\d{0,15}|0)(\\.\\d{1,2})?");
                     errorMessage =
                         "Wartość pola [FakturaFARozliczenieObciazenia].[Kwota] musi być zgodna ze wzorcem zgodna ze wzorcem -?([1-9]\\d{0,15}|0)(\\.\\d{1,2})?";
                     break;
@@ -312,7 +312,7 @@ namespace Talberix.KSeF.FA2 {
             switch (fieldName)
             {
                 case "Kwota":
-                    result = ValidationHelper.MatchXsdPattern(Kwota.ToString(), "-?([1-9]\\d{0,15}|0)(\\.\\d{1,2})?");
+                    result = ValidationHelper.MatchXsdPattern(Kwota.ToString(System.Globalization.CultureInfo.InvariantCulture), "-?([1-9]\\d{0,15}|0)(\\.\\d{1,2})?");
                     errorMessage =
                         "Wartość pola [FakturaFARozliczenieOdliczenia].[Kwota] musi być zgodna ze wzorcem zgodna ze wzorcem -?([1-9]\\d{0,15}|0)(\\.\\d{1,2})?";
                     break;
