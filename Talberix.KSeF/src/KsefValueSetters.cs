@@ -320,14 +320,13 @@ namespace Talberix.KSeF
             var prop = obj.GetType().GetProperty(propertyName);
             // A true value on an enum property selects the member parsed from "1", which becomes
             // "Item1"; false leaves the property and its Specified flag unset.
-            if (prop.PropertyType.IsEnum && boolValue)
+            if (prop.PropertyType.IsEnum)
             {
                 // This call always throws on failure, ignoring the caller's doNotThrowErrors and
                 // errorLog.
-                SetEnumValue(obj, propertyName, "1", false, null);
+                if (boolValue) SetEnumValue(obj, propertyName, "1", false, null);
                 return;
             }
-            if (prop.PropertyType.IsEnum) return;
 
             try
             {

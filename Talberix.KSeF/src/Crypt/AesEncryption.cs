@@ -70,13 +70,7 @@ namespace Talberix.KSeF.Crypt
         /// <returns>zaszyfrowana wiadomość</returns>
         public string Encrypt(string plainText)
         {
-            // Without a preset IV a fresh one is generated for every call and stored in the key
-            // parameters, so no two messages share it; read it back after the call to decrypt.
-            if (string.IsNullOrEmpty(keyParameters.IV) || keyParameters.IV == generatedIV)
-            {
-                GenerateIV();
-                generatedIV = keyParameters.IV;
-            }
+            GenerateIVUnlessPreset();
             // The result is base64 of the raw ciphertext only; the IV is not prefixed, so it must
             // be passed along separately.
             var res = Convert.ToBase64String(EncryptMS(plainText, keyParameters.KeyBytes, keyParameters.IVBytes));
@@ -89,11 +83,7 @@ namespace Talberix.KSeF.Crypt
         /// <returns>zaszyfrowana wiadomość</returns>
         public byte[] Encrypt(byte[] plainBytes)
         {
-            if (string.IsNullOrEmpty(keyParameters.IV) || keyParameters.IV == generatedIV)
-            {
-                GenerateIV();
-                generatedIV = keyParameters.IV;
-            }
+            GenerateIVUnlessPreset();
             return EncryptMS(plainBytes, keyParameters.KeyBytes, keyParameters.IVBytes);
         }
 
@@ -122,6 +112,17 @@ namespace Talberix.KSeF.Crypt
                 aesAlg.GenerateIV();
                 // Stored as hex, overwriting any IV already held in the key parameters.
                 keyParameters.IV = aesAlg.IV.ByteArrayToHexString();
+            }
+        }
+
+        private void GenerateIVUnlessPreset()
+        {
+            // Without a preset IV a fresh one is generated for every call and stored in the key
+            // parameters, so no two messages share it; read it back after the call to decrypt.
+            if (string.IsNullOrEmpty(keyParameters.IV) || keyParameters.IV == generatedIV)
+            {
+                GenerateIV();
+                generatedIV = keyParameters.IV;
             }
         }
 
